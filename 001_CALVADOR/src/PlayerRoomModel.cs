@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class PlayerRoomModel : MonoBehaviour {
+
+	public PlayerRoomModel() {
+	}
+
+	void Start () {
+	}
+	void Update () {
+	}
+}

@@ -1,0 +1,46 @@
+namespace protocol.v2
+{
+  using System;
+  using ProtoBuf;
+  using ProtoBuf.Meta;
+  
+  /// <summary>
+  /// Values are the wire numbers; once peers use them, existing numbers must never be reused or
+  /// shifted, only new ones appended.
+  /// </summary>
+  [Serializable, ProtoContract(Name=@"AlertType")]
+  public enum AlertType
+  {
+            
+    [ProtoEnum(Name=@"ATUpdateMulti", Value=1)]
+    ATUpdateMulti = 1,
+            
+    [ProtoEnum(Name=@"ATGuildChange", Value=2)]
+    ATGuildChange = 2,
+            
+    [ProtoEnum(Name=@"ATBeKickOff", Value=3)]
+    ATBeKickOff = 3,
+            
+    [ProtoEnum(Name=@"ATRankUpdate", Value=4)]
+    ATRankUpdate = 4,
+            
+    [ProtoEnum(Name=@"ATMapStateUpdate", Value=5)]
+    ATMapStateUpdate = 5,
+            
+    [ProtoEnum(Name=@"ATLandOwnerUpdate", Value=6)]
+    ATLandOwnerUpdate = 6,
+            
+    [ProtoEnum(Name=@"ATGangUpdate", Value=7)]
+    ATGangUpdate = 7,
+            
+    [ProtoEnum(Name=@"ATRewardRefresh", Value=8)]
+    ATRewardRefresh = 8,
+            
+    [ProtoEnum(Name=@"ATReconnectSuccess", Value=9)]
+    ATReconnectSuccess = 9,
+            
+    [ProtoEnum(Name=@"ATDyeColorChange", Value=10)]
+    ATDyeColorChange = 10
+  }
+    
+}

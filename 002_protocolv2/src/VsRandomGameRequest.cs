@@ -1,0 +1,18 @@
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+namespace protocol.v2
+{
+
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"VsRandomGameRequest")]
+    public partial class VsRandomGameRequest : global::ProtoBuf.IExtensible
+    {
+        /// <summary>
+        /// Carries no fields. Its message type alone forms the request.
+        /// </summary>
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+    }
+
+}
+
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,32 @@
+using ProtoBuf;
+using System.Collections.Generic;
+
+namespace protocol.v2
+{
+    /// <summary>
+    /// bxRewarded is always written, even when false.
+    /// </summary>
+    [ProtoContract]
+    public class PlayerTaskAnswer : IExtensible
+    {
+
+        [ProtoMember(1, IsRequired = false, Name = @"tasks", DataFormat = DataFormat.Default)]
+        public List<PlayerTaskItemData> tasks { get; set; } = new List<PlayerTaskItemData>();
+
+
+        [ProtoMember(2, IsRequired = false, Name = @"bxRewarded", DataFormat = DataFormat.Default)]
+        public bool bxRewarded { get; set; } = default(bool);
+
+
+        #region IExtensible
+
+        private IExtension extensionObject;
+
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        {
+            return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
+
+        #endregion
+    }
+}
