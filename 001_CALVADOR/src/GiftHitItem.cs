@@ -2,7 +2,6 @@ using protocol.v2;
 using UnityEngine;
 using UnityEngine.UI;
 using CALVADOR;
-using CString;
 using DG.Tweening;
 /// <summary>
 /// Pooled banner for one gift notice. The panel activates it; it stays up 1.5 s after the last hit,

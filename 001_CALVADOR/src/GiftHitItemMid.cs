@@ -2,7 +2,6 @@ using protocol.v2;
 using UnityEngine;
 using UnityEngine.UI;
 using CALVADOR;
-using CString;
 using DG.Tweening;
 /// <summary>
 /// Variant with no countdown or slot. It fades 4.5 s after its content is set and then tells the

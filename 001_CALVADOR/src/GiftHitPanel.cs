@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using protocol.v2;
 using CALVADOR;
 using UnityEngine.UI;
-using CString;
 /// <summary>
 /// Three fixed banner slots fed from GiveGiftUImodel's hitTextListBottom. itemState[i] is true
 /// while slot i shows a notice.

@@ -2,8 +2,6 @@ using UnityEngine;
 using LuaFramework;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using tRoom = protocol.game.RoomInfo;
-using protocol.game;
 
 /// <summary>
 /// Report dialog for one target player. The target uid and name are static and set by ShowUI before

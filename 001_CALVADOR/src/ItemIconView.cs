@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using CALVADOR;
 using UnityEngine.UI;
-using ZH.UI;
 using DG.Tweening;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using cn.sharesdk.unity3d;
 using Umeng;
 using LuaFramework;
 /// <summary>

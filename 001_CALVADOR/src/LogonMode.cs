@@ -6,7 +6,6 @@ using UnityEngine.SceneManagement;
 using System.Collections.Generic;
 
 #if CD_VOICE
-using agora;
 using agora_gaming_rtc;
 #endif
 

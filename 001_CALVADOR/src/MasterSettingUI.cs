@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using CALVADOR;
-using CString;
 using protocol.v2;
 
 /// <summary>

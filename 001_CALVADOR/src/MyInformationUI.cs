@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
-using Game.GuildTable;
-using GameLogic;
 using protocol.v2;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using CALVADOR;
-using ZH.SimpleWebAssetManager;
 using LuaFramework;
 using Object = UnityEngine.Object;
 

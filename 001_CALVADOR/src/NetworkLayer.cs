@@ -9,7 +9,6 @@ using ProtoBuf.Meta;
 
 using data = System.Collections.Generic.Dictionary<string, string>;
 using protocol.v2;
-using ZH.Protocol;
 using System.IO;
 using LuaFramework;
 using CALVADOR;

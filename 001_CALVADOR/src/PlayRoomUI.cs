@@ -2,7 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using DG.Tweening.Core;
 using CALVADOR;
-using CString;
 
 public class PlayRoomUI : UIBase
 {

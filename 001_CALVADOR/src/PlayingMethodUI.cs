@@ -1,7 +1,6 @@
 using UnityEngine.Events;
 using UnityEngine;
 using UnityEngine.UI;
-using tutorial;
 using CALVADOR;
 
 

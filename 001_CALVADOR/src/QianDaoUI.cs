@@ -4,7 +4,6 @@ using CALVADOR;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using DG.Tweening;
-using protocol.data;
 using protocol.v2;
 using protocol;
 using LuaInterface;

@@ -4,7 +4,6 @@ using System;
 using LuaFramework;
 
 #if CD_VOICE
-using agora;
 using agora_gaming_rtc;
 #endif
 

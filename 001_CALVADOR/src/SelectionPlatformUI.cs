@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using cn.sharesdk.unity3d;
 using LuaFramework;
 
 /// <summary>

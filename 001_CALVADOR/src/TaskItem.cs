@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using protocol.v2;
-using DataConfig;
 
 public class TaskItem : MonoBehaviour
 {

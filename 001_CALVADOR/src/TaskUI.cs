@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using protocol.v2;
 using CALVADOR;
 using LuaFramework;
-using DataConfig;
 public class TaskUI : UIBase
 {
 

@@ -1,4 +1,3 @@
-using UserComponent;
 using CALVADOR;
 using protocol.v2;
 using protocol;

@@ -1,6 +1,5 @@
 using protocol.v2;
 using UnityEngine;
-using AD;
 using CALVADOR;
 /// <summary>
 /// 警长投票弹窗

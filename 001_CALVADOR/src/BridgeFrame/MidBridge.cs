@@ -1,16 +1,13 @@
 using System.Collections.Generic;
 using System.IO;
 using agora_gaming_rtc;
-using DanceBlack;
 using protocol.v2;
 using System;
 using System.Collections;
 using CALVADOR;
 using LuaInterface;
-using ArmyAnt;
 using Newtonsoft.Json;
 using LuaFramework;
-using AVP.Tools.Base64;
 namespace BridgeFrame
 {
     public class MidBridge
