@@ -1,5 +1,4 @@
 namespace protocol.v2 {
-    using pro;
     using protocol;
     [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name=@"VsGameProcessData")]
     public partial class VsGameProcessData : global::ProtoBuf.IExtensible

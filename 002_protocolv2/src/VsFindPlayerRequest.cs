@@ -6,12 +6,12 @@ namespace protocol.v2
     public partial class VsFindPlayerRequest : global::ProtoBuf.IExtensible
     {
         /// <summary>
-        /// Defaults to DOUSHOUQI, and that value is never written. A receiver reads a missing field
-        /// as DOUSHOUQI only if it declares the same default.
+        /// Defaults to GT1VS1, and that value is never written. A receiver reads a missing field
+        /// as GT1VS1 only if it declares the same default.
         /// </summary>
-        private VsGameType _gameType = VsGameType.DOUSHOUQI;
+        private VsGameType _gameType = VsGameType.GT1VS1;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"gameType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue(VsGameType.DOUSHOUQI)]
+        [global::System.ComponentModel.DefaultValue(VsGameType.GT1VS1)]
         public VsGameType gameType
         {
             get { return _gameType; }

@@ -1,5 +1,4 @@
 namespace protocol.v2 {
-    using pro;
     using protocol;
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"VsYueAnswer")]
     public partial class VsYueAnswer : global::ProtoBuf.IExtensible

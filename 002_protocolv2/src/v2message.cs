@@ -251,28 +251,6 @@ namespace protocol.v2
 	}
 
   /// <summary>
-  /// Each Value is the number written on the wire. Adding a game means taking a new number after 5,
-  /// never reusing an old one.
-  /// </summary>
-  [global::ProtoBuf.ProtoContract(Name=@"VsGameType")]
-  public enum VsGameType{
-   [global::ProtoBuf.ProtoEnum(Name=@"DOUSHOUQI", Value=1)]
-	DOUSHOUQI = 1,
-
-    [global::ProtoBuf.ProtoEnum(Name=@"LIANLIANKAN", Value=2)]
-	LIANLIANKAN = 2,
-
-    [global::ProtoBuf.ProtoEnum(Name=@"WUZIQI", Value=3)]
-	WUZIQI = 3,
-
-    [global::ProtoBuf.ProtoEnum(Name=@"XIAOZHUANKUAI", Value=4)]
-	XIAOZHUANKUAI = 4,
-
-  [global::ProtoBuf.ProtoEnum(Name=@"YAOSHAIZI", Value=5)]
-	YAOSHAIZI = 5,
-  }
-
-  /// <summary>
   /// VsSideType, LianliankanSideType and WuziqiSideType all map RED to 1 and BLUE to 2. A cast
   /// between them keeps the side, but only while the numbers stay in step.
   /// </summary>
