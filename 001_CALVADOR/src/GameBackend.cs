@@ -49,119 +49,119 @@ public static class GameBackend
         networkLayer = network;
         networkLayer.showWaitingHandle = LoadingUIManager.showLoading;
         networkLayer.successWaitingHandle = LoadingUIManager.closeLoading;
-        networkLayer.AddHandler<AlertNotify>(CommandID.CMD_ALERT_NOTIFY, OnServerAlertNotify);
-        networkLayer.AddHandler<WelcomeNotify>(CommandID.CMD_WELCOME_NOTIFY, OnWelcomNotify);//欢迎消息
-        networkLayer.AddHandler<LoginAnswer>(CommandID.CMD_LOGIN_ANSWER, OnLoginResponse); //登录时返回
-        networkLayer.AddHandler<ServerListAnswer>(CommandID.CMD_SERVER_LIST_ANSWER, OnServerListResponse); //推荐服务器时返回
+        networkLayer.AddHandler<AlertNotify>(CommandID.ALERT_NOTIFY, OnServerAlertNotify);
+        networkLayer.AddHandler<WelcomeNotify>(CommandID.WELCOME_NOTIFY, OnWelcomNotify);//欢迎消息
+        networkLayer.AddHandler<LoginAnswer>(CommandID.LOGIN_ANSWER, OnLoginResponse); //登录时返回
+        networkLayer.AddHandler<ServerListAnswer>(CommandID.SERVER_LIST_ANSWER, OnServerListResponse); //推荐服务器时返回
 
-        networkLayer.AddHandler<WorldLoginAnswer>(CommandID.CMD_WORLD_LOGIN_ANSWER, OnWorldLoginResponse); //选择服务器之后返回
-        networkLayer.AddHandler<CreateRoleAnswer>(CommandID.CMD_CREATE_ROLE_ANSWER, OnCreateRoleResponse); //创建新角色之后返回
-        networkLayer.AddHandler<EnterWorldAnswer>(CommandID.CMD_ENTER_WORLD_ANSWER, OnEnterWorldResponse);//世界登录时返回
-        networkLayer.AddHandler<ServerNominateAnswer>(CommandID.CMD_SERVER_NOMINATE_ANSWER, OnServerNominateAnswer);//推荐服务器时返回
-        networkLayer.AddHandler<SystemTimeNotify>(CommandID.CMD_SYSTEM_TIME_NOTIFY, OnSystemTimeSyncNotify);
-        networkLayer.AddHandler<ModifyAttribAnswer>(CommandID.CMD_MODIFY_ATTRIB_ANSWER, OnModifyAttribAnswer);
-        networkLayer.AddHandler<PayNotify>(CommandID.CMD_PAY_NOTIFY, OnPayNotify);
+        networkLayer.AddHandler<WorldLoginAnswer>(CommandID.WORLD_LOGIN_ANSWER, OnWorldLoginResponse); //选择服务器之后返回
+        networkLayer.AddHandler<CreateRoleAnswer>(CommandID.CREATE_ROLE_ANSWER, OnCreateRoleResponse); //创建新角色之后返回
+        networkLayer.AddHandler<EnterWorldAnswer>(CommandID.ENTER_WORLD_ANSWER, OnEnterWorldResponse);//世界登录时返回
+        networkLayer.AddHandler<ServerNominateAnswer>(CommandID.SERVER_NOMINATE_ANSWER, OnServerNominateAnswer);//推荐服务器时返回
+        networkLayer.AddHandler<SystemTimeNotify>(CommandID.SYSTEM_TIME_NOTIFY, OnSystemTimeSyncNotify);
+        networkLayer.AddHandler<ModifyAttribAnswer>(CommandID.PLAYER_MODIFY_ATTRIB, OnModifyAttribAnswer);
+        networkLayer.AddHandler<PayNotify>(CommandID.PAY_NOTIFY, OnPayNotify);
 
-        network.AddHandler<EnterRoomAnswer>(CommandID.CMD_ENTER_ROOM_ANSWER, OnEnterRoomAnswer);
+        network.AddHandler<EnterRoomAnswer>(CommandID.ENTER_ROOM_ANSWER, OnEnterRoomAnswer);
 
-        network.AddHandler<EnterRoomNotify>(CommandID.CMD_ENTER_ROOM_NOTIFY, OnEnterRoomNotify);
-        network.AddHandler<CreateRoomAnswer>(CommandID.CMD_CREATE_ROOM_ANSWER, OnCreateRoomAnswer);
-        network.AddHandler<ChangeReadyNotify>(CommandID.CMD_CHANGE_READY_NOTIFY, OnChangeReadyNotify);
-        network.AddHandler<RoomPwdSettingNotify>(CommandID.CMD_ROOM_PWD_SETTING_NOTIFY, OnRoomPwdSettingNotify);
+        network.AddHandler<EnterRoomNotify>(CommandID.ENTER_ROOM_NOTIFY, OnEnterRoomNotify);
+        network.AddHandler<CreateRoomAnswer>(CommandID.CREATE_ROOM_ANSWER, OnCreateRoomAnswer);
+        network.AddHandler<ChangeReadyNotify>(CommandID.CHANGE_READY_NOTIFY, OnChangeReadyNotify);
+        network.AddHandler<RoomPwdSettingNotify>(CommandID.ROOM_PWD_SETTING_NOTIFY, OnRoomPwdSettingNotify);
 
-        network.AddHandler<PlayerSpeakNotify>(CommandID.CMD_PLAYER_SPEAK_NOTIFY, OnPlayerSpeakNotify);
-        network.AddHandler<BeginGameNotify>(CommandID.CMD_BEGIN_GAME_NOTIFY, OnBeginGameNotify);
-        network.AddHandler<EndReadyFinishNotify>(CommandID.CMD_END_READY_FINISH_NOTIFY, OnEndReadyFinishNotify);
-        network.AddHandler<ReadyFinishNotify>(CommandID.CMD_READYFINISH_NOTIFY, OnReadyFinishNotify);
-        network.AddHandler<ExecGameNotify>(CommandID.CMD_EXEC_GAME_NOTIFY, OnExecGameNotify);
-        network.AddHandler<PlayerExecAnswer>(CommandID.CMD_PLAYER_EXEC_ANSWER, OnPlayerExecAnswer);
-        network.AddHandler<PlayerExecNotify>(CommandID.CMD_PLAYER_EXEC_NOTIFY, OnPlayerExecNotify);
-        network.AddHandler<VoteNotify>(CommandID.CMD_VOTE_NOTIFY, OnVoteNotify);
-        network.AddHandler<JobDataNotify>(CommandID.CMD_JOB_DATA_NOTIFY, OnJobDataNotify);
-        network.AddHandler<StandNotify>(CommandID.CMD_STAND_NOTIFY, OnStandNotify);
-        network.AddHandler<ExiledPKNotify>(CommandID.CMD_EXILED_PK_NOTIFY, OnPKNotify);
+        network.AddHandler<PlayerSpeakNotify>(CommandID.PLAYER_SPEAK_NOTIFY, OnPlayerSpeakNotify);
+        network.AddHandler<BeginGameNotify>(CommandID.BEGIN_GAME_NOTIFY, OnBeginGameNotify);
+        network.AddHandler<EndReadyFinishNotify>(CommandID.END_READY_FINISH_NOTIFY, OnEndReadyFinishNotify);
+        network.AddHandler<ReadyFinishNotify>(CommandID.READY_FINISH_NOTIFY, OnReadyFinishNotify);
+        network.AddHandler<ExecGameNotify>(CommandID.EXEC_GAME_NOTIFY, OnExecGameNotify);
+        network.AddHandler<PlayerExecAnswer>(CommandID.PLAYER_EXEC_ANSWER, OnPlayerExecAnswer);
+        network.AddHandler<PlayerExecNotify>(CommandID.PLAYER_EXEC_NOTIFY, OnPlayerExecNotify);
+        network.AddHandler<VoteNotify>(CommandID.VOTE_NOTIFY, OnVoteNotify);
+        network.AddHandler<JobDataNotify>(CommandID.JOB_DATA_NOTIFY, OnJobDataNotify);
+        network.AddHandler<StandNotify>(CommandID.STAND_NOTIFY, OnStandNotify);
+        network.AddHandler<ExiledPKNotify>(CommandID.EXILED_PK_NOTIFY, OnPKNotify);
 
-        network.AddHandler<ExitRoomNotify>(CommandID.CMD_EXIT_ROOM_NOTIFY, OnExitRoomNotify);
+        network.AddHandler<ExitRoomNotify>(CommandID.EXIT_ROOM_NOTIFY, OnExitRoomNotify);
 
-        network.AddHandler<EndGameNotify>(CommandID.CMD_END_GAME_NOTIFY, OnEndGameNotify);
-        network.AddHandler<PlayerEndSpeakNotify>(CommandID.CMD_PLAYER_END_SPEAK_NOTIFY, OnPlayerEndSpeakNotify);
-        network.AddHandler<ChangeProcessTimeNofify>(CommandID.CMD_CHANGE_PROCESS_TIME_NOTIFY, OnChangeProcessTimeNofify);
-        network.AddHandler<ExitAlgorithmNotify>(CommandID.CMD_EXIT_ALGORITHM_NOTIFY, OnExitAlgorithmNotify);
+        network.AddHandler<EndGameNotify>(CommandID.END_GAME_NOTIFY, OnEndGameNotify);
+        network.AddHandler<PlayerEndSpeakNotify>(CommandID.PLAYER_END_SPEAK_NOTIFY, OnPlayerEndSpeakNotify);
+        network.AddHandler<ChangeProcessTimeNofify>(CommandID.CHANGE_PROCESS_TIME_NOFIFY, OnChangeProcessTimeNofify);
+        network.AddHandler<ExitAlgorithmNotify>(CommandID.EXIT_ALGORITHM_NOTIFY, OnExitAlgorithmNotify);
 
-        networkLayer.AddHandler<SheriffJudgeSayOrderNotify>(CommandID.CMD_ANSWER_JUDGESAYORDER_NOTIFY, OnJudgeSayOrder);
+        networkLayer.AddHandler<SheriffJudgeSayOrderNotify>(CommandID.SHERIFF_JUDGESAYORDER_NOTIFY, OnJudgeSayOrder);
 
-        network.AddHandler<GetFriendsAnswer>(CommandID.CMD_GET_FRIENDS_ANSWER, OnGetFriendsAnswer);
-        network.AddHandler<AddFriendAnswer>(CommandID.CMD_ADD_FRIEND_ANSWER, OnAddFriendAnswer);
-        network.AddHandler<AddFriendNotify>(CommandID.CMD_ADD_FRIEND_NOTIFY, OnAddFriendNotify);
-        network.AddHandler<HandleAddFriendAnswer>(CommandID.CMD_HANDLE_ADD_FRIEND_ANSWER, OnHandleAddFriendAnswer);
-        network.AddHandler<HandleAddFriendNotify>(CommandID.CMD_HANDLE_ADD_FRIEND_NOTIFY, OnHandleAddFriendNotify);
-        network.AddHandler<DeleteFriendAnswer>(CommandID.CMD_DELETE_FRIEND_ANSWER, OnDeleteFriendAnswer);
-        network.AddHandler<FindFriendByNameAnswer>(CommandID.CMD_FIND_FRIEND_BY_NAME_ANSWER, OnFindFriendByNameAnswer);
-        network.AddHandler<GetFriendDataAnswer>(CommandID.CMD_GET_FRIEND_DATA_ANSWER, OnGetFriendDataAnswer);
-        network.AddHandler<FollowFriendAnswer>(CommandID.CMD_FILLOW_FRIEND_ANSWER, OnFollowFriendAnswer);
-        network.AddHandler<DeleteFriendNotify>(CommandID.CMD_DELETE_FRIEND_NOTIFY, OnDeleteFriendNotify);
-        network.AddHandler<GetApplyFriendsAnswer>(CommandID.CMD_GET_APPLY_FRIENDS_ANSWER, OnGetApplyFriendAnswer);
-        network.AddHandler<PlayerOnlineChangeNotify>(CommandID.CMD_PLAYER_ONLINE_CHANGE_NOTIFY, OnPlayerOnlineChangeNotify);
+        network.AddHandler<GetFriendsAnswer>(CommandID.GET_FRIENDS_ANSWER, OnGetFriendsAnswer);
+        network.AddHandler<AddFriendAnswer>(CommandID.ADD_FRIEND_ANSWER, OnAddFriendAnswer);
+        network.AddHandler<AddFriendNotify>(CommandID.ADD_FRIEND_NOTIFY, OnAddFriendNotify);
+        network.AddHandler<HandleAddFriendAnswer>(CommandID.HANDLE_ADD_FRIEND_ANSWER, OnHandleAddFriendAnswer);
+        network.AddHandler<HandleAddFriendNotify>(CommandID.HANDLE_ADD_FRIEND_NOTIFY, OnHandleAddFriendNotify);
+        network.AddHandler<DeleteFriendAnswer>(CommandID.DELETE_FRIEND_ANSWER, OnDeleteFriendAnswer);
+        network.AddHandler<FindFriendByNameAnswer>(CommandID.FIND_FRIEND_BY_NAME_ANSWER, OnFindFriendByNameAnswer);
+        network.AddHandler<GetFriendDataAnswer>(CommandID.GET_FRIEND_DATA_ANSWER, OnGetFriendDataAnswer);
+        network.AddHandler<FollowFriendAnswer>(CommandID.FOLLOW_FRIEND_ANSWER, OnFollowFriendAnswer);
+        network.AddHandler<DeleteFriendNotify>(CommandID.DELETE_FRIEND_NOTIFY, OnDeleteFriendNotify);
+        network.AddHandler<GetApplyFriendsAnswer>(CommandID.GET_APPLY_FRIENDS_ANSWER, OnGetApplyFriendAnswer);
+        network.AddHandler<PlayerOnlineChangeNotify>(CommandID.ONLINE_FRIENDS_NOTIFY, OnPlayerOnlineChangeNotify);
 
-        network.AddHandler<CreateTeamAnswer>(CommandID.CMD_CREATE_TEAM_ANSWER, OnCreateTeamAnswer);
-        network.AddHandler<InviteJoinTeamNotify>(CommandID.CMD_INVITEJOINTEAM_NOTIFY, OnInviteJoinTeamNotify);
-        network.AddHandler<HandleInviteJoinTeamNotify>(CommandID.CMD_HANDLE_INVITEJOINTEAM_NOTIFY, OnHandleInviteJoinTeamNotify);
+        network.AddHandler<CreateTeamAnswer>(CommandID.CREATE_TEAM_ANSWER, OnCreateTeamAnswer);
+        network.AddHandler<InviteJoinTeamNotify>(CommandID.INVITE_JOIN_TEAM_NOTIFY, OnInviteJoinTeamNotify);
+        network.AddHandler<HandleInviteJoinTeamNotify>(CommandID.HANDLE_INVITE_JOIN_TEAM_NOTIFY, OnHandleInviteJoinTeamNotify);
 
-        network.AddHandler<JoinTeamAnswer>(CommandID.CMD_JOIN_TEAM_ANSWER, OnJoinTeamAnswer);
-        network.AddHandler<JoinTeamNotify>(CommandID.CMD_JOIN_TEAM_NOTIFY, OnJoinTeamNotify);
-        network.AddHandler<ExitTeamNotify>(CommandID.CMD_EXIT_TEAM_NOTIFY, OnExitTeamNotify);
-        network.AddHandler<ExitTeamAnswer>(CommandID.CMD_EXIT_TEAM_ANSWER, OnExitTeamAnswer);
-        network.AddHandler<ExchangeAnswer>(CommandID.CMD_ANSWER_EXCHANGE, OnCDKeyAnswer);
-        network.AddHandler<CheckInAnswer>(CommandID.CMD_CHECK_IN_ANSWER, OnQianDaoAnswer);
-        network.AddHandler<CurrCheckInInfoAnswer>(CommandID.CMD_CURR_CHECK_IN_INFO_ANSWER, OnQianDaoXinXiAnswer);
-        network.AddHandler<RobJobNotify>(CommandID.CMD_ROBJOB_NOTIFY, OnRobJobNotify);
-        network.AddHandler<InitRobJobNotify>(CommandID.CMD_INITROBJOB_NOTIFY, OnInitRobJobNotify);
-        network.AddHandler<GetTopAnswer>(CommandID.CMD_GET_TOP_ANSWER, OnGetTopAnswer);
-        network.AddHandler<RegisterAnswer>(CommandID.CMD_REGISTER_ANSWER, OnRegisterAnswer);
-        network.AddHandler<StartGameCdNotify>(CommandID.CMD_START_GAME_CD_NOTIFY, OnReadyGameCDNotify);
+        network.AddHandler<JoinTeamAnswer>(CommandID.JOIN_TEAM_ANSWER, OnJoinTeamAnswer);
+        network.AddHandler<JoinTeamNotify>(CommandID.JOIN_TEAM_NOTIFY, OnJoinTeamNotify);
+        network.AddHandler<ExitTeamNotify>(CommandID.EXIT_TEAM_NOTIFY, OnExitTeamNotify);
+        network.AddHandler<ExitTeamAnswer>(CommandID.EXIT_TEAM_ANSWER, OnExitTeamAnswer);
+        network.AddHandler<ExchangeAnswer>(CommandID.EXCHANGE_ANSWER, OnCDKeyAnswer);
+        network.AddHandler<CheckInAnswer>(CommandID.CHECK_IN_ANSWER, OnQianDaoAnswer);
+        network.AddHandler<CurrCheckInInfoAnswer>(CommandID.CURR_CHECK_IN_INFO_ANSWER, OnQianDaoXinXiAnswer);
+        network.AddHandler<RobJobNotify>(CommandID.ROB_JOB_NOTIFY, OnRobJobNotify);
+        network.AddHandler<InitRobJobNotify>(CommandID.INIT_ROB_JOB_NOTIFY, OnInitRobJobNotify);
+        network.AddHandler<GetTopAnswer>(CommandID.GET_TOPS_DATA_ANSWER, OnGetTopAnswer);
+        network.AddHandler<RegisterAnswer>(CommandID.REGISTER_ANSWER, OnRegisterAnswer);
+        network.AddHandler<StartGameCdNotify>(CommandID.START_GAME_CD_NOTIFY, OnReadyGameCDNotify);
 
-        network.AddHandler<RoomMasterKillPlayerAnswer>(CommandID.CMD_ROOM_MASTER_KILL_PLAYER_ANSWER, OnKickPlayerAnswer);
-        network.AddHandler<ModifyAttribAnswer>(CommandID.CMD_MODIFY_ATTRIB_ANSWER, OnModifyAttribAnswer);
-        network.AddHandler<ChangeNameAnswer>(CommandID.CMD_CHANGE_NAME_ANSWER, OnChangeNameAnswer);
-        network.AddHandler<ChangePicturesAnswer>(CommandID.CMD_CHANGE_PICTURES_ANSWER, OnChangePicturesAnswer);
-        network.AddHandler<changeHeadUrlAnswer>(CommandID.CMD_CHANGE_HEAD_ANSWER, OnChangeHeadUrlAnswer);
-        network.AddHandler<PayTimesAnswer>(CommandID.CMD_SHOP_ANSWER, OnShopAnswer);
-        network.AddHandler<AnnouncementAnswer>(CommandID.CMD_ANNOUNCEMENT_ANSWER, OnGongGaoAnswer);
-        network.AddHandler<HorseRaceLampNotify>(CommandID.CMD_HORSE_RACE_LAMP_NOTIFY, OnPaoMaDeng);
-        network.AddHandler<InformFriendAnswer>(CommandID.CMD_INFORM_FRIEND_ANSWER, OnInformFriendAnswer);
-        network.AddHandler<BuyItemsAnswer>(CommandID.CMD_BUY_ITEMS_ANSWER, OnBuyItemsAnswer);
-        network.AddHandler<LotteryUIAnswer>(CommandID.CMD_LOTTERY_UI_ANSWER, OnLOTTERY_UI_ANSWER);
-        network.AddHandler<LotteryDrawAnswer>(CommandID.CMD_LOTTERY_DRAW_ANSWER, OnLottery_draw_answer);
-        network.AddHandler<ShareInviteCodeAnswer>(CommandID.CMD_SHARE_INVITECODE_ANSWER, OnLottery_share_answer);
-        network.AddHandler<PackageAnswer>(CommandID.CMD_PACKAGE_ANSWER, OnPackageAnswer);// 玩家背包请求
-        network.AddHandler<UsePackageItemAnswer>(CommandID.CMD_USE_PACKAGEITEM_ANSWER, OnUsePackageItemAnswer); //使用背包物品
-        network.AddHandler<PackageChangeNotify>(CommandID.CMD_PACKAGE_CHANGE_NOTIFY, OnPackageChangeNotify);
-        network.AddHandler<ApplyGetItemAnswer>(CommandID.CMD_APPLY_GET_ITEM_ANSWER, OnApplyGetItemAnswer);
-        network.AddHandler<ItemUseInfAnswer>(CommandID.CMD_ItemUseInf_ANSWER, OnItemUseInfAnswer);
-        network.AddHandler<AppealAnswer>(CommandID.CMD_APPEAL_ANSWER, OnComPlainCauseAnswer);
+        network.AddHandler<RoomMasterKillPlayerAnswer>(CommandID.ROOM_MASTER_KILL_PLAYER_ANSWER, OnKickPlayerAnswer);
+        network.AddHandler<ModifyAttribAnswer>(CommandID.PLAYER_MODIFY_ATTRIB, OnModifyAttribAnswer);
+        network.AddHandler<ChangeNameAnswer>(CommandID.CHANGE_NAME_ANSWER, OnChangeNameAnswer);
+        network.AddHandler<ChangePicturesAnswer>(CommandID.CHANGE_PICTURES_ANSWER, OnChangePicturesAnswer);
+        network.AddHandler<changeHeadUrlAnswer>(CommandID.CHANGE_HEAD_URL_ANSWER, OnChangeHeadUrlAnswer);
+        network.AddHandler<PayTimesAnswer>(CommandID.PAY_TIMES_ANSWER, OnShopAnswer);
+        network.AddHandler<AnnouncementAnswer>(CommandID.ANNOUNCEMENT_ANSWER, OnGongGaoAnswer);
+        network.AddHandler<HorseRaceLampNotify>(CommandID.HORSERACELAMP_NOTIFY, OnPaoMaDeng);
+        network.AddHandler<InformFriendAnswer>(CommandID.INFORM_FRIEND_ANSWER, OnInformFriendAnswer);
+        network.AddHandler<BuyItemsAnswer>(CommandID.BUY_ITEMS_ANSWER, OnBuyItemsAnswer);
+        network.AddHandler<LotteryUIAnswer>(CommandID.LOTTERY_UI_ANSWER, OnLOTTERY_UI_ANSWER);
+        network.AddHandler<LotteryDrawAnswer>(CommandID.LOTTERY_DRAW_ANSWER, OnLottery_draw_answer);
+        network.AddHandler<ShareInviteCodeAnswer>(CommandID.SHARE_INVITE_CODE_ANSWER, OnLottery_share_answer);
+        network.AddHandler<PackageAnswer>(CommandID.PACKAGE_ANSWER, OnPackageAnswer);// 玩家背包请求
+        network.AddHandler<UsePackageItemAnswer>(CommandID.USE_PACKAGE_ITEM_ANSWER, OnUsePackageItemAnswer); //使用背包物品
+        network.AddHandler<PackageChangeNotify>(CommandID.PACKAGE_CHANGE_NOTIFY, OnPackageChangeNotify);
+        network.AddHandler<ApplyGetItemAnswer>(CommandID.APPLY_GET_ITEM_ANSWER, OnApplyGetItemAnswer);
+        network.AddHandler<ItemUseInfAnswer>(CommandID.ITEMUSEINF_ANSWER, OnItemUseInfAnswer);
+        network.AddHandler<AppealAnswer>(CommandID.APPEAL_ANSWER, OnComPlainCauseAnswer);
 
-        network.AddHandler<AddRoomMessageNotify>(CommandID.CMD_ADD_ROOM_MESSAGE_NOTIFY, OnAddMessageRoom);
-        network.AddHandler<BannerInfosNotify>(CommandID.CMD_BANNER_INFOS_NOTIFY, OnBannerInfosNotify);
-        network.AddHandler<PlayerTaskAnswer>(CommandID.CMD_PLAYER_TASK_ANSWER, HandlePlayerTaskAnswer);
-        network.AddHandler<PlayerTaskRewardAnswer>(CommandID.CMD_PLAYER_TASK_REWARD_ANSWER, HandlePlayerTaskRewardAnswer);
-        network.AddHandler<PlayerTaskChangeNotify>(CommandID.CMD_PLAYER_TASK_CHANGE_NOTIFY, HandlePlayerTaskChangeNotify);
+        network.AddHandler<AddRoomMessageNotify>(CommandID.ADD_ROOM_MESSAGE_NOTIFY, OnAddMessageRoom);
+        network.AddHandler<BannerInfosNotify>(CommandID.BANNER_INFO_NOTIFY, OnBannerInfosNotify);
+        network.AddHandler<PlayerTaskAnswer>(CommandID.PLAYER_TASK_ANSWER, HandlePlayerTaskAnswer);
+        network.AddHandler<PlayerTaskRewardAnswer>(CommandID.PLAYER_TASK_REWARD_ANSWER, HandlePlayerTaskRewardAnswer);
+        network.AddHandler<PlayerTaskChangeNotify>(CommandID.PLAYER_TASK_CHANGE_NOTIFY, HandlePlayerTaskChangeNotify);
 
         // A method group on an instance binds GiveGiftUImodel.Instance at this moment. That
         // instance must exist before registration, and a later replacement is not seen.
-        networkLayer.AddHandler<SendGiftAnswer>(CommandID.CMD_SEND_GIFT_ANSWER, GiveGiftUImodel.Instance.OnSendRewardAwswer);
-        networkLayer.AddHandler<SendGiftNotify>(CommandID.CMD_SEND_GIFT_NOTIFY, GiveGiftUImodel.Instance.OnSendGiftNotify);
-        networkLayer.AddHandler<GiftInfoAnswer>(CommandID.CMD_GIFT_INFO_ANSWER, GiveGiftUImodel.Instance.OnGiftInfoAnswer);
-        networkLayer.AddHandler<SendGiftLogAnswer>(CommandID.CMD_SEND_GIFT_LOG_ANSWER, OnReceiveGiftLogAnswer);
-        networkLayer.AddHandler<GameGuildInfoAnswer>(CommandID.CMD_GAME_GUILD_INFO_ANSWER, OnGuildInfoAnswer);
-        networkLayer.AddHandler<GameGuildManagerNotify>(CommandID.CMD_GAME_GUILD_MANAGER_NOTIFY, OnGameGuildManagerNotify);
-        networkLayer.AddHandler<CreateOrUpdateGuildAnswer>(CommandID.CMD_GAME_GUILD_UPDATE_ANSWER, OnCreateOrUpdateGuildAnswer);
+        networkLayer.AddHandler<SendGiftAnswer>(CommandID.SEND_GIFT_ANSWER, GiveGiftUImodel.Instance.OnSendRewardAwswer);
+        networkLayer.AddHandler<SendGiftNotify>(CommandID.SEND_GIFT_NOTIFY, GiveGiftUImodel.Instance.OnSendGiftNotify);
+        networkLayer.AddHandler<GiftInfoAnswer>(CommandID.GIFT_INFO_ANSWER, GiveGiftUImodel.Instance.OnGiftInfoAnswer);
+        networkLayer.AddHandler<SendGiftLogAnswer>(CommandID.SEND_GIFT_LOG_ANSWER, OnReceiveGiftLogAnswer);
+        networkLayer.AddHandler<GameGuildInfoAnswer>(CommandID.GAMEGUILD_INFO_ANSWER, OnGuildInfoAnswer);
+        networkLayer.AddHandler<GameGuildManagerNotify>(CommandID.GAMEGUILD_MANAGER_NOTIFY, OnGameGuildManagerNotify);
+        networkLayer.AddHandler<CreateOrUpdateGuildAnswer>(CommandID.CREATE_OR_UPDATE_GUILD_ANSWER, OnCreateOrUpdateGuildAnswer);
     }
 
     public static void RequestGameGuildInfo(int guildId)
     {
         var _request = new GameGuildInfoRequest();
         _request.guildId = guildId;
-        networkLayer.Send(CommandID.CMD_GAME_GUILD_INFO_REQUEST, _request, -1);
+        networkLayer.Send(CommandID.GAMEGUILD_INFO_REQUEST, _request, -1);
     }
     public static event Action<GameGuildInfoAnswer> gameGuildInfoAnswerEvent;
 
@@ -206,14 +206,14 @@ public static class GameBackend
     public static void ShareRequest()
     {
         OnceSharedRequest _request = new OnceSharedRequest();
-        GameBackend.networkLayer.Send(CommandID.CMD_ONCE_SHARED_REQUEST, _request, -1);
+        GameBackend.networkLayer.Send(CommandID.ONCE_SHARED_REQUEST, _request, -1);
     }
 
     public static void RewardRequest(int _num)
     {
         LotteryDrawRequest request = new LotteryDrawRequest();
         request.times = _num;
-        networkLayer.Send(CommandID.CMD_LOTTERY_DRAW_REQUEST, request, -1);
+        networkLayer.Send(CommandID.LOTTERY_DRAW_REQUEST, request, -1);
     }
 
     public static void LotteryUI_Request(bool _isShow)
@@ -234,7 +234,7 @@ public static class GameBackend
     public static void RequestShare()
     {
         // The generic argument names the message type, since no message object is passed.
-        networkLayer.Send<ShareInviteCodeRequest>(CommandID.CMD_SHARE_INVITECODE_REQUEST, null);
+        networkLayer.Send<ShareInviteCodeRequest>(CommandID.SHARE_INVITE_CODE_REQUEST, null);
     }
 
     public static void OnLottery_share_answer(ShareInviteCodeAnswer ans)
@@ -276,13 +276,13 @@ public static class GameBackend
     }
     public static void RequestRecommandServer()
     {
-        networkLayer.Send(CommandID.CMD_SERVER_NOMINATE_REQUEST);
+        networkLayer.Send(CommandID.SERVER_NOMINATE_REQUEST);
     }
 
     public static void RequestHeartBeat()
     {
         SystemTimeRequest request = new SystemTimeRequest();
-        networkLayer.Send(CommandID.CMD_SYSTEM_TIME_REQUEST, request);
+        networkLayer.Send(CommandID.SYSTEM_TIME_REQUEST, request);
     }
 
     public static void RequestKickPlayer(int _masterID, int _udid)
@@ -290,7 +290,7 @@ public static class GameBackend
         RoomMasterKillPlayerRequest request = new RoomMasterKillPlayerRequest();
         request.masterPid = _masterID;
         request.killedPid = _udid;
-        networkLayer.Send(CommandID.CMD_ROOM_MASTER_KILL_PLAYER_REQUEST, request, -1);
+        networkLayer.Send(CommandID.ROOM_MASTER_KILL_PLAYER_REQUEST, request, -1);
     }
 
     public static void RequestRegisterPlayer(string _userName, string _password)
@@ -301,7 +301,7 @@ public static class GameBackend
         // Registration always uses the "OFFICE" type, matching the login that OnRegisterAnswer
         // starts on success.
         request.ssoType = "OFFICE";
-        networkLayer.Send(CommandID.CMD_REGISTER_REQUEST, request);
+        networkLayer.Send(CommandID.REGISTER_REQUEST, request);
     }
 
     public static event Action<ServerInfo> recommandServerRecieved;
@@ -315,7 +315,7 @@ public static class GameBackend
     }
     public static void RequestServerList()
     {
-        networkLayer.Send(CommandID.CMD_SERVER_LIST_REQUEST);
+        networkLayer.Send(CommandID.SERVER_LIST_REQUEST);
     }
 
     public static event Action<List<ServerInfo>> serverListEvent; //当服务器列表回应时触发
@@ -358,7 +358,7 @@ public static class GameBackend
         {
             DataPool.Instance.PlatformType = request.ssoType;
         }
-        networkLayer.Send(CommandID.CMD_LOGIN_REQUEST, request);
+        networkLayer.Send(CommandID.LOGIN_REQUEST, request);
     }
 
     public static event Action<bool> loginEvent;
@@ -410,7 +410,7 @@ public static class GameBackend
         DataPool.Instance.clientSetting = new JSONClass();
         WorldLoginRequest request = new WorldLoginRequest();
         request.sessionId = DataPool.Instance.Session;
-        networkLayer.Send(CommandID.CMD_WORLD_LOGIN_REQUEST, request);
+        networkLayer.Send(CommandID.WORLD_LOGIN_REQUEST, request);
     }
 
     public static event Action<WorldLoginAnswer> worldLoginEvent;
@@ -482,7 +482,7 @@ public static class GameBackend
     }
     public static void RequestCreateRole(CreateRoleRequest request)
     {
-        networkLayer.Send(CommandID.CMD_CREATE_ROLE_REQUEST, request, (int)CommandID.CMD_CREATE_ROLE_ANSWER);
+        networkLayer.Send(CommandID.CREATE_ROLE_REQUEST, request, (int)CommandID.CREATE_ROLE_ANSWER);
     }
 
     public static event Action<CreateRoleAnswer> createRoleEvent;
@@ -501,7 +501,7 @@ public static class GameBackend
         DataPool.Instance.loginLocalTime = System.DateTime.UtcNow;
         DataPool.Instance.loginServerTime = System.DateTime.UtcNow;
 
-        networkLayer.Send(CommandID.CMD_ENTER_WORLD_REQUEST, -1);
+        networkLayer.Send(CommandID.ENTER_WORLD_REQUEST, -1);
     }
 
     public static event Action<EnterWorldAnswer> enterWorldEvent;
@@ -780,7 +780,7 @@ public static class GameBackend
         request.roomId = roomID;
         request.pwd = pwd;
         request.activity = needPwd;
-        networkLayer.Send(CommandID.CMD_ENTER_ROOM__REQUEST, request);
+        networkLayer.Send(CommandID.ENTER_ROOM_REQUEST, request);
     }
 
     /// <summary>
@@ -831,7 +831,7 @@ public static class GameBackend
     public static void RequestExitRoom()
     {
         ExitRoomRequest request = new ExitRoomRequest();
-        networkLayer.Send(CommandID.CMD_EXIT_ROOM_REQUEST, request, (int)CommandID.CMD_EXIT_ROOM_ANSWER);
+        networkLayer.Send(CommandID.EXIT_ROOM_REQUEST, request, (int)CommandID.EXIT_ROOM_ANSWER);
     }
 
     static void OnExitRoomNotify(ExitRoomNotify notify)
@@ -852,7 +852,7 @@ public static class GameBackend
         CreateRoomRequest request = new CreateRoomRequest();
         request.createTeamType = roomType;
         request.pwd = pwd;
-        networkLayer.Send(CommandID.CMD_CREATE_ROOM_REQUEST, request);
+        networkLayer.Send(CommandID.CREATE_ROOM_REQUEST, request);
     }
     static void OnCreateRoomAnswer(CreateRoomAnswer answer)
     {
@@ -866,7 +866,7 @@ public static class GameBackend
     {
         ChangeReadyRequest request = new ChangeReadyRequest();
         request.readyState = readyState;
-        networkLayer.Send(CommandID.CMD_CHANGE_READY_REQUEST, request);
+        networkLayer.Send(CommandID.CHANGE_READY_REQUEST, request);
     }
     static void OnChangeReadyNotify(ChangeReadyNotify notify)
     {
@@ -931,7 +931,7 @@ public static class GameBackend
     public static void PlayerEndSpeakRequest()
     {
         PlayerEndSpeakRequest request = new PlayerEndSpeakRequest();
-        networkLayer.Send(CommandID.CMD_PLAYER_END_SPEAK_REQUEST, request);
+        networkLayer.Send(CommandID.PLAYER_END_SPEAK_REQUEST, request);
     }
 
     static void OnPlayerEndSpeakNotify(PlayerEndSpeakNotify notify)
@@ -948,7 +948,7 @@ public static class GameBackend
         PlayerExecRequest request = new PlayerExecRequest();
         request.objs = objs;
         request.type = (int)type;
-        networkLayer.Send(CommandID.CMD_PLAYER_EXEC_REQUEST, request);
+        networkLayer.Send(CommandID.PLAYER_EXEC_REQUEST, request);
 
     }
     static void OnPlayerExecAnswer(PlayerExecAnswer answer)
@@ -1026,14 +1026,14 @@ public static class GameBackend
         // raiseDisconnectEvent is cleared before the logout request goes out.
         networkLayer.raiseDisconnectEvent = false;
         WorldLogoutRequest request = new WorldLogoutRequest();
-        networkLayer.Send(CommandID.CMD_WORLD_LOGOUT_REQUEST, request);
+        networkLayer.Send(CommandID.WORLD_LOGOUT_REQUEST, request);
     }
 
     public static void RequestSaveClientSettings(string clientSettings)
     {
         ClientSettingSaveRequest request = new ClientSettingSaveRequest();
         request.clientSetting = clientSettings;
-        networkLayer.Send(CommandID.CMD_CLIENT_SETTING_SAVE_REQUEST, request);
+        networkLayer.Send(CommandID.CLIENT_SETTING_SAVE_REQUEST, request);
 
     }
 
@@ -1044,7 +1044,7 @@ public static class GameBackend
     public static void RequestGetFriends()
     {
         GetFriendsRequest request = new GetFriendsRequest();
-        networkLayer.Send(CommandID.CMD_GET_FRIENDS_REQUEST, request, (int)CommandID.CMD_GET_FRIENDS_ANSWER);
+        networkLayer.Send(CommandID.GET_FRIENDS_REQUEST, request, (int)CommandID.GET_FRIENDS_ANSWER);
     }
 
     static void OnGetFriendsAnswer(GetFriendsAnswer answer)
@@ -1073,7 +1073,7 @@ public static class GameBackend
         }
         AddFriendRequest request = new AddFriendRequest();
         request.uid = uid;
-        networkLayer.Send(CommandID.CMD_ADD_FRIEND_REQUEST, request);
+        networkLayer.Send(CommandID.ADD_FRIEND_REQUEST, request);
     }
     static void OnAddFriendAnswer(AddFriendAnswer addfriendAnswer)
     {
@@ -1102,7 +1102,7 @@ public static class GameBackend
         // The protocol uses 0 for agree and 1 for refuse, the reverse of the bool.
         // HandleInviteJoinTeamRequest uses the same convention.
         request.ender = isAgree ? 0 : 1;
-        networkLayer.Send(CommandID.CMD_HANDLE_ADD_FRIEND_REQUEST, request);
+        networkLayer.Send(CommandID.HANDLE_ADD_FRIEND_REQUEST, request);
     }
 
     static void OnHandleAddFriendAnswer(HandleAddFriendAnswer answer)
@@ -1135,7 +1135,7 @@ public static class GameBackend
     {
         DeleteFriendRequest request = new DeleteFriendRequest();
         request.uid = uid;
-        networkLayer.Send(CommandID.CMD_DELETE_FRIEND_REQUEST, request);
+        networkLayer.Send(CommandID.DELETE_FRIEND_REQUEST, request);
     }
 
     static void OnDeleteFriendAnswer(DeleteFriendAnswer sf)
@@ -1186,7 +1186,7 @@ public static class GameBackend
     {
         FindFriendByNameRequest request = new FindFriendByNameRequest();
         request.name = name;
-        networkLayer.Send(CommandID.CMD_FIND_FRIEND_BY_NAME_REQUEST, request);
+        networkLayer.Send(CommandID.FIND_FRIEND_BY_NAME_REQUEST, request);
     }
 
     public static void OnFindFriendByNameAnswer(FindFriendByNameAnswer answer)
@@ -1202,7 +1202,7 @@ public static class GameBackend
     {
         GetFriendDataRequest request = new GetFriendDataRequest();
         request.id = id;
-        networkLayer.Send(CommandID.CMD_GET_FRIEND_DATA_REQUEST, request);
+        networkLayer.Send(CommandID.GET_FRIEND_DATA_REQUEST, request);
     }
     public static void OnGetFriendDataAnswer(GetFriendDataAnswer answer)
     {
@@ -1246,7 +1246,7 @@ public static class GameBackend
     {
         FollowFriendRequest request = new FollowFriendRequest();
         request.uid = id;
-        networkLayer.Send(CommandID.CMD_FILLOW_FRIEND_REQUEST, request);
+        networkLayer.Send(CommandID.FOLLOW_FRIEND_REQUEST, request);
 
     }
 
@@ -1268,7 +1268,7 @@ public static class GameBackend
     public static void RequestGetApplyFriends()
     {
         GetApplyFriendsRequest request = new GetApplyFriendsRequest();
-        networkLayer.Send(CommandID.CMD_GET_APPLY_FRIENDS_REQUEST, request);
+        networkLayer.Send(CommandID.GET_APPLY_FRIENDS_REQUEST, request);
     }
     static void OnGetApplyFriendAnswer(GetApplyFriendsAnswer answer)
     {
@@ -1302,7 +1302,7 @@ public static class GameBackend
 
         changeHeadUrlRequest request = new changeHeadUrlRequest();
         request.head = head;
-        networkLayer.Send(CommandID.CMD_CHANGE_HEAD_REQUEST, request);
+        networkLayer.Send(CommandID.CHANGE_HEAD_URL_REQUEST, request);
 
     }
     static void OnChangeHeadUrlAnswer(changeHeadUrlAnswer obj)
@@ -1326,7 +1326,7 @@ public static class GameBackend
     public static void RequestShopCount()
     {
         PayTimesRequest requst = new PayTimesRequest();
-        networkLayer.Send(CommandID.CMD_SHOP_REQUEST, requst);
+        networkLayer.Send(CommandID.PAY_TIMES_REQUEST, requst);
     }
     public static void OnShopAnswer(PayTimesAnswer answer)
     {
@@ -1343,7 +1343,7 @@ public static class GameBackend
         // Only whether a password was given is sent. Any nonzero pwd becomes true, and the number
         // itself is dropped.
         request.pwd = pwd == 0 ? false : true;
-        networkLayer.Send(CommandID.CMD_CREATE_TEAM_REQUEST, request);
+        networkLayer.Send(CommandID.CREATE_TEAM_REQUEST, request);
     }
 
     static void OnCreateTeamAnswer(CreateTeamAnswer answer)
@@ -1366,7 +1366,7 @@ public static class GameBackend
     {
         InviteJoinTeamRequest request = new InviteJoinTeamRequest();
         request.uid = uid;
-        networkLayer.Send(CommandID.CMD_INVITEJOINTEAM_REQUEST, request);
+        networkLayer.Send(CommandID.INVITE_JOIN_TEAM_REQUEST, request);
     }
 
     static void OnInviteJoinTeamNotify(InviteJoinTeamNotify obj)
@@ -1396,7 +1396,7 @@ public static class GameBackend
         handleInviteJoinTeamRequest.ender = ender;
         handleInviteJoinTeamRequest.teamId = teamId;
         handleInviteJoinTeamRequest.iUid = DataPool.Instance.localPlayer.uid;
-        networkLayer.Send(CommandID.CMD_HANDLE_INVITEJOINTEAM_REQUEST, handleInviteJoinTeamRequest);
+        networkLayer.Send(CommandID.HANDLE_INVITE_JOIN_TEAM_REQUEST, handleInviteJoinTeamRequest);
         // On accept, the handle request goes out first, then the join is attempted. Both depend on
         // localPlayer being set.
         if (ender == 0)
@@ -1486,7 +1486,7 @@ public static class GameBackend
     {
         ExchangeRequest request = new ExchangeRequest();
         request.code = _cdKey;
-        networkLayer.Send(CommandID.CMD_REQUEST_EXCHANGE, request, (int)CommandID.CMD_ANSWER_EXCHANGE);
+        networkLayer.Send(CommandID.EXCHANGE_REQUEST, request, (int)CommandID.EXCHANGE_ANSWER);
     }
 
     //通知兑换码状态
@@ -1520,7 +1520,7 @@ public static class GameBackend
     {
         AppealRequest request = new AppealRequest();
         request.appealReason = _request;
-        networkLayer.Send(CommandID.CMD_APPEAL_REQUEST, request);
+        networkLayer.Send(CommandID.APPEAL_REQUEST, request);
     }
 
     //通知申诉
@@ -1539,7 +1539,7 @@ public static class GameBackend
     public static void RequestQianDao()
     {
         CheckInRequest request = new CheckInRequest();
-        networkLayer.Send(CommandID.CMD_CHECK_IN_REQUEST, request, (int)CommandID.CMD_CHECK_IN_ANSWER);
+        networkLayer.Send(CommandID.CHECK_IN_REQUEST, request, (int)CommandID.CHECK_IN_ANSWER);
     }
 
     //通知签到信息
@@ -1556,7 +1556,7 @@ public static class GameBackend
     public static void RequestQianDaoXinXi()
     {
         CurrCheckInInfoRequest request = new CurrCheckInInfoRequest();
-        networkLayer.Send(CommandID.CMD_CURR_CHECK_IN_INFO_REQUEST, request);
+        networkLayer.Send(CommandID.CURR_CHECK_IN_INFO_REQUEST, request);
     }
 
     //操作当前签到状态
@@ -1596,7 +1596,7 @@ public static class GameBackend
     {
         GiftInfoRequest _request = new GiftInfoRequest();
         _request.playerId = DataPool.Instance.LocalUID;
-        networkLayer.Send(CommandID.CMD_GIFT_INFO_REQUEST, _request);
+        networkLayer.Send(CommandID.GIFT_INFO_REQUEST, _request);
     }
 
     //////////////////////////////////////////////////////***************************举报***********************/////////////////
@@ -1608,7 +1608,7 @@ public static class GameBackend
         // The int is cast straight to the enum, so any value passes through unchanged.
         _request.reasonInform = (InformReason)_reasonID;
         _request.otherReason = _reason;
-        networkLayer.Send(CommandID.CMD_INFORM_FRIEND_REQUEST, _request, (int)CommandID.CMD_INFORM_FRIEND_ANSWER);
+        networkLayer.Send(CommandID.INFORM_FRIEND_REQUEST, _request, (int)CommandID.INFORM_FRIEND_ANSWER);
     }
 
     //提交举报成功
@@ -1627,7 +1627,7 @@ public static class GameBackend
         BuyItemsRequest _request = new BuyItemsRequest();
         _request.item_id = _id;
         _request.item_num = _num;
-        networkLayer.Send(CommandID.CMD_BUY_ITEMS_REQUEST, _request, (int)CommandID.CMD_BUY_ITEMS_ANSWER);
+        networkLayer.Send(CommandID.BUY_ITEMS_REQUEST, _request, (int)CommandID.BUY_ITEMS_ANSWER);
     }
     //通知是否购买成功
     public static MyAction BuyShopUpdateUI;
@@ -1665,7 +1665,7 @@ public static class GameBackend
         _request.id = _id;
         _request.num = _num;
         _request.extInfo = str;
-        networkLayer.Send(CommandID.CMD_USE_PACKAGEITEM_REQUEST, _request);
+        networkLayer.Send(CommandID.USE_PACKAGE_ITEM_REQUEST, _request);
 
     }
     //通知背包物品使用是否成功
@@ -1715,7 +1715,7 @@ public static class GameBackend
     {
         ItemUseInfRequest _request = new ItemUseInfRequest();
 
-        networkLayer.Send(CommandID.CMD_ItemUseInf_REQUEST, _request, (int)CommandID.CMD_ItemUseInf_ANSWER);
+        networkLayer.Send(CommandID.ITEMUSEINF_REQUEST, _request, (int)CommandID.ITEMUSEINF_ANSWER);
     }
 
     //游戏道具时效再次获得刷新推送状态
@@ -1728,7 +1728,7 @@ public static class GameBackend
     public static void OnPackageRequest()
     {
         PackageRequest _request = new PackageRequest();
-        networkLayer.Send(CommandID.CMD_PACKAGE_REQUEST, _request, (int)CommandID.CMD_PACKAGE_ANSWER);
+        networkLayer.Send(CommandID.PACKAGE_REQUEST, _request, (int)CommandID.PACKAGE_ANSWER);
 
     }
 
@@ -1768,7 +1768,7 @@ public static class GameBackend
         request.roomEffect = effect;
         // Other requests pass their answer id here. This one passes the notify id, which is the
         // only room-password reply registered above.
-        networkLayer.Send(CommandID.CMD_ROOM_PWD_SETTING_REQUEST, request, (int)CommandID.CMD_ROOM_PWD_SETTING_NOTIFY);
+        networkLayer.Send(CommandID.ROOM_PWD_SETTING_REQUEST, request, (int)CommandID.ROOM_PWD_SETTING_NOTIFY);
     }
 
     //response
@@ -1790,7 +1790,7 @@ public static class GameBackend
 
         JoinTeamRequest request = new JoinTeamRequest();
         request.teamId = teamId;
-        networkLayer.Send(CommandID.CMD_JOIN_TEAM_REQUEST, request);
+        networkLayer.Send(CommandID.JOIN_TEAM_REQUEST, request);
     }
     ///初始抢神分
 
@@ -1824,7 +1824,7 @@ public static class GameBackend
         _request.telNo = _mobile;
         // The _QQ argument is sent in the address field.
         _request.address = _QQ;
-        networkLayer.Send(CommandID.CMD_APPLY_GET_ITEM_REQUEST, _request);
+        networkLayer.Send(CommandID.APPLY_GET_ITEM_REQUEST, _request);
     }
 
     static void OnApplyGetItemAnswer(ApplyGetItemAnswer obj)
@@ -1895,7 +1895,7 @@ public static class GameBackend
     {
         ExitTeamRequest request = new ExitTeamRequest();
 
-        networkLayer.Send(CommandID.CMD_EXIT_TEAM_REQUEST, request);
+        networkLayer.Send(CommandID.EXIT_TEAM_REQUEST, request);
     }
 
     static void OnExitTeamNotify(ExitTeamNotify notify)
@@ -1934,7 +1934,7 @@ public static class GameBackend
         QuickJoinGameRequest request = new QuickJoinGameRequest();
         request.uid = uid;
         request.roomType = type;
-        networkLayer.Send(CommandID.CMD_QUICK_JOIN_GAME_REQUEST, request);
+        networkLayer.Send(CommandID.QUICK_JOIN_GAME_REQUEST, request);
     }
 
     public static void RequestEnterAlgorithm(CreateTeamType type)
@@ -1942,14 +1942,14 @@ public static class GameBackend
         //进入算法匹配
         EnterAlgorithmRequest request = new EnterAlgorithmRequest();
         request.roomType = type;
-        networkLayer.Send(CommandID.CMD_ENTER_ALGORITHM_REQUEST, request);
+        networkLayer.Send(CommandID.ENTER_ALGORITHM_REQUEST, request);
     }
 
     public static void RequestExitAlgorithm()
     {
         //退出算法匹配
         ExitAlgorithmRequest request = new ExitAlgorithmRequest();
-        networkLayer.Send(CommandID.CMD_EXIT_ALGORITHM_REQUEST, request);
+        networkLayer.Send(CommandID.EXIT_ALGORITHM_REQUEST, request);
     }
 
     public static Action<ExitAlgorithmNotify> ExitAlgorithmNotifyAction;
@@ -1983,7 +1983,7 @@ public static class GameBackend
     {
         GetTopRequest request = new GetTopRequest();
         Debug.Log(networkLayer == null);
-        networkLayer.Send(CommandID.CMD_GET_TOP_REQUEST, request);
+        networkLayer.Send(CommandID.GET_TOPS_DATA_REQUEST, request);
         Debug.Log("请求");
     }
 
@@ -2022,7 +2022,7 @@ public static class GameBackend
     {
         ChangeNameRequest request = new ChangeNameRequest();
         request.name = name;
-        networkLayer.Send(CommandID.CMD_CHANGE_NAME_REQUEST, request);
+        networkLayer.Send(CommandID.CHANGE_NAME_REQUEST, request);
     }
     static void OnChangeNameAnswer(ChangeNameAnswer answer)
     {
@@ -2068,7 +2068,7 @@ public static class GameBackend
     {
         ChangePicturesRequest request = new ChangePicturesRequest();
         request.picture = picture;
-        networkLayer.Send(CommandID.CMD_CHANGE_PICTURES_REQUEST, request);
+        networkLayer.Send(CommandID.CHANGE_PICTURES_REQUEST, request);
     }
     public static void OnChangePicturesAnswer(ChangePicturesAnswer answer)
     {
@@ -2093,7 +2093,7 @@ public static class GameBackend
     public static void SendPlayerTaskRequest()
     {
         PlayerTaskRequest request = new PlayerTaskRequest();
-        networkLayer.Send(CommandID.CMD_PLAYER_TASK_REQUEST, request);
+        networkLayer.Send(CommandID.PLAYER_TASK_REQUEST, request);
     }
 
     /// <summary>
@@ -2110,7 +2110,7 @@ public static class GameBackend
     {
         PlayerTaskRewardRequest request = new PlayerTaskRewardRequest();
         request.id = taskId;
-        networkLayer.Send(CommandID.CMD_PLAYER_TASK_REWARD_REQUEST, request);
+        networkLayer.Send(CommandID.PLAYER_TASK_REWARD_REQUEST, request);
 
     }
     /// <summary>
@@ -2134,7 +2134,7 @@ public static class GameBackend
 
     public static void OnSendGiftRequest(SendGiftRequest _request)
     {
-        networkLayer.Send(CommandID.CMD_SEND_GIFT_REQUEST, _request);
+        networkLayer.Send(CommandID.SEND_GIFT_REQUEST, _request);
     }
 
     /// <summary>
@@ -2144,7 +2144,7 @@ public static class GameBackend
     {
         SendGiftLogRequest _request = new SendGiftLogRequest();
         _request.playerId = id;
-        networkLayer.Send(CommandID.CMD_SEND_GIFT_LOG_REQUEST, _request);
+        networkLayer.Send(CommandID.SEND_GIFT_LOG_REQUEST, _request);
     }
 
     static void OnReceiveGiftLogAnswer(SendGiftLogAnswer data)
