@@ -15,14 +15,15 @@ public class RoomProcessDestroyComp : MonoBehaviour
     }
 
     /// <summary>
-    /// Subscribes only if the current mode is a RoomMode. OnDisable removes it the same way.
+    /// Subscribes to GameBackend's notify, which the network raises (RoomMode's own event is never
+    /// raised), only if the current mode is a RoomMode. OnDisable removes it the same way.
     /// </summary>
     void OnEnable()
     {
         RoomMode mode = GameMode.currentMode as RoomMode;
         if (mode != null)
         {
-            mode.execGameNotifyEvent += this.OnExecGameNotifyEvent;
+            GameBackend.execGameNotifyEvent += this.OnExecGameNotifyEvent;
         }
     }
 
@@ -31,7 +32,7 @@ public class RoomProcessDestroyComp : MonoBehaviour
         RoomMode mode = GameMode.currentMode as RoomMode;
         if (mode != null)
         {
-            mode.execGameNotifyEvent -= this.OnExecGameNotifyEvent;
+            GameBackend.execGameNotifyEvent -= this.OnExecGameNotifyEvent;
         }
     }
 
