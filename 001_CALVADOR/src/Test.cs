@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
-using UnityEngine.Rendering;
 using UnityEngine.Events;
-using UnityEngine.Internal;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 

@@ -1,0 +1,162 @@
+// Stands in for the Unity engine (the host): Resources, asset bundles and asynchronous operations. There is
+// no art here: a GameObject asset is a blank placeholder prefab named after the asset; other assets are null.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+    public class AsyncOperation : YieldInstruction
+    {
+        internal bool m_Done;
+
+        public bool isDone
+        {
+            get { return m_Done; }
+        }
+
+        public float progress
+        {
+            get { return m_Done ? 1f : 0f; }
+        }
+
+        public bool allowSceneActivation { get; set; } = true;
+    }
+
+    public sealed class AssetBundleRequest : AsyncOperation
+    {
+        public Object asset { get; internal set; }
+    }
+
+    public sealed class AssetBundleManifest : Object
+    {
+        public string[] GetAllAssetBundles()
+        {
+            return new string[0];
+        }
+
+        public string[] GetDirectDependencies(string assetBundleName)
+        {
+            return new string[0];
+        }
+    }
+
+    internal static class AssetStore
+    {
+        static readonly Dictionary<string, GameObject> s_Prefabs = new Dictionary<string, GameObject>();
+
+        public static Object Load(string path, Type type)
+        {
+            if (type == typeof(AssetBundleManifest))
+                return new AssetBundleManifest { name = "AssetBundleManifest" };
+            if (type != typeof(GameObject) && type != typeof(Object))
+                return null;
+            GameObject go;
+            if (!s_Prefabs.TryGetValue(path, out go) || go == null)
+                s_Prefabs[path] = go = Placeholders.CreatePrefab(Path.GetFileName(path));
+            return go;
+        }
+    }
+
+    public static class Resources
+    {
+        public static Object Load(string path)
+        {
+            return AssetStore.Load(path, typeof(Object));
+        }
+
+        public static T Load<T>(string path) where T : Object
+        {
+            return AssetStore.Load(path, typeof(T)) as T;
+        }
+
+        public static Object GetBuiltinResource(Type type, string path)
+        {
+            return AssetStore.Load(path, type);
+        }
+    }
+
+    public sealed class AssetBundle : Object
+    {
+        public static AssetBundle LoadFromFile(string path)
+        {
+            if (!File.Exists(path))
+                return null;
+            return new AssetBundle { name = Path.GetFileName(path) };
+        }
+
+        public static AssetBundle LoadFromMemory(byte[] binary)
+        {
+            return new AssetBundle();
+        }
+
+        public Object LoadAsset(string name)
+        {
+            return AssetStore.Load(name, typeof(Object));
+        }
+
+        public T LoadAsset<T>(string name) where T : Object
+        {
+            return AssetStore.Load(name, typeof(T)) as T;
+        }
+
+        public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object
+        {
+            AssetBundleRequest request = new AssetBundleRequest();
+            request.asset = LoadAsset<T>(name);
+            request.m_Done = true;
+            return request;
+        }
+
+        public Object[] LoadAllAssets()
+        {
+            return new Object[0];
+        }
+
+        public void Unload(bool unloadAllLoadedObjects)
+        {
+        }
+    }
+
+    // There is no device: calls do nothing and return defaults.
+    public class AndroidJavaObject : IDisposable
+    {
+        public AndroidJavaObject(string className, params object[] args)
+        {
+        }
+
+        public void Call(string methodName, params object[] args)
+        {
+        }
+
+        public T Call<T>(string methodName, params object[] args)
+        {
+            return default(T);
+        }
+
+        public T GetStatic<T>(string fieldName)
+        {
+            return default(T);
+        }
+
+        public void CallStatic(string methodName, params object[] args)
+        {
+        }
+
+        public T CallStatic<T>(string methodName, params object[] args)
+        {
+            return default(T);
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    public class AndroidJavaClass : AndroidJavaObject
+    {
+        public AndroidJavaClass(string className) : base(className)
+        {
+        }
+    }
+}
