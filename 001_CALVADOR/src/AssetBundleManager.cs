@@ -34,6 +34,11 @@ public class AssetBundleManager
     /// 资源配置表是否加载
     /// </summary>
     private static bool IsMetaLoaded { get; set; }
+
+    /// <summary>
+    /// The manifest AssetBundleLoadManifestOperation loaded.
+    /// </summary>
+    public static AssetBundleManifest AssetBundleManifestObject { get; set; }
     
     /// <summary>
     ///     加载meta booldle信息列表

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using protocol.v2;
-using Debugger;
 
 /// <summary>
 /// Confirmation dialog shared by shop purchase and backpack use. mId selects the mode: 0 means buy,

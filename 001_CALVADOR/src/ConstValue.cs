@@ -1,4 +1,5 @@
 using DG.Tweening;
+using System.ComponentModel;
 
 #region 游戏音效类型
 /// <summary>
@@ -33,8 +34,9 @@ public static class TimeSetting
 #endregion 
 
 /// <summary>
-/// Values are explicit, so reordering members keeps them stable. Numbering jumps from 24 to 50, and
-/// 25 to 49 belong to no member.
+/// Values are explicit, so reordering members keeps them stable. Numbering jumps from 26 to 50, and
+/// 27 to 49 belong to no member. The room screen names several phases otherwise; those names are
+/// listed last with the value of the phase they mean.
 /// </summary>
 public enum OperProcessType
 {
@@ -93,6 +95,19 @@ public enum OperProcessType
 
     FangZhuSettingDeath = 53,//房主死亡
     WanShangSettingDeath = 54,//玩家死亡
+
+    TianHei = 25,//天黑了
+    ZhuXiaoFaYan = 26,
+
+    KaiShiYouXi = StartGame,//开始游戏
+    QiangZhiWei = RobberyJob,//抢身份
+    QingRenMingPai = ShowJob,//确认身份
+    YuYanJiaKongZhi = YuYanJiaZhiXingDongZuo,//预言家控制
+    LangRenShaRen = LangRenZhiXingDongZuo,//狼人选择杀人
+    JingXuanJingZhangPk = JingZhangPkFaYan,//竞选警长PK
+    QiYi = FangZhuFaYan,//放逐发言
+    SiWangJieSuan = FangZhuSettingDeath,//死亡结算
+    WanShangSiWangNengLiJieSuan = WanShangSettingDeath,//晚上死亡结算
 }
 
 /// <summary>
@@ -125,22 +140,35 @@ public enum PLAY_TYPE
 public enum Job
 {
     None,
+    [Description("狼人")]
     WEREWOLF,//狼人
+    [Description("预言家")]
     SEER,//预言家
+    [Description("猎人")]
     HUNTER,//猎人
+    [Description("女巫")]
     SORCERESS,//女巫
+    [Description("守卫")]
     GUARD ,//守卫
+    [Description("盗贼")]
     THIEF,//盗贼
+    [Description("丘比特")]
     CUPID ,//丘比特
+    [Description("混血儿")]
     HYBRID,//混血儿
+    [Description("白痴")]
     IDIOT ,//白痴
+    [Description("平民")]
     CIVILIAN ,//平民模式
+    [Description("好人")]
     GOOD ,//好人模式
+    [Description("流氓")]
     GOODMAND//流氓
 }
 
 /// <summary>
-/// none is declared last and equals 3, so default(UseType) is head, not none.
+/// none equals 3, so default(UseType) is head, not none. login is the photo uploader's name for
+/// head.
 /// </summary>
 public enum UseType
 {
@@ -151,7 +179,8 @@ public enum UseType
     //创建房间时选择轮回模式
     create,
 	//默认类型
-	none
+	none,
+    login = head
 }
 
 public enum TaskType
@@ -159,11 +188,17 @@ public enum TaskType
     /// <summary>
     /// 每日任务
     /// </summary>
-    everydayTask
+    everydayTask,
+    Basis = everydayTask,
+    /// <summary>
+    /// 七日任务
+    /// </summary>
+    Seven
 }
 
 /// <summary>
-/// unfinished is 0, so a default-initialised state reads as unfinished.
+/// unfinished is 0, so a default-initialised state reads as unfinished. notComplete is the task
+/// model's name for it.
 /// </summary>
 public enum TaskBoxState
 {
@@ -172,7 +207,8 @@ public enum TaskBoxState
     //可领取奖励
     canReceive,
     //已领取
-    alreadyReceived
+    alreadyReceived,
+    notComplete = unfinished
 }
 
 public enum Tache
@@ -221,7 +257,8 @@ public enum RoomMessageBoxShowType
 
 /// <summary>
 /// Numbering starts at 1, so 0 and default(PlayerExecType) match no member. Gaps run from 30 to 51
-/// and from 54 to 99, with CheriffDestroy at 100.
+/// and from 54 to 99, with CheriffDestroy at 100. The names the room screen reads notifies and
+/// answers under are listed last with the value of the action they mean.
 /// </summary>
 public enum PlayerExecType
 {
@@ -359,7 +396,17 @@ public enum PlayerExecType
     /// <summary>
     /// 销毁警长技能
     /// </summary>
-    CheriffDestroy = 100
+    CheriffDestroy = 100,
+
+    RetreatWater = TuiShui,//退水
+    ShangJingAndTuishui = DangXuanJingZhang,//上警退水结束, 当选警长
+    ByrefsByRoleId = BaiChiShenFenXianShi,//白痴翻牌
+    ZiBao = RenLang,//自爆
+    BeginSpeak = FreeSpeechStart,//开始发言
+    EndSpeak = FreeSpeechEnd,//结束发言
+    BanSpeakNo = OfBanSpeak,//当前麦被禁
+    QiangShenFen = SelectJob,//抢身份
+    MingPai = BaiChiShenFenXianShi//明牌
 }
 
 /// <summary>
@@ -448,4 +495,94 @@ public enum ShareType
     Image,
     //网页
     Webpage
+}
+
+/// <summary>
+/// ProcessData.dayornight: 0 is day and 1 is night.
+/// </summary>
+public enum DaynightType
+{
+    //天亮
+    TIANLIANG = 0,
+    //天黑
+    TIANHEI = 1
+}
+
+/// <summary>
+/// Which death skill the cancel button declines: 1 is the sheriff's badge, 2 the hunter's shot.
+/// 0 means none is pending.
+/// </summary>
+public enum DeathType
+{
+    //警长死亡移交警徽
+    Sheriff = 1,
+    //猎人死亡开枪
+    Hunter = 2
+}
+
+/// <summary>
+/// The speaking order the sheriff picks, sent with PoliceDecisionTalk. Up and Down match the
+/// marks SetPolicUpAndDown shows on the two seats.
+/// </summary>
+public enum PoliceDecisionType
+{
+    Up = 0,
+    Down = 1
+}
+
+/// <summary>
+/// PlayerExecAnswer states past the plain failures 1 to 13: the action needs a resource or an item
+/// the player lacks.
+/// </summary>
+public enum AlgorithmResult
+{
+    //体力不足
+    NOT_ENOUGH_SCORE = 14,
+    //体力礼物不足
+    NOT_ENOUGH_PROP = 15
+}
+
+/// <summary>
+/// InformFriendAnswer.state: 0 is success, as in the other answers.
+/// </summary>
+public enum InformState
+{
+    SUCCESS = 0
+}
+
+/// <summary>
+/// UsePackageItemAnswer.state: 0 is success, as in the other answers.
+/// </summary>
+public enum UsePackageItem
+{
+    SUCCESS = 0
+}
+
+/// <summary>
+/// Item ids the client treats specially.
+/// </summary>
+public enum ENUM_PropID
+{
+    //改名卡
+    HighRename = 501
+}
+
+/// <summary>
+/// Review state of an album photo. Approval is 0, so a photo without a State reads as approved.
+/// </summary>
+public enum PhotoState
+{
+    //审核通过
+    Approval = 0,
+    //审核失败
+    Refused = 1
+}
+
+/// <summary>
+/// Language of the loaded translation table.
+/// </summary>
+public enum LocaleType
+{
+    //简体中文
+    zh_CN
 }

@@ -58,4 +58,20 @@ public static class GameObjectExtension
         }
         return go;
     }
+
+    /// <summary>
+    /// StaticFuntion.CreatePrefab called on the prefab.
+    /// </summary>
+    public static GameObject CreatePrefab(this GameObject prefab, Transform parent)
+    {
+        return StaticFuntion.CreatePrefab(prefab, parent);
+    }
+
+    /// <summary>
+    /// StaticFuntion.CreatePrefabSetZero called on the prefab.
+    /// </summary>
+    public static GameObject CreatePrefabSetZero(this GameObject prefab, Transform parent)
+    {
+        return StaticFuntion.CreatePrefabSetZero(prefab, parent);
+    }
 }

@@ -26,7 +26,7 @@ public class LoadingIndicator
         Instance.SetActive(true);
     }
 
-    public static void Hide(bool succeed)
+    public static void Hide(bool succeed = true)
     {
         Debug.Log("Loading Hide is false ");
         Instance.SetActive(false);

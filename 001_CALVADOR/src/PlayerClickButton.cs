@@ -562,9 +562,10 @@ public class PlayerClickButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Only 0 and 1 are handled. Ima_hei is shared with SetOnline, so the last call wins.
+    /// Only 0 and 1 are handled; with no argument the player is shown dead. Ima_hei is shared with
+    /// SetOnline, so the last call wins.
     /// </summary>
-    public void SetDeathState(int death)
+    public void SetDeathState(int death = 1)
     {
         if (death == 0)
         {

@@ -19,4 +19,12 @@ public static class StringExtension
         }
         return len;
     }
+
+    /// <summary>
+    /// The string as a translation key, so "审核中...".Localize() is L10N.Localize("审核中...").
+    /// </summary>
+    public static string Localize(this string s)
+    {
+        return L10N.Localize(s);
+    }
 }

@@ -188,8 +188,8 @@ public class TaskModel : BaseModel
             return;
         }
         // When the box is not yet rewarded, a true GetBoxState shows notComplete and a false one
-        // shows alreadyReceived.
-        UIManger.Instance.taskUI.SetBoxState(taskData.GetBoxState()?TaskBoxState.notComplete:TaskBoxState.alreadyReceived);
+        // shows canReceive.
+        UIManger.Instance.taskUI.SetBoxState(taskData.GetBoxState()?TaskBoxState.notComplete:TaskBoxState.canReceive);
 
     }
     #endregion

@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace CALVADOR
 {
+    using Res;
     /// <summary>
     /// Completes immediately: IsDone is always true and Update false, so polling ends on the first
     /// check.

@@ -345,12 +345,12 @@ namespace CALVADOR
             });
         }
 
-        public void LoadUIFromBundle<T>(string bundle,string prefabName, Action<T> loadFinishCallback, bool push = false) where T : UIBase
+        public void LoadUIFromBundle<T>(string bundle,string prefabName, Action<T> loadFinishCallback = null, bool push = false) where T : UIBase
         {
             StartCoroutine(CoLoadUIFromBundle(bundle,prefabName, loadFinishCallback, push));
         }
 
-        public T LoadUI<T>(string prefabName, Action<T> loadFinishCallback, bool push = false) where T : UIBase
+        public T LoadUI<T>(string prefabName, Action<T> loadFinishCallback = null, bool push = false) where T : UIBase
         {
             // On a cache hit everything runs now and the component is returned; on a miss the
             // result reaches only the callback and null is returned.

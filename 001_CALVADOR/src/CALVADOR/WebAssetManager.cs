@@ -271,7 +271,7 @@ namespace CALVADOR
         /// <summary>
         /// Matches by path only, ignoring the version. The download itself keeps running.
         /// </summary>
-        public void CancelRequest(string relativePath, Action<bool, WebAsset> onfinish, Action<float> onprogress)
+        public void CancelRequest(string relativePath, Action<bool, WebAsset> onfinish, Action<float> onprogress = null)
         {
             if (string.IsNullOrEmpty(relativePath)) return;
             for (int i = 0; i < pendingList.Count; i++)
