@@ -12,6 +12,9 @@ namespace protocol.v2
   public enum AlertType
   {
             
+    [ProtoEnum(Name=@"Draw_GuildGift", Value=0)]
+    Draw_GuildGift = 0,
+            
     [ProtoEnum(Name=@"ATUpdateMulti", Value=1)]
     ATUpdateMulti = 1,
             
@@ -40,7 +43,25 @@ namespace protocol.v2
     ATReconnectSuccess = 9,
             
     [ProtoEnum(Name=@"ATDyeColorChange", Value=10)]
-    ATDyeColorChange = 10
+    ATDyeColorChange = 10,
+            
+    [ProtoEnum(Name=@"NationalDayRestartGame", Value=11)]
+    NationalDayRestartGame = 11,
+            
+    [ProtoEnum(Name=@"ExpertSelectTips", Value=12)]
+    ExpertSelectTips = 12,
+            
+    [ProtoEnum(Name=@"OpenEquipPanelSame_For_GM", Value=13)]
+    OpenEquipPanelSame_For_GM = 13,
+            
+    [ProtoEnum(Name=@"GSFish_TicketAllPaid", Value=14)]
+    GSFish_TicketAllPaid = 14,
+            
+    [ProtoEnum(Name=@"NewYearStar_CardOperation", Value=15)]
+    NewYearStar_CardOperation = 15,
+            
+    [ProtoEnum(Name=@"ContinueFish", Value=1000)]
+    ContinueFish = 1000
   }
     
 }

@@ -422,16 +422,16 @@ public sealed partial class ProtocolV2Serializer : TypeModel {
 		var value = source.ReadInt32();
 		switch (value) {
 			case 1:
-				result = protocol.v2.SendResult.SendOutTime;
+				result = protocol.v2.SendResult.SUCCESS;
 				break;
 			case 2:
-				result = protocol.v2.SendResult.AlreadyLiked;
+				result = protocol.v2.SendResult.DIAMOND_NOT_ENOUGH;
 				break;
 			case 3:
-				result = protocol.v2.SendResult.AlreadyUnliked;
+				result = protocol.v2.SendResult.GIFT_NON_EXISTENT;
 				break;
 			case 4:
-				result = protocol.v2.SendResult.AlreadyLikeEachOther;
+				result = protocol.v2.SendResult.INVALID_QUANTITY;
 				break;
 			default:
 				source.ThrowEnumException(typeof(protocol.v2.SendResult), value);
@@ -450,16 +450,16 @@ public sealed partial class ProtocolV2Serializer : TypeModel {
 		// Wire numbers are mapped member by member, so renaming or reordering enum members does
 		// not change the encoding. These numbers must stay in step with Read.
 		switch (instance) {
-			case protocol.v2.SendResult.SendOutTime:
+			case protocol.v2.SendResult.SUCCESS:
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 				break;
-			case protocol.v2.SendResult.AlreadyLiked:
+			case protocol.v2.SendResult.DIAMOND_NOT_ENOUGH:
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 				break;
-			case protocol.v2.SendResult.AlreadyUnliked:
+			case protocol.v2.SendResult.GIFT_NON_EXISTENT:
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 				break;
-			case protocol.v2.SendResult.AlreadyLikeEachOther:
+			case protocol.v2.SendResult.INVALID_QUANTITY:
 				global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:

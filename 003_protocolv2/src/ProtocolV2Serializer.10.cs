@@ -237,7 +237,7 @@ namespace protocol.@v2
             // CMT_BEGINNER_SKIP is treated as the default and is never written. A message with
             // teamType CMT_BEGINNER_SKIP carries no field 5, so the reader leaves teamType at its
             // initial value.
-            if (teamType != global::protocol.@v2.CreateTeamType.CMT_BEGINNER_SKIP)
+            if (teamType != global::protocol.@v2.CreateTeamType.NORMAL_SIX)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 // Wire numbers are fixed per member: BEGINNER_SKIP=1, BEGINNER_NOT_SKIP=2,
@@ -245,13 +245,13 @@ namespace protocol.@v2
                 // number.
                 switch (teamType)
                 {
-                    case global::protocol.@v2.CreateTeamType.CMT_BEGINNER_SKIP:
+                    case global::protocol.@v2.CreateTeamType.NORMAL_SIX:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case global::protocol.@v2.CreateTeamType.CMT_BEGINNER_NOT_SKIP:
+                    case global::protocol.@v2.CreateTeamType.NORMAL_NINE:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case global::protocol.@v2.CreateTeamType.CMT_NOT_BEGINNER:
+                    case global::protocol.@v2.CreateTeamType.ARENA_TWELVE:
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                     default:
@@ -371,13 +371,13 @@ namespace protocol.@v2
                             switch (num4)
                             {
                                 case 1:
-                                    createTeamType = global::protocol.@v2.CreateTeamType.CMT_BEGINNER_SKIP;
+                                    createTeamType = global::protocol.@v2.CreateTeamType.NORMAL_SIX;
                                     break;
                                 case 2:
-                                    createTeamType = global::protocol.@v2.CreateTeamType.CMT_BEGINNER_NOT_SKIP;
+                                    createTeamType = global::protocol.@v2.CreateTeamType.NORMAL_NINE;
                                     break;
                                 case 3:
-                                    createTeamType = global::protocol.@v2.CreateTeamType.CMT_NOT_BEGINNER;
+                                    createTeamType = global::protocol.@v2.CreateTeamType.ARENA_TWELVE;
                                     break;
                                 default:
                                     reader.ThrowEnumException(typeof(global::protocol.@v2.CreateTeamType), num4);
@@ -589,35 +589,35 @@ namespace protocol.@v2
             global::protocol.@v2.LianliankanCardType cardType = obj.cardType;
             // LCT_SPRITE_1 is the default and is left out. A card of that type is sent with only x
             // and y, and the reader never sees field 3 for it.
-            if (cardType != global::protocol.@v2.LianliankanCardType.LCT_SPRITE_1)
+            if (cardType != global::protocol.@v2.LianliankanCardType.T1)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 // Wire numbers follow the member names: SPRITE_1 to SPRITE_8 are 1 to 8. Any other
                 // value throws.
                 switch (cardType)
                 {
-                    case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_1:
+                    case global::protocol.@v2.LianliankanCardType.T1:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_2:
+                    case global::protocol.@v2.LianliankanCardType.T2:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_3:
+                    case global::protocol.@v2.LianliankanCardType.T3:
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
-                    case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_4:
+                    case global::protocol.@v2.LianliankanCardType.T4:
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
-                    case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_5:
+                    case global::protocol.@v2.LianliankanCardType.T5:
                         global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
-                    case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_6:
+                    case global::protocol.@v2.LianliankanCardType.T6:
                         global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                         break;
-                    case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_7:
+                    case global::protocol.@v2.LianliankanCardType.T7:
                         global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                         break;
-                    case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_8:
+                    case global::protocol.@v2.LianliankanCardType.T8:
                         global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                         break;
                     default:
@@ -675,28 +675,28 @@ namespace protocol.@v2
                             switch (num4)
                             {
                                 case 1:
-                                    cardType = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_1;
+                                    cardType = global::protocol.@v2.LianliankanCardType.T1;
                                     break;
                                 case 2:
-                                    cardType = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_2;
+                                    cardType = global::protocol.@v2.LianliankanCardType.T2;
                                     break;
                                 case 3:
-                                    cardType = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_3;
+                                    cardType = global::protocol.@v2.LianliankanCardType.T3;
                                     break;
                                 case 4:
-                                    cardType = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_4;
+                                    cardType = global::protocol.@v2.LianliankanCardType.T4;
                                     break;
                                 case 5:
-                                    cardType = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_5;
+                                    cardType = global::protocol.@v2.LianliankanCardType.T5;
                                     break;
                                 case 6:
-                                    cardType = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_6;
+                                    cardType = global::protocol.@v2.LianliankanCardType.T6;
                                     break;
                                 case 7:
-                                    cardType = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_7;
+                                    cardType = global::protocol.@v2.LianliankanCardType.T7;
                                     break;
                                 case 8:
-                                    cardType = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_8;
+                                    cardType = global::protocol.@v2.LianliankanCardType.T8;
                                     break;
                                 default:
                                     reader.ThrowEnumException(typeof(global::protocol.@v2.LianliankanCardType), num4);
@@ -736,28 +736,28 @@ namespace protocol.@v2
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (value)
             {
-                case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_1:
+                case global::protocol.@v2.LianliankanCardType.T1:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_2:
+                case global::protocol.@v2.LianliankanCardType.T2:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_3:
+                case global::protocol.@v2.LianliankanCardType.T3:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_4:
+                case global::protocol.@v2.LianliankanCardType.T4:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_5:
+                case global::protocol.@v2.LianliankanCardType.T5:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_6:
+                case global::protocol.@v2.LianliankanCardType.T6:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_7:
+                case global::protocol.@v2.LianliankanCardType.T7:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
-                case global::protocol.@v2.LianliankanCardType.LCT_SPRITE_8:
+                case global::protocol.@v2.LianliankanCardType.T8:
                     global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
                 default:
@@ -777,28 +777,28 @@ namespace protocol.@v2
             switch (num)
             {
                 case 1:
-                    result = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_1;
+                    result = global::protocol.@v2.LianliankanCardType.T1;
                     break;
                 case 2:
-                    result = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_2;
+                    result = global::protocol.@v2.LianliankanCardType.T2;
                     break;
                 case 3:
-                    result = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_3;
+                    result = global::protocol.@v2.LianliankanCardType.T3;
                     break;
                 case 4:
-                    result = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_4;
+                    result = global::protocol.@v2.LianliankanCardType.T4;
                     break;
                 case 5:
-                    result = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_5;
+                    result = global::protocol.@v2.LianliankanCardType.T5;
                     break;
                 case 6:
-                    result = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_6;
+                    result = global::protocol.@v2.LianliankanCardType.T6;
                     break;
                 case 7:
-                    result = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_7;
+                    result = global::protocol.@v2.LianliankanCardType.T7;
                     break;
                 case 8:
-                    result = global::protocol.@v2.LianliankanCardType.LCT_SPRITE_8;
+                    result = global::protocol.@v2.LianliankanCardType.T8;
                     break;
                 default:
                     reader.ThrowEnumException(typeof(global::protocol.@v2.LianliankanCardType), num);
@@ -852,15 +852,15 @@ namespace protocol.@v2
             global::protocol.@v2.LianliankanSideType side = obj.side;
             // LST_A is the default and is left out. LST_B is written as 2, and any other value
             // throws.
-            if (side != global::protocol.@v2.LianliankanSideType.LST_A)
+            if (side != global::protocol.@v2.LianliankanSideType.RED)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 switch (side)
                 {
-                    case global::protocol.@v2.LianliankanSideType.LST_A:
+                    case global::protocol.@v2.LianliankanSideType.RED:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case global::protocol.@v2.LianliankanSideType.LST_B:
+                    case global::protocol.@v2.LianliankanSideType.BLUE:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                     default:
@@ -905,10 +905,10 @@ namespace protocol.@v2
                             switch (num2)
                             {
                                 case 1:
-                                    side = global::protocol.@v2.LianliankanSideType.LST_A;
+                                    side = global::protocol.@v2.LianliankanSideType.RED;
                                     break;
                                 case 2:
-                                    side = global::protocol.@v2.LianliankanSideType.LST_B;
+                                    side = global::protocol.@v2.LianliankanSideType.BLUE;
                                     break;
                                 default:
                                     reader.ThrowEnumException(typeof(global::protocol.@v2.LianliankanSideType), num2);

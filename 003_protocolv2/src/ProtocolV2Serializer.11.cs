@@ -13,13 +13,13 @@ namespace protocol.v2 {
         static void Write(LianliankanPlayerExecType obj, ProtoWriter writer) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			switch((LianliankanPlayerExecType)obj) {
-				case LianliankanPlayerExecType.ExecRefresh:
+				case LianliankanPlayerExecType.LINK:
 					ProtoWriter.WriteInt32((Int32)1, writer);
 					break;
-				case LianliankanPlayerExecType.ExecSwap:
+				case LianliankanPlayerExecType.EXIT:
 					ProtoWriter.WriteInt32((Int32)2, writer);
 					break;
-				case LianliankanPlayerExecType.ExecTip:
+				case LianliankanPlayerExecType.GIVE_UP:
 					ProtoWriter.WriteInt32((Int32)3, writer);
 					break;
 				default:
@@ -39,11 +39,11 @@ namespace protocol.v2 {
 			int num = reader.ReadInt32();
 			switch(num) {
 				case 1:
-					return LianliankanPlayerExecType.ExecRefresh;
+					return LianliankanPlayerExecType.LINK;
 				case 2:
-					return LianliankanPlayerExecType.ExecSwap;
+					return LianliankanPlayerExecType.EXIT;
 				case 3:
-					return LianliankanPlayerExecType.ExecTip;
+					return LianliankanPlayerExecType.GIVE_UP;
 				default:
 					// The return after ThrowEnumException only satisfies the compiler; wire values
 					// other than 1, 2 or 3 end the read with an exception.
@@ -82,10 +82,10 @@ namespace protocol.v2 {
 			// side goes through the same fixed mapping as the standalone enum writer: Host is 1,
 			// Guest is 2, and anything else throws.
 			switch((LianliankanSideType)obj.side) {
-				case LianliankanSideType.LianliankanSide_Host:
+				case LianliankanSideType.RED:
 					ProtoWriter.WriteInt32((Int32)1, writer);
 					break;
-				case LianliankanSideType.LianliankanSide_Guest:
+				case LianliankanSideType.BLUE:
 					ProtoWriter.WriteInt32((Int32)2, writer);
 					break;
 				default:
@@ -159,10 +159,10 @@ namespace protocol.v2 {
 						// newer side type cannot be read into this object.
 						switch(num2) {
 							case 1:
-								obj.side = LianliankanSideType.LianliankanSide_Host;
+								obj.side = LianliankanSideType.RED;
 								break;
 							case 2:
-								obj.side = LianliankanSideType.LianliankanSide_Guest;
+								obj.side = LianliankanSideType.BLUE;
 								break;
 							default:
 								reader.ThrowEnumException(typeof(LianliankanSideType), num2);
@@ -276,13 +276,13 @@ namespace protocol.v2 {
 			// execType uses the same 1 to 3 mapping as the standalone LianliankanPlayerExecType
 			// writer; the two must stay in step.
 			switch((LianliankanPlayerExecType)obj.execType) {
-				case LianliankanPlayerExecType.ExecRefresh:
+				case LianliankanPlayerExecType.LINK:
 					ProtoWriter.WriteInt32((Int32)1, writer);
 					break;
-				case LianliankanPlayerExecType.ExecSwap:
+				case LianliankanPlayerExecType.EXIT:
 					ProtoWriter.WriteInt32((Int32)2, writer);
 					break;
-				case LianliankanPlayerExecType.ExecTip:
+				case LianliankanPlayerExecType.GIVE_UP:
 					ProtoWriter.WriteInt32((Int32)3, writer);
 					break;
 				default:
@@ -335,13 +335,13 @@ namespace protocol.v2 {
 						int num2 = reader.ReadInt32();
 						switch(num2) {
 							case 1:
-								obj.execType = LianliankanPlayerExecType.ExecRefresh;
+								obj.execType = LianliankanPlayerExecType.LINK;
 								break;
 							case 2:
-								obj.execType = LianliankanPlayerExecType.ExecSwap;
+								obj.execType = LianliankanPlayerExecType.EXIT;
 								break;
 							case 3:
-								obj.execType = LianliankanPlayerExecType.ExecTip;
+								obj.execType = LianliankanPlayerExecType.GIVE_UP;
 								break;
 							default:
 								reader.ThrowEnumException(typeof(LianliankanPlayerExecType), num2);
@@ -509,10 +509,10 @@ namespace protocol.v2 {
         static void Write(LianliankanSideType obj, ProtoWriter writer) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			switch((LianliankanSideType)obj) {
-				case LianliankanSideType.LianliankanSide_Host:
+				case LianliankanSideType.RED:
 					ProtoWriter.WriteInt32((Int32)1, writer);
 					break;
-				case LianliankanSideType.LianliankanSide_Guest:
+				case LianliankanSideType.BLUE:
 					ProtoWriter.WriteInt32((Int32)2, writer);
 					break;
 				default:
@@ -530,9 +530,9 @@ namespace protocol.v2 {
 			int num = reader.ReadInt32();
 			switch(num) {
 				case 1:
-					return LianliankanSideType.LianliankanSide_Host;
+					return LianliankanSideType.RED;
 				case 2:
-					return LianliankanSideType.LianliankanSide_Guest;
+					return LianliankanSideType.BLUE;
 				default:
 					reader.ThrowEnumException(typeof(LianliankanSideType), num);
 					return default(LianliankanSideType);
@@ -547,16 +547,16 @@ namespace protocol.v2 {
         static void Write(LikeRelationShip obj, ProtoWriter writer) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			switch((LikeRelationShip)obj) {
-				case LikeRelationShip.STRANGER:
+				case LikeRelationShip.I_LIKE_HER:
 					ProtoWriter.WriteInt32((Int32)1, writer);
 					break;
-				case LikeRelationShip.WEAK_FRIEND:
+				case LikeRelationShip.SHE_LIKE_ME:
 					ProtoWriter.WriteInt32((Int32)2, writer);
 					break;
 				case LikeRelationShip.FRIEND:
 					ProtoWriter.WriteInt32((Int32)3, writer);
 					break;
-				case LikeRelationShip.STRONG_FRIEND:
+				case LikeRelationShip.NO_THING:
 					ProtoWriter.WriteInt32((Int32)4, writer);
 					break;
 				default:
@@ -573,13 +573,13 @@ namespace protocol.v2 {
 			int num = reader.ReadInt32();
 			switch(num) {
 				case 1:
-					return LikeRelationShip.STRANGER;
+					return LikeRelationShip.I_LIKE_HER;
 				case 2:
-					return LikeRelationShip.WEAK_FRIEND;
+					return LikeRelationShip.SHE_LIKE_ME;
 				case 3:
 					return LikeRelationShip.FRIEND;
 				case 4:
-					return LikeRelationShip.STRONG_FRIEND;
+					return LikeRelationShip.NO_THING;
 				default:
 					reader.ThrowEnumException(typeof(LikeRelationShip), num);
 					return default(LikeRelationShip);
@@ -596,16 +596,16 @@ namespace protocol.v2 {
 			// rs is always written, so an answer without a valid relationship level cannot be
 			// serialized at all.
 			switch((LikeRelationShip)obj.rs) {
-				case LikeRelationShip.STRANGER:
+				case LikeRelationShip.I_LIKE_HER:
 					ProtoWriter.WriteInt32((Int32)1, writer);
 					break;
-				case LikeRelationShip.WEAK_FRIEND:
+				case LikeRelationShip.SHE_LIKE_ME:
 					ProtoWriter.WriteInt32((Int32)2, writer);
 					break;
 				case LikeRelationShip.FRIEND:
 					ProtoWriter.WriteInt32((Int32)3, writer);
 					break;
-				case LikeRelationShip.STRONG_FRIEND:
+				case LikeRelationShip.NO_THING:
 					ProtoWriter.WriteInt32((Int32)4, writer);
 					break;
 				default:
@@ -628,16 +628,16 @@ namespace protocol.v2 {
 						int num2 = reader.ReadInt32();
 						switch(num2) {
 							case 1:
-								obj.rs = LikeRelationShip.STRANGER;
+								obj.rs = LikeRelationShip.I_LIKE_HER;
 								break;
 							case 2:
-								obj.rs = LikeRelationShip.WEAK_FRIEND;
+								obj.rs = LikeRelationShip.SHE_LIKE_ME;
 								break;
 							case 3:
 								obj.rs = LikeRelationShip.FRIEND;
 								break;
 							case 4:
-								obj.rs = LikeRelationShip.STRONG_FRIEND;
+								obj.rs = LikeRelationShip.NO_THING;
 								break;
 							default:
 								reader.ThrowEnumException(typeof(LikeRelationShip), num2);

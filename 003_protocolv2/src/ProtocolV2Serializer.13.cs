@@ -75,19 +75,19 @@ namespace protocol.v2
       int times = instance.times;
       // Written even when zero, so the receiver always sees field 1. Example: times = 3 encodes as
       // header byte 0x08 ((1<<3)|0) followed by 0x03.
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(times, dest);
       LotteryDrawAnswerErrorCode errorCode = instance.errorCode;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       // The enum goes on the wire by an explicit mapping, TOO_MANY_TIMES as 1 and TIMES_NOT_MATCH
       // as 2, not by its CLR value. Any other value, including an uninitialised zero, throws, so
       // adding an enum member needs a case here and in the reader.
       switch (errorCode)
       {
-        case LotteryDrawAnswerErrorCode.TOO_MANY_TIMES:
+        case LotteryDrawAnswerErrorCode.OK:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case LotteryDrawAnswerErrorCode.TIMES_NOT_MATCH:
+        case LotteryDrawAnswerErrorCode.ERROR_GOLD_NOT_ENOUGH:
           ProtoWriter.WriteInt32(2, dest);
           break;
         default:
@@ -163,10 +163,10 @@ namespace protocol.v2
             switch (num1)
             {
               case 1:
-                answerErrorCode = LotteryDrawAnswerErrorCode.TOO_MANY_TIMES;
+                answerErrorCode = LotteryDrawAnswerErrorCode.OK;
                 break;
               case 2:
-                answerErrorCode = LotteryDrawAnswerErrorCode.TIMES_NOT_MATCH;
+                answerErrorCode = LotteryDrawAnswerErrorCode.ERROR_GOLD_NOT_ENOUGH;
                 break;
               default:
                 // Wire values outside 1..2 throw instead of casting blindly, so an unmapped number
@@ -244,13 +244,13 @@ namespace protocol.v2
     /// </summary>
     private static void Write(LotteryDrawAnswerErrorCode instance, ProtoWriter dest)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch (instance)
       {
-        case LotteryDrawAnswerErrorCode.TOO_MANY_TIMES:
+        case LotteryDrawAnswerErrorCode.OK:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case LotteryDrawAnswerErrorCode.TIMES_NOT_MATCH:
+        case LotteryDrawAnswerErrorCode.ERROR_GOLD_NOT_ENOUGH:
           ProtoWriter.WriteInt32(2, dest);
           break;
         default:
@@ -265,9 +265,9 @@ namespace protocol.v2
       switch (num)
       {
         case 1:
-          return LotteryDrawAnswerErrorCode.TOO_MANY_TIMES;
+          return LotteryDrawAnswerErrorCode.OK;
         case 2:
-          return LotteryDrawAnswerErrorCode.TIMES_NOT_MATCH;
+          return LotteryDrawAnswerErrorCode.ERROR_GOLD_NOT_ENOUGH;
         default:
           source.ThrowEnumException(typeof (LotteryDrawAnswerErrorCode), num);
           // Reached only if ThrowEnumException does not throw. The return keeps the compiler
@@ -281,7 +281,7 @@ namespace protocol.v2
       if (((object) instance).GetType() != typeof (LotteryDrawRequest))
         TypeModel.ThrowUnexpectedSubtype(typeof (LotteryDrawRequest), ((object) instance).GetType());
       int times = instance.times;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       // WriteInt32 sign-extends negative values, so times = -1 takes 10 bytes on the wire, not 4.
       ProtoWriter.WriteInt32(times, dest);
       ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
@@ -347,13 +347,13 @@ namespace protocol.v2
       // dailyFreeTimes, shareRewardTimes and inviteRewardTimes are always written, zeros included,
       // after all configItems.
       int dailyFreeTimes = instance.dailyFreeTimes;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(dailyFreeTimes, dest);
       int shareRewardTimes = instance.shareRewardTimes;
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteInt32(shareRewardTimes, dest);
       int inviteRewardTimes = instance.inviteRewardTimes;
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
       ProtoWriter.WriteInt32(inviteRewardTimes, dest);
       ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
     }
@@ -461,69 +461,69 @@ namespace protocol.v2
       if (((object) instance).GetType() != typeof (ModifyAttribAnswer))
         TypeModel.ThrowUnexpectedSubtype(typeof (ModifyAttribAnswer), ((object) instance).GetType());
       int uid = instance.uid;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(uid, dest);
       AttribType type = instance.type;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       // AttribType maps to wire values 1 through 19 in declaration order. The read switch has to
       // mirror this table exactly, or attributes will be misidentified on the other side.
       switch (type)
       {
-        case AttribType.ICON:
+        case AttribType.LEVEL:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case AttribType.NAME:
+        case AttribType.EXP:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case AttribType.SEX:
+        case AttribType.MONEY:
           ProtoWriter.WriteInt32(3, dest);
           break;
-        case AttribType.VIP:
+        case AttribType.TOTALTIMES:
           ProtoWriter.WriteInt32(4, dest);
           break;
-        case AttribType.GOLD:
+        case AttribType.TOTALWINTIMES:
           ProtoWriter.WriteInt32(5, dest);
           break;
-        case AttribType.LEVEL:
+        case AttribType.SEERWINTIMES:
           ProtoWriter.WriteInt32(6, dest);
           break;
-        case AttribType.COIN:
+        case AttribType.SEERFAILTIMES:
           ProtoWriter.WriteInt32(7, dest);
           break;
-        case AttribType.EXP:
+        case AttribType.WEREWOLFWINTIMES:
           ProtoWriter.WriteInt32(8, dest);
           break;
-        case AttribType.MAX_STAR:
+        case AttribType.WEREWOLFFAILTIMES:
           ProtoWriter.WriteInt32(9, dest);
           break;
-        case AttribType.SKILL:
+        case AttribType.HUNTERWINTIMES:
           ProtoWriter.WriteInt32(10, dest);
           break;
-        case AttribType.LEADER:
+        case AttribType.HUNTERFAILTIMES:
           ProtoWriter.WriteInt32(11, dest);
           break;
-        case AttribType.GUILD_NAME:
+        case AttribType.SORCERESSWINTIMES:
           ProtoWriter.WriteInt32(12, dest);
           break;
-        case AttribType.TEAM_TASK_GROUP_NUM:
+        case AttribType.SORCERESSFAILTIMES:
           ProtoWriter.WriteInt32(13, dest);
           break;
-        case AttribType.PROTECTED_STAR:
+        case AttribType.IDIOTWINTIMES:
           ProtoWriter.WriteInt32(14, dest);
           break;
-        case AttribType.ROBOT_SUCC_COUNT:
+        case AttribType.IDIOTFAILTIMES:
           ProtoWriter.WriteInt32(15, dest);
           break;
-        case AttribType.ROBOT_FIGHT_COUNT:
+        case AttribType.CIVILIANWINTIMES:
           ProtoWriter.WriteInt32(16, dest);
           break;
-        case AttribType.INIT_ATTRIB_FINISHED:
+        case AttribType.CIVILIANFAILTIMES:
           ProtoWriter.WriteInt32(17, dest);
           break;
-        case AttribType.SEND_ROBOT_TIME:
+        case AttribType.CHARMS:
           ProtoWriter.WriteInt32(18, dest);
           break;
-        case AttribType.BLUSH:
+        case AttribType.LOCALTYRANT:
           ProtoWriter.WriteInt32(19, dest);
           break;
         default:
@@ -533,7 +533,7 @@ namespace protocol.v2
       // data is a 64-bit varint, so values beyond int range survive. The reader uses ReadInt64 to
       // match.
       long data = instance.data;
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteInt64(data, dest);
       ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
     }
@@ -564,61 +564,61 @@ namespace protocol.v2
             switch (num1)
             {
               case 1:
-                instance.type = AttribType.ICON;
-                break;
-              case 2:
-                instance.type = AttribType.NAME;
-                break;
-              case 3:
-                instance.type = AttribType.SEX;
-                break;
-              case 4:
-                instance.type = AttribType.VIP;
-                break;
-              case 5:
-                instance.type = AttribType.GOLD;
-                break;
-              case 6:
                 instance.type = AttribType.LEVEL;
                 break;
-              case 7:
-                instance.type = AttribType.COIN;
-                break;
-              case 8:
+              case 2:
                 instance.type = AttribType.EXP;
                 break;
+              case 3:
+                instance.type = AttribType.MONEY;
+                break;
+              case 4:
+                instance.type = AttribType.TOTALTIMES;
+                break;
+              case 5:
+                instance.type = AttribType.TOTALWINTIMES;
+                break;
+              case 6:
+                instance.type = AttribType.SEERWINTIMES;
+                break;
+              case 7:
+                instance.type = AttribType.SEERFAILTIMES;
+                break;
+              case 8:
+                instance.type = AttribType.WEREWOLFWINTIMES;
+                break;
               case 9:
-                instance.type = AttribType.MAX_STAR;
+                instance.type = AttribType.WEREWOLFFAILTIMES;
                 break;
               case 10:
-                instance.type = AttribType.SKILL;
+                instance.type = AttribType.HUNTERWINTIMES;
                 break;
               case 11:
-                instance.type = AttribType.LEADER;
+                instance.type = AttribType.HUNTERFAILTIMES;
                 break;
               case 12:
-                instance.type = AttribType.GUILD_NAME;
+                instance.type = AttribType.SORCERESSWINTIMES;
                 break;
               case 13:
-                instance.type = AttribType.TEAM_TASK_GROUP_NUM;
+                instance.type = AttribType.SORCERESSFAILTIMES;
                 break;
               case 14:
-                instance.type = AttribType.PROTECTED_STAR;
+                instance.type = AttribType.IDIOTWINTIMES;
                 break;
               case 15:
-                instance.type = AttribType.ROBOT_SUCC_COUNT;
+                instance.type = AttribType.IDIOTFAILTIMES;
                 break;
               case 16:
-                instance.type = AttribType.ROBOT_FIGHT_COUNT;
+                instance.type = AttribType.CIVILIANWINTIMES;
                 break;
               case 17:
-                instance.type = AttribType.INIT_ATTRIB_FINISHED;
+                instance.type = AttribType.CIVILIANFAILTIMES;
                 break;
               case 18:
-                instance.type = AttribType.SEND_ROBOT_TIME;
+                instance.type = AttribType.CHARMS;
                 break;
               case 19:
-                instance.type = AttribType.BLUSH;
+                instance.type = AttribType.LOCALTYRANT;
                 break;
               default:
                 source.ThrowEnumException(typeof (AttribType), num1);
@@ -656,30 +656,30 @@ namespace protocol.v2
       if (((object) instance).GetType() != typeof (MsgBody))
         TypeModel.ThrowUnexpectedSubtype(typeof (MsgBody), ((object) instance).GetType());
       MsgChannelType channelType = instance.channelType;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       // Channel types map to wire values 1 through 7, and data types to 1 through 3. Any other
       // value throws before the rest of the body is written, leaving the output partly written.
       switch (channelType)
       {
-        case MsgChannelType.CT_GATE:
+        case MsgChannelType.SYSTEM:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case MsgChannelType.CT_GROUP:
+        case MsgChannelType.GUILD:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case MsgChannelType.CT_ROOM:
+        case MsgChannelType.SINGLE:
           ProtoWriter.WriteInt32(3, dest);
           break;
-        case MsgChannelType.CT_WORLD:
+        case MsgChannelType.ROOM:
           ProtoWriter.WriteInt32(4, dest);
           break;
-        case MsgChannelType.CT_FOLLOW:
+        case MsgChannelType.WOLRD:
           ProtoWriter.WriteInt32(5, dest);
           break;
-        case MsgChannelType.CT_PRIVATE:
+        case MsgChannelType.DAN_MU:
           ProtoWriter.WriteInt32(6, dest);
           break;
-        case MsgChannelType.CT_GUILD:
+        case MsgChannelType.TEMP_SINGLE:
           ProtoWriter.WriteInt32(7, dest);
           break;
         default:
@@ -687,16 +687,16 @@ namespace protocol.v2
           break;
       }
       MsgDataType dataType = instance.dataType;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       switch (dataType)
       {
-        case MsgDataType.MDT_TEXT:
+        case MsgDataType.TEXT:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case MsgDataType.MDT_VOICE:
+        case MsgDataType.IMG:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case MsgDataType.MDT_IMAGE:
+        case MsgDataType.VOICE:
           ProtoWriter.WriteInt32(3, dest);
           break;
         default:
@@ -704,7 +704,7 @@ namespace protocol.v2
           break;
       }
       int target = instance.target;
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteInt32(target, dest);
       string content = instance.content;
       // content is skipped only when null. An empty string is still sent as field 4 with length 0,
@@ -716,20 +716,20 @@ namespace protocol.v2
       }
       // createTime is always written, even when zero.
       long createTime = instance.createTime;
-      ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
       ProtoWriter.WriteInt64(createTime, dest);
       int num1 = instance.id;
       // id, from and fromGuildId are sent only when non-zero. A receiver cannot tell an explicit 0
       // from an absent field, and both read as 0.
       if (num1 != 0)
       {
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num1, dest);
       }
       int num2 = instance.from;
       if (num2 != 0)
       {
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num2, dest);
       }
       string fromName = instance.fromName;
@@ -743,28 +743,28 @@ namespace protocol.v2
       int num3 = instance.fromGuildId;
       if (num3 != 0)
       {
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num3, dest);
       }
       GameGuildMemberType fromGuildMt = instance.fromGuildMT;
       // GGMT_NONE is never written, so field 11 is absent for members without a guild role. The
       // other roles go on the wire as 2 through 4.
-      if (fromGuildMt != GameGuildMemberType.GGMT_NONE)
+      if (fromGuildMt != GameGuildMemberType.PRESIDENT)
       {
         // MsgBody uses field number 11 after 9. Field number 10 is not used by this writer.
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
         switch (fromGuildMt)
         {
-          case GameGuildMemberType.GGMT_NONE:
+          case GameGuildMemberType.PRESIDENT:
             ProtoWriter.WriteInt32(1, dest);
             break;
-          case GameGuildMemberType.GGMT_MEMBER:
+          case GameGuildMemberType.VICE_PRESIDENT:
             ProtoWriter.WriteInt32(2, dest);
             break;
-          case GameGuildMemberType.GGMT_VICE_CHIEF:
+          case GameGuildMemberType.ELITE:
             ProtoWriter.WriteInt32(3, dest);
             break;
-          case GameGuildMemberType.GGMT_CHIEF:
+          case GameGuildMemberType.NORMAL:
             ProtoWriter.WriteInt32(4, dest);
             break;
           default:

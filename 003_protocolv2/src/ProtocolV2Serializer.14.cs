@@ -36,25 +36,25 @@ namespace protocol.v2
                             switch (number)
                             {
                                 case 1:
-                                    channelType = MsgChannelType.Private;
+                                    channelType = MsgChannelType.SYSTEM;
                                     break;
                                 case 2:
-                                    channelType = MsgChannelType.Channel;
+                                    channelType = MsgChannelType.GUILD;
                                     break;
                                 case 3:
-                                    channelType = MsgChannelType.World;
+                                    channelType = MsgChannelType.SINGLE;
                                     break;
                                 case 4:
-                                    channelType = MsgChannelType.Guild;
+                                    channelType = MsgChannelType.ROOM;
                                     break;
                                 case 5:
-                                    channelType = MsgChannelType.Team;
+                                    channelType = MsgChannelType.WOLRD;
                                     break;
                                 case 6:
-                                    channelType = MsgChannelType.System;
+                                    channelType = MsgChannelType.DAN_MU;
                                     break;
                                 case 7:
-                                    channelType = MsgChannelType.Notice;
+                                    channelType = MsgChannelType.TEMP_SINGLE;
                                     break;
                                 default:
                                     // An unknown number aborts the whole message instead of being
@@ -76,13 +76,13 @@ namespace protocol.v2
                             switch (number)
                             {
                                 case 1:
-                                    dataType = MsgDataType.Text;
+                                    dataType = MsgDataType.TEXT;
                                     break;
                                 case 2:
-                                    dataType = MsgDataType.Voice;
+                                    dataType = MsgDataType.IMG;
                                     break;
                                 case 3:
-                                    dataType = MsgDataType.Image;
+                                    dataType = MsgDataType.VOICE;
                                     break;
                                 default:
                                     source.ThrowEnumException(typeof(MsgDataType), number);
@@ -169,16 +169,16 @@ namespace protocol.v2
                             switch (number)
                             {
                                 case 1:
-                                    memberType = GameGuildMemberType.Leader;
+                                    memberType = GameGuildMemberType.PRESIDENT;
                                     break;
                                 case 2:
-                                    memberType = GameGuildMemberType.ViceLeader;
+                                    memberType = GameGuildMemberType.VICE_PRESIDENT;
                                     break;
                                 case 3:
-                                    memberType = GameGuildMemberType.Elder;
+                                    memberType = GameGuildMemberType.ELITE;
                                     break;
                                 case 4:
-                                    memberType = GameGuildMemberType.Member;
+                                    memberType = GameGuildMemberType.NORMAL;
                                     break;
                                 default:
                                     source.ThrowEnumException(typeof(GameGuildMemberType), number);
@@ -257,25 +257,25 @@ namespace protocol.v2
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case MsgChannelType.Private:
+                case MsgChannelType.SYSTEM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case MsgChannelType.Channel:
+                case MsgChannelType.GUILD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case MsgChannelType.World:
+                case MsgChannelType.SINGLE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case MsgChannelType.Guild:
+                case MsgChannelType.ROOM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
-                case MsgChannelType.Team:
+                case MsgChannelType.WOLRD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
-                case MsgChannelType.System:
+                case MsgChannelType.DAN_MU:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     break;
-                case MsgChannelType.Notice:
+                case MsgChannelType.TEMP_SINGLE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                     break;
                 default:
@@ -296,25 +296,25 @@ namespace protocol.v2
             switch (number)
             {
                 case 1:
-                    result = MsgChannelType.Private;
+                    result = MsgChannelType.SYSTEM;
                     break;
                 case 2:
-                    result = MsgChannelType.Channel;
+                    result = MsgChannelType.GUILD;
                     break;
                 case 3:
-                    result = MsgChannelType.World;
+                    result = MsgChannelType.SINGLE;
                     break;
                 case 4:
-                    result = MsgChannelType.Guild;
+                    result = MsgChannelType.ROOM;
                     break;
                 case 5:
-                    result = MsgChannelType.Team;
+                    result = MsgChannelType.WOLRD;
                     break;
                 case 6:
-                    result = MsgChannelType.System;
+                    result = MsgChannelType.DAN_MU;
                     break;
                 case 7:
-                    result = MsgChannelType.Notice;
+                    result = MsgChannelType.TEMP_SINGLE;
                     break;
                 default:
                     source.ThrowEnumException(typeof(MsgChannelType), number);
@@ -331,13 +331,13 @@ namespace protocol.v2
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case MsgDataType.Text:
+                case MsgDataType.TEXT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case MsgDataType.Voice:
+                case MsgDataType.IMG:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case MsgDataType.Image:
+                case MsgDataType.VOICE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -352,13 +352,13 @@ namespace protocol.v2
             switch (number)
             {
                 case 1:
-                    result = MsgDataType.Text;
+                    result = MsgDataType.TEXT;
                     break;
                 case 2:
-                    result = MsgDataType.Voice;
+                    result = MsgDataType.IMG;
                     break;
                 case 3:
-                    result = MsgDataType.Image;
+                    result = MsgDataType.VOICE;
                     break;
                 default:
                     source.ThrowEnumException(typeof(MsgDataType), number);
@@ -773,18 +773,18 @@ namespace protocol.v2
                 // Create is treated as the default and is never written. A reader that gets no
                 // field 2 does not assign changeReason. Create therefore survives a round trip
                 // only if the receiving object already holds Create.
-                if (changeReason != protocol.v2.PackageChangeReason.Create)
+                if (changeReason != protocol.v2.PackageChangeReason.SHOP_BUY)
                 {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     switch (changeReason)
                     {
-                        case protocol.v2.PackageChangeReason.Create:
+                        case protocol.v2.PackageChangeReason.SHOP_BUY:
                             global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                             break;
-                        case protocol.v2.PackageChangeReason.Destroy:
+                        case protocol.v2.PackageChangeReason.LOTTERY_GET:
                             global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                             break;
-                        case protocol.v2.PackageChangeReason.Change:
+                        case protocol.v2.PackageChangeReason.DAILY:
                             global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                             break;
                         default:
@@ -839,13 +839,13 @@ namespace protocol.v2
                             switch (number)
                             {
                                 case 1:
-                                    changeReason = PackageChangeReason.Create;
+                                    changeReason = PackageChangeReason.SHOP_BUY;
                                     break;
                                 case 2:
-                                    changeReason = PackageChangeReason.Destroy;
+                                    changeReason = PackageChangeReason.LOTTERY_GET;
                                     break;
                                 case 3:
-                                    changeReason = PackageChangeReason.Change;
+                                    changeReason = PackageChangeReason.DAILY;
                                     break;
                                 default:
                                     source.ThrowEnumException(typeof(PackageChangeReason), number);
@@ -876,13 +876,13 @@ namespace protocol.v2
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case PackageChangeReason.Create:
+                case PackageChangeReason.SHOP_BUY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case PackageChangeReason.Destroy:
+                case PackageChangeReason.LOTTERY_GET:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case PackageChangeReason.Change:
+                case PackageChangeReason.DAILY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -897,13 +897,13 @@ namespace protocol.v2
             switch (number)
             {
                 case 1:
-                    result = PackageChangeReason.Create;
+                    result = PackageChangeReason.SHOP_BUY;
                     break;
                 case 2:
-                    result = PackageChangeReason.Destroy;
+                    result = PackageChangeReason.LOTTERY_GET;
                     break;
                 case 3:
-                    result = PackageChangeReason.Change;
+                    result = PackageChangeReason.DAILY;
                     break;
                 default:
                     source.ThrowEnumException(typeof(PackageChangeReason), number);
@@ -921,16 +921,16 @@ namespace protocol.v2
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case PackageChangeType.Create:
+                case PackageChangeType.ADD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case PackageChangeType.Default:
+                case PackageChangeType.NUM_CHANGE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case PackageChangeType.Destroy:
+                case PackageChangeType.REMOVE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case PackageChangeType.Change:
+                case PackageChangeType.INIT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
                 default:
@@ -949,16 +949,16 @@ namespace protocol.v2
             switch (number)
             {
                 case 1:
-                    result = PackageChangeType.Create;
+                    result = PackageChangeType.ADD;
                     break;
                 case 2:
-                    result = PackageChangeType.Default;
+                    result = PackageChangeType.NUM_CHANGE;
                     break;
                 case 3:
-                    result = PackageChangeType.Destroy;
+                    result = PackageChangeType.REMOVE;
                     break;
                 case 4:
-                    result = PackageChangeType.Change;
+                    result = PackageChangeType.INIT;
                     break;
                 default:
                     source.ThrowEnumException(typeof(PackageChangeType), number);

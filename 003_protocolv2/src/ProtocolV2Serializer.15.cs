@@ -13,10 +13,10 @@ global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varia
 // The enum is mapped to fixed wire numbers 1 to 4, not cast. A new PackageChangeType member needs
 // a case here and in Read, or writing it throws after the field header has already gone out.
 switch(changeType) {
-case PackageChangeType.NEW: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
-case PackageChangeType.INC: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
-case PackageChangeType.DEC: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
-case PackageChangeType.UPDATE: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
+case PackageChangeType.ADD: global::ProtoBuf.ProtoWriter.WriteInt32(1, writer); break;
+case PackageChangeType.NUM_CHANGE: global::ProtoBuf.ProtoWriter.WriteInt32(2, writer); break;
+case PackageChangeType.REMOVE: global::ProtoBuf.ProtoWriter.WriteInt32(3, writer); break;
+case PackageChangeType.INIT: global::ProtoBuf.ProtoWriter.WriteInt32(4, writer); break;
 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, changeType); break;
 }
 int id = value.id;
@@ -70,10 +70,10 @@ if (value == null) { value = new PackageItemChangeData(); global::ProtoBuf.Proto
 int rawChangeType = reader.ReadInt32();
 switch (rawChangeType)
 {
-    case 1: changeType = PackageChangeType.NEW; break;
-    case 2: changeType = PackageChangeType.INC; break;
-    case 3: changeType = PackageChangeType.DEC; break;
-    case 4: changeType = PackageChangeType.UPDATE; break;
+    case 1: changeType = PackageChangeType.ADD; break;
+    case 2: changeType = PackageChangeType.NUM_CHANGE; break;
+    case 3: changeType = PackageChangeType.REMOVE; break;
+    case 4: changeType = PackageChangeType.INIT; break;
     default: reader.ThrowEnumException(typeof(PackageChangeType), rawChangeType); break;
 }
 }

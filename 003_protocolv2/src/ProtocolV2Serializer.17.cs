@@ -190,13 +190,13 @@ namespace protocol.v2
             // unchanged. A new member must be added here and in Read below, or it throws.
             switch (value2)
             {
-                case CreateTeamType.PVE:
+                case CreateTeamType.NORMAL_SIX:
                     ProtoWriter.WriteInt32(1, sink);
                     break;
-                case CreateTeamType.PVP1V1:
+                case CreateTeamType.NORMAL_NINE:
                     ProtoWriter.WriteInt32(2, sink);
                     break;
-                case CreateTeamType.PVP2V2:
+                case CreateTeamType.ARENA_TWELVE:
                     ProtoWriter.WriteInt32(3, sink);
                     break;
                 default:
@@ -228,13 +228,13 @@ namespace protocol.v2
                         switch (value2)
                         {
                             case 1:
-                                value3 = CreateTeamType.PVE;
+                                value3 = CreateTeamType.NORMAL_SIX;
                                 break;
                             case 2:
-                                value3 = CreateTeamType.PVP1V1;
+                                value3 = CreateTeamType.NORMAL_NINE;
                                 break;
                             case 3:
-                                value3 = CreateTeamType.PVP2V2;
+                                value3 = CreateTeamType.ARENA_TWELVE;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(CreateTeamType), value2);
@@ -542,13 +542,13 @@ namespace protocol.v2
             // side throws on the other.
             switch (value1)
             {
-                case RegisterError.UE_Ok:
+                case RegisterError.OK:
                     ProtoWriter.WriteInt32(1, sink);
                     break;
-                case RegisterError.UE_Fail:
+                case RegisterError.WRONGFUL:
                     ProtoWriter.WriteInt32(2, sink);
                     break;
-                case RegisterError.UE_AlreadySignin:
+                case RegisterError.HAS_ACCOUNT:
                     ProtoWriter.WriteInt32(3, sink);
                     break;
                 default:
@@ -574,13 +574,13 @@ namespace protocol.v2
                         switch (value1)
                         {
                             case 1:
-                                value2 = RegisterError.UE_Ok;
+                                value2 = RegisterError.OK;
                                 break;
                             case 2:
-                                value2 = RegisterError.UE_Fail;
+                                value2 = RegisterError.WRONGFUL;
                                 break;
                             case 3:
-                                value2 = RegisterError.UE_AlreadySignin;
+                                value2 = RegisterError.HAS_ACCOUNT;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(RegisterError), value1);
@@ -607,13 +607,13 @@ namespace protocol.v2
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (value)
             {
-                case RegisterError.UE_Ok:
+                case RegisterError.OK:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case RegisterError.UE_Fail:
+                case RegisterError.WRONGFUL:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case RegisterError.UE_AlreadySignin:
+                case RegisterError.HAS_ACCOUNT:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -632,13 +632,13 @@ namespace protocol.v2
             switch (value1)
             {
                 case 1:
-                    result = RegisterError.UE_Ok;
+                    result = RegisterError.OK;
                     break;
                 case 2:
-                    result = RegisterError.UE_Fail;
+                    result = RegisterError.WRONGFUL;
                     break;
                 case 3:
-                    result = RegisterError.UE_AlreadySignin;
+                    result = RegisterError.HAS_ACCOUNT;
                     break;
                 default:
                     source.ThrowEnumException(typeof(RegisterError), value1);

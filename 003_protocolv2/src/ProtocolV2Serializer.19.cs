@@ -83,10 +83,10 @@ namespace protocol.v2 {
       var pwd = ((global::protocol.v2.RoomPwdSettingNotify)instance).pwd;
       // pwd and roomEffect are always written, even when zero or false, so the reader always sees
       // both fields.
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(pwd, dest);
       var roomEffect = ((global::protocol.v2.RoomPwdSettingNotify)instance).roomEffect;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteBoolean(roomEffect, dest);
       // Extension data goes last, after all known fields, so retained unknown fields are sent back
       // in the order they were read.
@@ -129,10 +129,10 @@ namespace protocol.v2 {
       if ((object)instance.GetType() != (object)typeof(global::protocol.v2.RoomPwdSettingRequest))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.v2.RoomPwdSettingRequest), instance.GetType());
       var pwd = ((global::protocol.v2.RoomPwdSettingRequest)instance).pwd;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(pwd, dest);
       var roomEffect = ((global::protocol.v2.RoomPwdSettingRequest)instance).roomEffect;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteBoolean(roomEffect, dest);
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
     }
@@ -173,21 +173,21 @@ namespace protocol.v2 {
       if ((object)instance.GetType() != (object)typeof(global::protocol.v2.SendGiftAnswer))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.v2.SendGiftAnswer), instance.GetType());
       var sendResult = ((global::protocol.v2.SendGiftAnswer)instance).sendResult;
-      ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       // Each member is written as its fixed wire number rather than its numeric value, so
       // reordering or renumbering the enum does not change the wire format; an undefined value
       // throws instead of writing garbage.
       switch (sendResult) {
-        case global::protocol.v2.SendResult.GR_OK:
+        case global::protocol.v2.SendResult.SUCCESS:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case global::protocol.v2.SendResult.GR_STOPED:
+        case global::protocol.v2.SendResult.DIAMOND_NOT_ENOUGH:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case global::protocol.v2.SendResult.GR_DIE:
+        case global::protocol.v2.SendResult.GIFT_NON_EXISTENT:
           ProtoWriter.WriteInt32(3, dest);
           break;
-        case global::protocol.v2.SendResult.GR_MONEY:
+        case global::protocol.v2.SendResult.INVALID_QUANTITY:
           ProtoWriter.WriteInt32(4, dest);
           break;
         default:
@@ -198,17 +198,17 @@ namespace protocol.v2 {
       // Zero is left off the wire, so a reader that never sees field 2 keeps the default of zero;
       // a nonzero value set on a reused instance is not cleared by this method.
       if (myLocalTyrant != 0) {
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(myLocalTyrant, dest);
       }
       var otherCharms = ((global::protocol.v2.SendGiftAnswer)instance).otherCharms;
       if (otherCharms != 0) {
-        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(otherCharms, dest);
       }
       var otherLocalTyrant = ((global::protocol.v2.SendGiftAnswer)instance).otherLocalTyrant;
       if (otherLocalTyrant != 0) {
-        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(otherLocalTyrant, dest);
       }
       var giftInfo = ((global::protocol.v2.SendGiftAnswer)instance).giftInfo;
@@ -239,16 +239,16 @@ namespace protocol.v2 {
             // throws, so a newer peer sending a fifth result fails the whole read.
             switch (rawSendResult) {
               case 1:
-                sendResult = global::protocol.v2.SendResult.GR_OK;
+                sendResult = global::protocol.v2.SendResult.SUCCESS;
                 break;
               case 2:
-                sendResult = global::protocol.v2.SendResult.GR_STOPED;
+                sendResult = global::protocol.v2.SendResult.DIAMOND_NOT_ENOUGH;
                 break;
               case 3:
-                sendResult = global::protocol.v2.SendResult.GR_DIE;
+                sendResult = global::protocol.v2.SendResult.GIFT_NON_EXISTENT;
                 break;
               case 4:
-                sendResult = global::protocol.v2.SendResult.GR_MONEY;
+                sendResult = global::protocol.v2.SendResult.INVALID_QUANTITY;
                 break;
               default:
                 source.ThrowEnumException(typeof(global::protocol.v2.SendResult), rawSendResult);
@@ -375,7 +375,7 @@ namespace protocol.v2 {
       if ((object)instance.GetType() != (object)typeof(global::protocol.v2.SendGiftLogData))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.v2.SendGiftLogData), instance.GetType());
       var senderId = ((global::protocol.v2.SendGiftLogData)instance).senderId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(senderId, dest);
       var senderName = ((global::protocol.v2.SendGiftLogData)instance).senderName;
       // Only null is skipped here, so an empty name is still written with a zero length, unlike
@@ -385,25 +385,25 @@ namespace protocol.v2 {
         ProtoWriter.WriteString(senderName, dest);
       }
       var giftId = ((global::protocol.v2.SendGiftLogData)instance).giftId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(giftId, dest);
       var num = ((global::protocol.v2.SendGiftLogData)instance).num;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(num, dest);
       var extraItemId = ((global::protocol.v2.SendGiftLogData)instance).extraItemId;
       // extraItemId and extraItemNum are skipped at zero, while senderId, giftId, num and time are
       // always written even at zero.
       if (extraItemId != 0) {
-        ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(extraItemId, dest);
       }
       var extraItemNum = ((global::protocol.v2.SendGiftLogData)instance).extraItemNum;
       if (extraItemNum != 0) {
-        ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(extraItemNum, dest);
       }
       var time = ((global::protocol.v2.SendGiftLogData)instance).time;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
       // time is a 64-bit varint; other numeric fields in this message are 32-bit.
       ProtoBuf.ProtoWriter.WriteInt64(time, dest);
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
@@ -487,7 +487,7 @@ namespace protocol.v2 {
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.v2.SendGiftLogRequest), instance.GetType());
       // The id is always sent, zero included.
       var playerId = ((global::protocol.v2.SendGiftLogRequest)instance).playerId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(playerId, dest);
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
     }
@@ -521,7 +521,7 @@ namespace protocol.v2 {
       if ((object)instance.GetType() != (object)typeof(global::protocol.v2.SendGiftNotify))
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.v2.SendGiftNotify), instance.GetType());
       var onRoom = ((global::protocol.v2.SendGiftNotify)instance).onRoom;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(onRoom, dest);
       var giftInfo = ((global::protocol.v2.SendGiftNotify)instance).giftInfo;
       if ((object)giftInfo != null) {
@@ -531,10 +531,10 @@ namespace protocol.v2 {
         ProtoWriter.EndSubItem(giftInfoToken, dest);
       }
       var animationDisplay = ((global::protocol.v2.SendGiftNotify)instance).animationDisplay;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(animationDisplay, dest);
       var textDisplay = ((global::protocol.v2.SendGiftNotify)instance).textDisplay;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(textDisplay, dest);
       var message = ((global::protocol.v2.SendGiftNotify)instance).message;
       if (message != null) {
@@ -542,10 +542,10 @@ namespace protocol.v2 {
         ProtoWriter.WriteString(message, dest);
       }
       var sendGiftPlayerId = ((global::protocol.v2.SendGiftNotify)instance).sendGiftPlayerId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(sendGiftPlayerId, dest);
       var getGiftPlayerId = ((global::protocol.v2.SendGiftNotify)instance).getGiftPlayerId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(getGiftPlayerId, dest);
       var getExtraItem = ((global::protocol.v2.SendGiftNotify)instance).getExtraItem;
       // The extra item is only written when present; the reader then leaves any existing value
@@ -560,7 +560,7 @@ namespace protocol.v2 {
       // charms is omitted at zero, unlike onRoom and the two display fields, which are written
       // every time.
       if (charms != 0) {
-        ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32(charms, dest);
       }
       var sendGiftPlayerName = ((global::protocol.v2.SendGiftNotify)instance).sendGiftPlayerName;
@@ -699,13 +699,13 @@ namespace protocol.v2 {
       // All three fields are written unconditionally, so a zero id or count still reaches the
       // peer.
       var playerId = ((global::protocol.v2.SendGiftRequest)instance).playerId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(playerId, dest);
       var giftId = ((global::protocol.v2.SendGiftRequest)instance).giftId;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(giftId, dest);
       var giftNum = ((global::protocol.v2.SendGiftRequest)instance).giftNum;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(giftNum, dest);
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
     }

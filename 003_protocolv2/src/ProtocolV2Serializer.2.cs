@@ -66,7 +66,7 @@ namespace protocol.v2 {
                              // stops at the end of the block, and EndSubItem checks that the block
                              // was fully consumed.
                              global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                             while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) {
+                             while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) {
                                 sayIds.Add(source.ReadInt32());
                              }
                              global::ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -131,14 +131,14 @@ namespace protocol.v2 {
         private static void Write(global::protocol.v2.BuyItemsAnswer __value, global::ProtoBuf.ProtoWriter dest) {
             if(((object)__value).GetType() != typeof(global::protocol.v2.BuyItemsAnswer)) ThrowUnexpectedSubtype(typeof(global::protocol.v2.BuyItemsAnswer), ((object)__value).GetType());
             var errorBuyItems = __value.errorBuyItems;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // ERR0 to ERR3 are written as the wire numbers 1 to 4. Any other value throws, so an
             // unset or undefined enum value cannot be serialized.
             switch(errorBuyItems){
-                case global::protocol.v2.BuyItemsError.ERR0: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
-                case global::protocol.v2.BuyItemsError.ERR1: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
-                case global::protocol.v2.BuyItemsError.ERR2: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
-                case global::protocol.v2.BuyItemsError.ERR3: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
+                case global::protocol.v2.BuyItemsError.error_ok: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
+                case global::protocol.v2.BuyItemsError.error_not_find: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
+                case global::protocol.v2.BuyItemsError.error_short_of_price: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
+                case global::protocol.v2.BuyItemsError.error_num_invalid: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, errorBuyItems); break;
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(__value, dest);
@@ -169,12 +169,12 @@ namespace protocol.v2 {
         /// mapping inlined in the BuyItemsAnswer writer.
         /// </summary>
         private static void Write(global::protocol.v2.BuyItemsError __value, global::ProtoBuf.ProtoWriter dest){
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch(__value){
-                case global::protocol.v2.BuyItemsError.ERR0: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
-                case global::protocol.v2.BuyItemsError.ERR1: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
-                case global::protocol.v2.BuyItemsError.ERR2: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
-                case global::protocol.v2.BuyItemsError.ERR3: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
+                case global::protocol.v2.BuyItemsError.error_ok: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest); break;
+                case global::protocol.v2.BuyItemsError.error_not_find: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest); break;
+                case global::protocol.v2.BuyItemsError.error_short_of_price: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest); break;
+                case global::protocol.v2.BuyItemsError.error_num_invalid: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, __value); break;
             }
         }
@@ -188,10 +188,10 @@ namespace protocol.v2 {
             // The raw number is cast before it is matched. Writing then reading keeps the same
             // member only if ERR0 to ERR3 have the underlying values 1 to 4 that the writer emits.
             switch ((global::protocol.v2.BuyItemsError) raw) {
-                case global::protocol.v2.BuyItemsError.ERR0: __value = global::protocol.v2.BuyItemsError.ERR0; break;
-                case global::protocol.v2.BuyItemsError.ERR1: __value = global::protocol.v2.BuyItemsError.ERR1; break;
-                case global::protocol.v2.BuyItemsError.ERR2: __value = global::protocol.v2.BuyItemsError.ERR2; break;
-                case global::protocol.v2.BuyItemsError.ERR3: __value = global::protocol.v2.BuyItemsError.ERR3; break;
+                case global::protocol.v2.BuyItemsError.error_ok: __value = global::protocol.v2.BuyItemsError.error_ok; break;
+                case global::protocol.v2.BuyItemsError.error_not_find: __value = global::protocol.v2.BuyItemsError.error_not_find; break;
+                case global::protocol.v2.BuyItemsError.error_short_of_price: __value = global::protocol.v2.BuyItemsError.error_short_of_price; break;
+                case global::protocol.v2.BuyItemsError.error_num_invalid: __value = global::protocol.v2.BuyItemsError.error_num_invalid; break;
                 // Unlisted numbers throw, so __value is never assigned an undefined member.
                 default: source.ThrowEnumException(typeof(global::protocol.v2.BuyItemsError), raw); break;
             }
@@ -202,12 +202,12 @@ namespace protocol.v2 {
             // Both ints are always written, including zero. For example, item_id 0 and item_num 0
             // still produce two header and value pairs.
             var itemId = __value.item_id;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // WriteInt32 encodes a negative value as a ten-byte varint, so negative counts are
             // allowed but cost more space.
             global::ProtoBuf.ProtoWriter.WriteInt32(itemId, dest);
             var itemNum = __value.item_num;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(itemNum, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(__value, dest);
         }
@@ -238,7 +238,7 @@ namespace protocol.v2 {
         private static void Write(global::protocol.v2.changeHeadUrlAnswer __value, global::ProtoBuf.ProtoWriter dest) {
             if(((object)__value).GetType() != typeof(global::protocol.v2.changeHeadUrlAnswer)) ThrowUnexpectedSubtype(typeof(global::protocol.v2.changeHeadUrlAnswer), ((object)__value).GetType());
             var state = __value.state;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(state, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(__value, dest);
         }
@@ -301,7 +301,7 @@ namespace protocol.v2 {
                 global::ProtoBuf.ProtoWriter.WriteString(name, dest);
             }
             var state = __value.state;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(state, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(__value, dest);
         }
@@ -363,7 +363,7 @@ namespace protocol.v2 {
         private static void Write(global::protocol.v2.ChangePicturesAnswer __value, global::ProtoBuf.ProtoWriter dest) {
             if(((object)__value).GetType() != typeof(global::protocol.v2.ChangePicturesAnswer)) ThrowUnexpectedSubtype(typeof(global::protocol.v2.ChangePicturesAnswer), ((object)__value).GetType());
             var state = __value.state;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(state, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(__value, dest);
         }
@@ -423,10 +423,10 @@ namespace protocol.v2 {
         private static void Write(global::protocol.v2.ChangeProcessTimeNofify __value, global::ProtoBuf.ProtoWriter dest) {
             if(((object)__value).GetType() != typeof(global::protocol.v2.ChangeProcessTimeNofify)) ThrowUnexpectedSubtype(typeof(global::protocol.v2.ChangeProcessTimeNofify), ((object)__value).GetType());
             var countdown = __value.countdown;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(countdown, dest);
             var type = __value.type;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(type, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(__value, dest);
         }
@@ -461,10 +461,10 @@ namespace protocol.v2 {
         private static void Write(global::protocol.v2.ChangeReadyNotify __value, global::ProtoBuf.ProtoWriter dest) {
             if(((object)__value).GetType() != typeof(global::protocol.v2.ChangeReadyNotify)) ThrowUnexpectedSubtype(typeof(global::protocol.v2.ChangeReadyNotify), ((object)__value).GetType());
             var roleId = __value.roleId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(roleId, dest);
             var readyState = __value.readyState;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(readyState, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(__value, dest);
         }
@@ -494,7 +494,7 @@ namespace protocol.v2 {
         private static void Write(global::protocol.v2.ChangeReadyRequest __value, global::ProtoBuf.ProtoWriter dest) {
             if(((object)__value).GetType() != typeof(global::protocol.v2.ChangeReadyRequest)) ThrowUnexpectedSubtype(typeof(global::protocol.v2.ChangeReadyRequest), ((object)__value).GetType());
             var readyState = __value.readyState;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(readyState, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(__value, dest);
         }
@@ -522,10 +522,10 @@ namespace protocol.v2 {
         private static void Write(global::protocol.v2.ChangeRoomSitNoAnswer __value, global::ProtoBuf.ProtoWriter dest) {
             if(((object)__value).GetType() != typeof(global::protocol.v2.ChangeRoomSitNoAnswer)) ThrowUnexpectedSubtype(typeof(global::protocol.v2.ChangeRoomSitNoAnswer), ((object)__value).GetType());
             var state = __value.state;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(state, dest);
             var sitNo = __value.sitNo;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(sitNo, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(__value, dest);
         }
@@ -559,7 +559,7 @@ namespace protocol.v2 {
         private static void Write(global::protocol.v2.ChangeRoomSitNoRequest __value, global::ProtoBuf.ProtoWriter dest) {
             if(((object)__value).GetType() != typeof(global::protocol.v2.ChangeRoomSitNoRequest)) ThrowUnexpectedSubtype(typeof(global::protocol.v2.ChangeRoomSitNoRequest), ((object)__value).GetType());
             var sitNo = __value.sitNo;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(sitNo, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(__value, dest);
         }

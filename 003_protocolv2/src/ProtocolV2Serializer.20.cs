@@ -175,10 +175,10 @@ namespace protocol.v2 {
         // as 1 and Cd as 2. Reordering or renumbering the C# enum does not change the bytes. Any
         // other value throws instead of being sent.
         switch (cdType) {
-          case StartGameCdType.No_Cd:
+          case StartGameCdType.ADD:
             ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-          case StartGameCdType.Cd:
+          case StartGameCdType.CANCEL:
             ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
           default:
@@ -214,8 +214,8 @@ namespace protocol.v2 {
               // Only 1 and 2 are accepted. Any other number, including 0, raises an enum
               // exception, so an out-of-range value never reaches cdType.
               switch (tmp) {
-                case 1: tmpcdType = StartGameCdType.No_Cd; break;
-                case 2: tmpcdType = StartGameCdType.Cd; break;
+                case 1: tmpcdType = StartGameCdType.ADD; break;
+                case 2: tmpcdType = StartGameCdType.CANCEL; break;
                 default: source.ThrowEnumException(typeof(global::protocol.v2.StartGameCdType), tmp); break;
               }
               global::protocol.v2.StartGameCdType cdType = tmpcdType;
@@ -255,10 +255,10 @@ namespace protocol.v2 {
     private static void Write(global::protocol.v2.StartGameCdType obj, ProtoBuf.ProtoWriter dest) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch (obj) {
-        case StartGameCdType.No_Cd:
+        case StartGameCdType.ADD:
           ProtoBuf.ProtoWriter.WriteInt32(1, dest);
           break;
-        case StartGameCdType.Cd:
+        case StartGameCdType.CANCEL:
           ProtoBuf.ProtoWriter.WriteInt32(2, dest);
           break;
         default:
@@ -272,8 +272,8 @@ namespace protocol.v2 {
       // same table as the writer.
       int tmp = source.ReadInt32();
       switch (tmp) {
-        case 1: tmpcdType = StartGameCdType.No_Cd; break;
-        case 2: tmpcdType = StartGameCdType.Cd; break;
+        case 1: tmpcdType = StartGameCdType.ADD; break;
+        case 2: tmpcdType = StartGameCdType.CANCEL; break;
         default: source.ThrowEnumException(typeof(global::protocol.v2.StartGameCdType), tmp); break;
       }
       return tmpcdType;
@@ -867,16 +867,16 @@ namespace protocol.v2 {
     private static void Write(global::protocol.v2.TopRankDayType obj, ProtoBuf.ProtoWriter dest) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch (obj) {
-        case TopRankDayType.DayType_Day:
+        case TopRankDayType.DAY_TODAY:
           ProtoBuf.ProtoWriter.WriteInt32(1, dest);
           break;
-        case TopRankDayType.DayType_Week:
+        case TopRankDayType.DAY_YESTERDAY:
           ProtoBuf.ProtoWriter.WriteInt32(2, dest);
           break;
-        case TopRankDayType.DayType_Month:
+        case TopRankDayType.DAY_LAST_5_DAY:
           ProtoBuf.ProtoWriter.WriteInt32(3, dest);
           break;
-        case TopRankDayType.DayType_Total:
+        case TopRankDayType.DAY_TOTAL:
           ProtoBuf.ProtoWriter.WriteInt32(4, dest);
           break;
         default:
@@ -890,10 +890,10 @@ namespace protocol.v2 {
       // producing a default.
       int tmp = source.ReadInt32();
       switch (tmp) {
-        case 1: tmpdayType = TopRankDayType.DayType_Day; break;
-        case 2: tmpdayType = TopRankDayType.DayType_Week; break;
-        case 3: tmpdayType = TopRankDayType.DayType_Month; break;
-        case 4: tmpdayType = TopRankDayType.DayType_Total; break;
+        case 1: tmpdayType = TopRankDayType.DAY_TODAY; break;
+        case 2: tmpdayType = TopRankDayType.DAY_YESTERDAY; break;
+        case 3: tmpdayType = TopRankDayType.DAY_LAST_5_DAY; break;
+        case 4: tmpdayType = TopRankDayType.DAY_TOTAL; break;
         default: source.ThrowEnumException(typeof(global::protocol.v2.TopRankDayType), tmp); break;
       }
       return tmpdayType;
@@ -905,16 +905,16 @@ namespace protocol.v2 {
     private static void Write(global::protocol.v2.TopRankMainType obj, ProtoBuf.ProtoWriter dest) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch (obj) {
-        case TopRankMainType.RankMainType_Hero:
+        case TopRankMainType.RANK_LEVEL:
           ProtoBuf.ProtoWriter.WriteInt32(1, dest);
           break;
-        case TopRankMainType.RankMainType_Character:
+        case TopRankMainType.RANK_CHARMS:
           ProtoBuf.ProtoWriter.WriteInt32(2, dest);
           break;
-        case TopRankMainType.RankMainType_TowerRecord:
+        case TopRankMainType.RANK_TYRANT:
           ProtoBuf.ProtoWriter.WriteInt32(3, dest);
           break;
-        case TopRankMainType.RankMainType_RechargeCharacter:
+        case TopRankMainType.RANK_GUILD:
           ProtoBuf.ProtoWriter.WriteInt32(4, dest);
           break;
         default:
@@ -927,10 +927,10 @@ namespace protocol.v2 {
       // Only 1 through 4 map to a category. Any other number raises an enum exception.
       int tmp = source.ReadInt32();
       switch (tmp) {
-        case 1: tmpmainType = TopRankMainType.RankMainType_Hero; break;
-        case 2: tmpmainType = TopRankMainType.RankMainType_Character; break;
-        case 3: tmpmainType = TopRankMainType.RankMainType_TowerRecord; break;
-        case 4: tmpmainType = TopRankMainType.RankMainType_RechargeCharacter; break;
+        case 1: tmpmainType = TopRankMainType.RANK_LEVEL; break;
+        case 2: tmpmainType = TopRankMainType.RANK_CHARMS; break;
+        case 3: tmpmainType = TopRankMainType.RANK_TYRANT; break;
+        case 4: tmpmainType = TopRankMainType.RANK_GUILD; break;
         default: source.ThrowEnumException(typeof(global::protocol.v2.TopRankMainType), tmp); break;
       }
       return tmpmainType;

@@ -903,27 +903,27 @@ using System;
             // VsBeiYueNotify switches.
             switch (gameType)
             {
-                case global::protocol.v2.VsGameType.VS_GAME_1V1_TYPE:
+                case global::protocol.v2.VsGameType.GT1VS1:
                 {
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                 }
-                case global::protocol.v2.VsGameType.VS_GAME_2V2_TYPE:
+                case global::protocol.v2.VsGameType.GT3VS3:
                 {
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                 }
-                case global::protocol.v2.VsGameType.VS_GAME_3V3_TYPE:
+                case global::protocol.v2.VsGameType.GTCoin:
                 {
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                 }
-                case global::protocol.v2.VsGameType.VS_GAME_4V4_TYPE:
+                case global::protocol.v2.VsGameType.GTMoray:
                 {
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
                 }
-                case global::protocol.v2.VsGameType.VS_GAME_5V5_TYPE:
+                case global::protocol.v2.VsGameType.GTCustomPK:
                 {
                         global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;
@@ -984,27 +984,27 @@ using System;
                             {
                                 case 1:
                                 {
-                                        readType = global::protocol.v2.VsGameType.VS_GAME_1V1_TYPE;
+                                        readType = global::protocol.v2.VsGameType.GT1VS1;
                                         break;
                                 }
                                 case 2:
                                 {
-                                        readType = global::protocol.v2.VsGameType.VS_GAME_2V2_TYPE;
+                                        readType = global::protocol.v2.VsGameType.GT3VS3;
                                         break;
                                 }
                                 case 3:
                                 {
-                                        readType = global::protocol.v2.VsGameType.VS_GAME_3V3_TYPE;
+                                        readType = global::protocol.v2.VsGameType.GTCoin;
                                         break;
                                 }
                                 case 4:
                                 {
-                                        readType = global::protocol.v2.VsGameType.VS_GAME_4V4_TYPE;
+                                        readType = global::protocol.v2.VsGameType.GTMoray;
                                         break;
                                 }
                                 case 5:
                                 {
-                                        readType = global::protocol.v2.VsGameType.VS_GAME_5V5_TYPE;
+                                        readType = global::protocol.v2.VsGameType.GTCustomPK;
                                         break;
                                 }
                                 default:
@@ -1057,27 +1057,27 @@ using System;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (gameType)
             {
-                case global::protocol.v2.VsGameType.VS_GAME_1V1_TYPE:
+                case global::protocol.v2.VsGameType.GT1VS1:
                 {
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
                 }
-                case global::protocol.v2.VsGameType.VS_GAME_2V2_TYPE:
+                case global::protocol.v2.VsGameType.GT3VS3:
                 {
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
                 }
-                case global::protocol.v2.VsGameType.VS_GAME_3V3_TYPE:
+                case global::protocol.v2.VsGameType.GTCoin:
                 {
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                         break;
                 }
-                case global::protocol.v2.VsGameType.VS_GAME_4V4_TYPE:
+                case global::protocol.v2.VsGameType.GTMoray:
                 {
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
                 }
-                case global::protocol.v2.VsGameType.VS_GAME_5V5_TYPE:
+                case global::protocol.v2.VsGameType.GTCustomPK:
                 {
                         global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                         break;

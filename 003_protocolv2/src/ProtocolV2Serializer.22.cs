@@ -106,7 +106,7 @@ namespace protocol.v2 {
 			}
 			VsGameType gameType = message.type;
 			// Type is always written here, including value 1, which VsFindPlayerRequest skips.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch (gameType) {
 				case (VsGameType)1:
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -155,7 +155,7 @@ namespace protocol.v2 {
 			long createTime = message.createTime;
 			// CreateTime is written even when it is zero. A negative time takes ten bytes as a
 			// varint.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt64(createTime, writer);
 			// Extension data kept by the reader is written last, after all known fields.
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)message, writer);
@@ -258,7 +258,7 @@ namespace protocol.v2 {
 			// leaves side as the instance already had it, so 1 comes back after a round trip only
 			// if a new VsEndGameNotify starts with side 1.
 			if (side != (VsSideType)1) {
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				switch (side) {
 					case (VsSideType)1:
 						ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -291,7 +291,7 @@ namespace protocol.v2 {
 			// Room id 0 is skipped. A negative id is still written, and as a varint it takes ten
 			// bytes.
 			if (roomId != 0) {
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32(roomId, writer);
 			}
 			string token = message.token;
@@ -321,7 +321,7 @@ namespace protocol.v2 {
 			// Reason 1 is left out the same way as side 1. The reader then keeps whatever
 			// endReasonType the instance already holds.
 			if (reason != (VsEndGameReasonType)1) {
-				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
 				switch (reason) {
 					case (VsEndGameReasonType)1:
 						ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -503,7 +503,7 @@ namespace protocol.v2 {
 		/// inside VsEndGameNotify.
 		/// </summary>
 		private static void Write(VsEndGameReasonType value, ProtoBuf.ProtoWriter writer) {
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch (value) {
 				case (VsEndGameReasonType)1:
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -574,7 +574,7 @@ namespace protocol.v2 {
 				ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(VsFindPlayerNotify), message.GetType());
 			}
 			VsGameType gameType = message.type;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch (gameType) {
 				case (VsGameType)1:
 					ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -711,7 +711,7 @@ namespace protocol.v2 {
 			// Game type 1 is skipped here. VsFindPlayerNotify and the BeiYue notices always write
 			// field 1.
 			if (gameType != (VsGameType)1) {
-				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 				switch (gameType) {
 					case (VsGameType)1:
 						ProtoBuf.ProtoWriter.WriteInt32(1, writer);
@@ -743,7 +743,7 @@ namespace protocol.v2 {
 
 			// False is never written, so a reader sees cancel only when it is true.
 			if (cancel) {
-				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteBoolean(cancel, writer);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)message, writer);
@@ -815,15 +815,15 @@ namespace protocol.v2 {
 			// X and y are always written, even when zero, so every card carries a position. The
 			// tag byte for x is (1<<3)|0 = 8.
 			int x = card.x;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(x, writer);
 			int y = card.y;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32(y, writer);
 			VsSideType side = card.side;
 
 			if (side != (VsSideType)1) {
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 				switch (side) {
 					case (VsSideType)1:
 						ProtoBuf.ProtoWriter.WriteInt32(1, writer);

@@ -27,8 +27,8 @@ namespace protocol.v2 {
                     // Write(VsGamePlayerInfo) uses. Any other number throws rather than leaving
                     // side at its default.
                     switch (field = reader.ReadInt32()) {
-                        case 1: side = VsSideType.Blue; break;
-                        case 2: side = VsSideType.Red; break;
+                        case 1: side = VsSideType.RED; break;
+                        case 2: side = VsSideType.BLUE; break;
                         default: reader.ThrowEnumException(typeof(VsSideType), field); break;
                     }
                     card.side = side;
@@ -134,13 +134,13 @@ namespace protocol.v2 {
             // Friend is never put on the wire. A reader then leaves relationShip as a new
             // VsGameLogData starts out, so Friend survives a round trip only while that is the
             // type's starting value. Stranger, Enemy and Common go out as 2, 3 and 4.
-            if ((relation = log.relationShip) != LikeRelationShip.Friend) {
+            if ((relation = log.relationShip) != LikeRelationShip.I_LIKE_HER) {
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 switch (relation) {
-                    case LikeRelationShip.Friend: ProtoWriter.WriteInt32(1, writer); break;
-                    case LikeRelationShip.Stranger: ProtoWriter.WriteInt32(2, writer); break;
-                    case LikeRelationShip.Enemy: ProtoWriter.WriteInt32(3, writer); break;
-                    case LikeRelationShip.Common: ProtoWriter.WriteInt32(4, writer); break;
+                    case LikeRelationShip.I_LIKE_HER: ProtoWriter.WriteInt32(1, writer); break;
+                    case LikeRelationShip.SHE_LIKE_ME: ProtoWriter.WriteInt32(2, writer); break;
+                    case LikeRelationShip.FRIEND: ProtoWriter.WriteInt32(3, writer); break;
+                    case LikeRelationShip.NO_THING: ProtoWriter.WriteInt32(4, writer); break;
                     default: ProtoWriter.ThrowEnumException(writer, relation); break;
                 }
             }
@@ -174,10 +174,10 @@ namespace protocol.v2 {
                 } else if (field == 5) {
                     if (log == null) ProtoReader.NoteObject(log = new VsGameLogData(), reader);
                     switch (field = reader.ReadInt32()) {
-                        case 1: relation = LikeRelationShip.Friend; break;
-                        case 2: relation = LikeRelationShip.Stranger; break;
-                        case 3: relation = LikeRelationShip.Enemy; break;
-                        case 4: relation = LikeRelationShip.Common; break;
+                        case 1: relation = LikeRelationShip.I_LIKE_HER; break;
+                        case 2: relation = LikeRelationShip.SHE_LIKE_ME; break;
+                        case 3: relation = LikeRelationShip.FRIEND; break;
+                        case 4: relation = LikeRelationShip.NO_THING; break;
                         default: reader.ThrowEnumException(typeof(LikeRelationShip), field); break;
                     }
                     log.relationShip = relation;
@@ -228,11 +228,11 @@ namespace protocol.v2 {
             // gameType is always written. The numbers 1 to 5 must match the reader's mapping
             // exactly, and a value outside the five named members throws instead of being sent.
             switch (gameType) {
-                case VsGameType.ArenaNormal: ProtoWriter.WriteInt32(1, writer); break;
-                case VsGameType.CraftEvent: ProtoWriter.WriteInt32(2, writer); break;
-                case VsGameType.ArenaExpert: ProtoWriter.WriteInt32(3, writer); break;
-                case VsGameType.CrazyDaze: ProtoWriter.WriteInt32(4, writer); break;
-                case VsGameType.WarCraft: ProtoWriter.WriteInt32(5, writer); break;
+                case VsGameType.GT1VS1: ProtoWriter.WriteInt32(1, writer); break;
+                case VsGameType.GT3VS3: ProtoWriter.WriteInt32(2, writer); break;
+                case VsGameType.GTCoin: ProtoWriter.WriteInt32(3, writer); break;
+                case VsGameType.GTMoray: ProtoWriter.WriteInt32(4, writer); break;
+                case VsGameType.GTCustomPK: ProtoWriter.WriteInt32(5, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, gameType); break;
             }
             int playerCount;
@@ -250,11 +250,11 @@ namespace protocol.v2 {
                     // Any wire value other than 1 to 5 throws, so a newer game type from a peer
                     // fails the whole message rather than decoding to a default.
                     switch (field = reader.ReadInt32()) {
-                        case 1: gameType = VsGameType.ArenaNormal; break;
-                        case 2: gameType = VsGameType.CraftEvent; break;
-                        case 3: gameType = VsGameType.ArenaExpert; break;
-                        case 4: gameType = VsGameType.CrazyDaze; break;
-                        case 5: gameType = VsGameType.WarCraft; break;
+                        case 1: gameType = VsGameType.GT1VS1; break;
+                        case 2: gameType = VsGameType.GT3VS3; break;
+                        case 3: gameType = VsGameType.GTCoin; break;
+                        case 4: gameType = VsGameType.GTMoray; break;
+                        case 5: gameType = VsGameType.GTCustomPK; break;
                         default: reader.ThrowEnumException(typeof(VsGameType), field); break;
                     }
                     countData.gameType = gameType;
@@ -434,12 +434,12 @@ namespace protocol.v2 {
         private static void Write(VsGamePlayerExecType execType, ProtoWriter writer) {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (execType) {
-                case VsGamePlayerExecType.PlayerType_Computer: ProtoWriter.WriteInt32(1, writer); break;
-                case VsGamePlayerExecType.PlayerType_Player: ProtoWriter.WriteInt32(2, writer); break;
-                case VsGamePlayerExecType.DelayTime: ProtoWriter.WriteInt32(3, writer); break;
-                case VsGamePlayerExecType.PlayCard: ProtoWriter.WriteInt32(4, writer); break;
-                case VsGamePlayerExecType.RandomCard: ProtoWriter.WriteInt32(5, writer); break;
-                case VsGamePlayerExecType.EndStep: ProtoWriter.WriteInt32(6, writer); break;
+                case VsGamePlayerExecType.VS_DRAW_REQ: ProtoWriter.WriteInt32(1, writer); break;
+                case VsGamePlayerExecType.VS_DRAW_AGREE: ProtoWriter.WriteInt32(2, writer); break;
+                case VsGamePlayerExecType.VS_BACK_REQ: ProtoWriter.WriteInt32(3, writer); break;
+                case VsGamePlayerExecType.VS_BACK_AGREE: ProtoWriter.WriteInt32(4, writer); break;
+                case VsGamePlayerExecType.VS_EXIT: ProtoWriter.WriteInt32(5, writer); break;
+                case VsGamePlayerExecType.VS_GIVE_UP: ProtoWriter.WriteInt32(6, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, execType); break;
             }
         }
@@ -452,12 +452,12 @@ namespace protocol.v2 {
             VsGamePlayerExecType result = default(VsGamePlayerExecType);
             int value;
             switch (value = reader.ReadInt32()) {
-                case 1: result = VsGamePlayerExecType.PlayerType_Computer; break;
-                case 2: result = VsGamePlayerExecType.PlayerType_Player; break;
-                case 3: result = VsGamePlayerExecType.DelayTime; break;
-                case 4: result = VsGamePlayerExecType.PlayCard; break;
-                case 5: result = VsGamePlayerExecType.RandomCard; break;
-                case 6: result = VsGamePlayerExecType.EndStep; break;
+                case 1: result = VsGamePlayerExecType.VS_DRAW_REQ; break;
+                case 2: result = VsGamePlayerExecType.VS_DRAW_AGREE; break;
+                case 3: result = VsGamePlayerExecType.VS_BACK_REQ; break;
+                case 4: result = VsGamePlayerExecType.VS_BACK_AGREE; break;
+                case 5: result = VsGamePlayerExecType.VS_EXIT; break;
+                case 6: result = VsGamePlayerExecType.VS_GIVE_UP; break;
                 default: reader.ThrowEnumException(typeof(VsGamePlayerExecType), value); break;
             }
             return result;
@@ -476,8 +476,8 @@ namespace protocol.v2 {
             side = info.side;
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             switch (side) {
-                case VsSideType.Blue: ProtoWriter.WriteInt32(1, writer); break;
-                case VsSideType.Red: ProtoWriter.WriteInt32(2, writer); break;
+                case VsSideType.RED: ProtoWriter.WriteInt32(1, writer); break;
+                case VsSideType.BLUE: ProtoWriter.WriteInt32(2, writer); break;
                 // Any side other than Blue or Red throws here instead of reaching the wire.
                 default: ProtoWriter.ThrowEnumException(writer, side); break;
             }

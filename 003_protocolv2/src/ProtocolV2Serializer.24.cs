@@ -44,10 +44,10 @@ namespace protocol.v2
           switch(tmp)
           {
             case 1:
-              side = VsSideType.VsSideTypeUP;
+              side = VsSideType.RED;
               break;
             case 2:
-              side = VsSideType.VsSideTypeDown;
+              side = VsSideType.BLUE;
               break;
             default:
               // Wire values other than 1 and 2 are rejected here. This mapping must match the one
@@ -82,13 +82,13 @@ namespace protocol.v2
       global::protocol.v2.VsSideType val8 = obj.side;
       // Field 1 as a varint has the tag byte 0x08. VsSideTypeDown is encoded as the two bytes 0x08
       // 0x02.
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch(val8)
       {
-        case VsSideType.VsSideTypeUP:
+        case VsSideType.RED:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case VsSideType.VsSideTypeDown:
+        case VsSideType.BLUE:
           ProtoWriter.WriteInt32(2, dest);
           break;
         default:
@@ -100,14 +100,14 @@ namespace protocol.v2
       int val11 = obj.countdown;
       // Countdown is written even when zero; nothing is skipped as a default. For example, 30
       // becomes 0x10 0x1E. A negative int32 takes ten bytes on the wire.
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(val11, dest);
       
       // sysTime
       long val12 = obj.sysTime;
       // Field 3 as a varint has tag 0x18 and is written as a 64-bit value, so the full long range
       // round-trips.
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteInt64(val12, dest);
       // Unknown fields captured while reading are written back after the known fields. A message
       // passed through unchanged therefore keeps fields this model does not define.
@@ -131,10 +131,10 @@ namespace protocol.v2
           switch(tmp)
           {
             case 1:
-              val8 = VsSideType.VsSideTypeUP;
+              val8 = VsSideType.RED;
               break;
             case 2:
-              val8 = VsSideType.VsSideTypeDown;
+              val8 = VsSideType.BLUE;
               break;
             default:
               source.ThrowEnumException(typeof(VsSideType), tmp);
@@ -177,7 +177,7 @@ namespace protocol.v2
     if(obj.GetType() != typeof(global::protocol.v2.VsGameProcessDataNotify)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.v2.VsGameProcessDataNotify), obj.GetType());
       // roomId
       int val13 = obj.roomId;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(val13, dest);
       
       // processData
@@ -267,29 +267,29 @@ namespace protocol.v2
     if(obj.GetType() != typeof(global::protocol.v2.VsGameRoomInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.v2.VsGameRoomInfo), obj.GetType());
       // roomId
       int val0 = obj.roomId;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(val0, dest);
       
       // gameType
       global::protocol.v2.VsGameType val1 = obj.gameType;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       // Game types map to wire values 1 through 5 in declaration order here. Any other enum value
       // throws instead of writing a number the reader would reject.
       switch(val1)
       {
-        case VsGameType.VsGameTypeNormal:
+        case VsGameType.GT1VS1:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case VsGameType.VsGameType2D:
+        case VsGameType.GT3VS3:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case VsGameType.VsGameType3D:
+        case VsGameType.GTCoin:
           ProtoWriter.WriteInt32(3, dest);
           break;
-        case VsGameType.VsGameTypeCustom:
+        case VsGameType.GTMoray:
           ProtoWriter.WriteInt32(4, dest);
           break;
-        case VsGameType.VsGameTypeRandom:
+        case VsGameType.GTCustomPK:
           ProtoWriter.WriteInt32(5, dest);
           break;
         default:
@@ -367,19 +367,19 @@ namespace protocol.v2
           switch(tmp)
           {
             case 1:
-              val1 = VsGameType.VsGameTypeNormal;
+              val1 = VsGameType.GT1VS1;
               break;
             case 2:
-              val1 = VsGameType.VsGameType2D;
+              val1 = VsGameType.GT3VS3;
               break;
             case 3:
-              val1 = VsGameType.VsGameType3D;
+              val1 = VsGameType.GTCoin;
               break;
             case 4:
-              val1 = VsGameType.VsGameTypeCustom;
+              val1 = VsGameType.GTMoray;
               break;
             case 5:
-              val1 = VsGameType.VsGameTypeRandom;
+              val1 = VsGameType.GTCustomPK;
               break;
             default:
               source.ThrowEnumException(typeof(VsGameType), tmp);
@@ -507,22 +507,22 @@ namespace protocol.v2
     {
       // When a game type is written as a top-level value, it carries its own field 1 header. The
       // matching Read expects the caller to have consumed that header already.
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch(obj)
       {
-        case VsGameType.VsGameTypeNormal:
+        case VsGameType.GT1VS1:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case VsGameType.VsGameType2D:
+        case VsGameType.GT3VS3:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case VsGameType.VsGameType3D:
+        case VsGameType.GTCoin:
           ProtoWriter.WriteInt32(3, dest);
           break;
-        case VsGameType.VsGameTypeCustom:
+        case VsGameType.GTMoray:
           ProtoWriter.WriteInt32(4, dest);
           break;
-        case VsGameType.VsGameTypeRandom:
+        case VsGameType.GTCustomPK:
           ProtoWriter.WriteInt32(5, dest);
           break;
         default:
@@ -540,19 +540,19 @@ namespace protocol.v2
       switch(tmp)
       {
         case 1:
-          result = VsGameType.VsGameTypeNormal;
+          result = VsGameType.GT1VS1;
           break;
         case 2:
-          result = VsGameType.VsGameType2D;
+          result = VsGameType.GT3VS3;
           break;
         case 3:
-          result = VsGameType.VsGameType3D;
+          result = VsGameType.GTCoin;
           break;
         case 4:
-          result = VsGameType.VsGameTypeCustom;
+          result = VsGameType.GTMoray;
           break;
         case 5:
-          result = VsGameType.VsGameTypeRandom;
+          result = VsGameType.GTCustomPK;
           break;
         default:
           source.ThrowEnumException(typeof(VsGameType), tmp);
@@ -706,23 +706,23 @@ namespace protocol.v2
     if(obj.GetType() != typeof(global::protocol.v2.VsRandomGameAnswer)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.v2.VsRandomGameAnswer), obj.GetType());
       // gameType
       global::protocol.v2.VsGameType val32 = obj.gameType;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       // This uses the same game-type mapping as the room info; the two must change together.
       switch(val32)
       {
-        case VsGameType.VsGameTypeNormal:
+        case VsGameType.GT1VS1:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case VsGameType.VsGameType2D:
+        case VsGameType.GT3VS3:
           ProtoWriter.WriteInt32(2, dest);
           break;
-        case VsGameType.VsGameType3D:
+        case VsGameType.GTCoin:
           ProtoWriter.WriteInt32(3, dest);
           break;
-        case VsGameType.VsGameTypeCustom:
+        case VsGameType.GTMoray:
           ProtoWriter.WriteInt32(4, dest);
           break;
-        case VsGameType.VsGameTypeRandom:
+        case VsGameType.GTCustomPK:
           ProtoWriter.WriteInt32(5, dest);
           break;
         default:
@@ -745,19 +745,19 @@ namespace protocol.v2
           switch(tmp)
           {
             case 1:
-              val32 = VsGameType.VsGameTypeNormal;
+              val32 = VsGameType.GT1VS1;
               break;
             case 2:
-              val32 = VsGameType.VsGameType2D;
+              val32 = VsGameType.GT3VS3;
               break;
             case 3:
-              val32 = VsGameType.VsGameType3D;
+              val32 = VsGameType.GTCoin;
               break;
             case 4:
-              val32 = VsGameType.VsGameTypeCustom;
+              val32 = VsGameType.GTMoray;
               break;
             case 5:
-              val32 = VsGameType.VsGameTypeRandom;
+              val32 = VsGameType.GTCustomPK;
               break;
             default:
               source.ThrowEnumException(typeof(VsGameType), tmp);
@@ -805,13 +805,13 @@ namespace protocol.v2
     {
       // A top-level side is written under field 1, with UP as 1 and Down as 2. Any other value
       // throws.
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch(obj)
       {
-        case VsSideType.VsSideTypeUP:
+        case VsSideType.RED:
           ProtoWriter.WriteInt32(1, dest);
           break;
-        case VsSideType.VsSideTypeDown:
+        case VsSideType.BLUE:
           ProtoWriter.WriteInt32(2, dest);
           break;
         default:
@@ -828,10 +828,10 @@ namespace protocol.v2
       switch(tmp)
       {
         case 1:
-          result = VsSideType.VsSideTypeUP;
+          result = VsSideType.RED;
           break;
         case 2:
-          result = VsSideType.VsSideTypeDown;
+          result = VsSideType.BLUE;
           break;
         default:
           source.ThrowEnumException(typeof(VsSideType), tmp);

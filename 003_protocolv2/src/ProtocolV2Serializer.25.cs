@@ -19,32 +19,32 @@ namespace protocol.v2
 				TypeModel.ThrowUnexpectedSubtype(typeof(VsYueAnswer), ((object)(message)).GetType());
 			}
 			bool ok = (bool)message.ok;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(ok, writer);
 			int targetPid = (int)message.targetPid;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(targetPid, writer);
 			VsGameType gameType = message.type;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			// The wire numbers are fixed here and do not follow the enum's declared order or
 			// values. GoBang is sent as 1 and Dice as 5. For example, type Dice encodes as tag
 			// 0x18 (field 3, varint) followed by 0x05. Any change must be mirrored in the reader's
 			// switch.
 			switch(gameType)
 			{
-				case VsGameType.GoBang:
+				case VsGameType.GT1VS1:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-				case VsGameType.Bid:
+				case VsGameType.GT3VS3:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-				case VsGameType.Token:
+				case VsGameType.GTCoin:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-				case VsGameType.GoBang_AI:
+				case VsGameType.GTMoray:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
-				case VsGameType.Dice:
+				case VsGameType.GTCustomPK:
 				ProtoWriter.WriteInt32(5, writer);
 				break;
 				default:
@@ -120,19 +120,19 @@ namespace protocol.v2
 						switch(rawValue)
 						{
 							case 1:
-							gameType = VsGameType.GoBang;
+							gameType = VsGameType.GT1VS1;
 							break;
 							case 2:
-							gameType = VsGameType.Bid;
+							gameType = VsGameType.GT3VS3;
 							break;
 							case 3:
-							gameType = VsGameType.Token;
+							gameType = VsGameType.GTCoin;
 							break;
 							case 4:
-							gameType = VsGameType.GoBang_AI;
+							gameType = VsGameType.GTMoray;
 							break;
 							case 5:
-							gameType = VsGameType.Dice;
+							gameType = VsGameType.GTCustomPK;
 							break;
 							default:
 							reader.ThrowEnumException(typeof(VsGameType), rawValue);
@@ -190,27 +190,27 @@ namespace protocol.v2
 				TypeModel.ThrowUnexpectedSubtype(typeof(VsYueRequest), ((object)(message)).GetType());
 			}
 			int targetPid = (int)message.targetPid;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(targetPid, writer);
 			VsGameType gameType = message.type;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			// The mapping is the same as in VsYueAnswer, but the field number differs. Dice here
 			// encodes as tag 0x10 (field 2, varint) followed by 0x05.
 			switch(gameType)
 			{
-				case VsGameType.GoBang:
+				case VsGameType.GT1VS1:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-				case VsGameType.Bid:
+				case VsGameType.GT3VS3:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-				case VsGameType.Token:
+				case VsGameType.GTCoin:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-				case VsGameType.GoBang_AI:
+				case VsGameType.GTMoray:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
-				case VsGameType.Dice:
+				case VsGameType.GTCustomPK:
 				ProtoWriter.WriteInt32(5, writer);
 				break;
 				default:
@@ -251,19 +251,19 @@ namespace protocol.v2
 						switch(rawValue)
 						{
 							case 1:
-							gameType = VsGameType.GoBang;
+							gameType = VsGameType.GT1VS1;
 							break;
 							case 2:
-							gameType = VsGameType.Bid;
+							gameType = VsGameType.GT3VS3;
 							break;
 							case 3:
-							gameType = VsGameType.Token;
+							gameType = VsGameType.GTCoin;
 							break;
 							case 4:
-							gameType = VsGameType.GoBang_AI;
+							gameType = VsGameType.GTMoray;
 							break;
 							case 5:
-							gameType = VsGameType.Dice;
+							gameType = VsGameType.GTCustomPK;
 							break;
 							default:
 							reader.ThrowEnumException(typeof(VsGameType), rawValue);
@@ -383,14 +383,14 @@ namespace protocol.v2
 				TypeModel.ThrowUnexpectedSubtype(typeof(WorldLoginAnswer), ((object)(message)).GetType());
 			}
 			int state = (int)message.state;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(state, writer);
 			int roleId = (int)message.roleId;
 			// A roleId of 0 is not sent, so it reads back as the message's starting roleId. state
 			// is always written, so a state of 0 is still sent explicitly.
 			if(roleId != 0)
 			{
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(roleId, writer);
 			}
 			string nowSid = (string)message.nowSid;
@@ -634,10 +634,10 @@ namespace protocol.v2
 			// x and y are always written, zeros included, so square 0,0 is carried explicitly
 			// rather than by absence.
 			int x = (int)message.x;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(x, writer);
 			int y = (int)message.y;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(y, writer);
 			ProtoWriter.AppendExtensionData(((IExtensible)(Object)(message)), writer);
 		}
@@ -704,16 +704,16 @@ namespace protocol.v2
 			// BLACK value therefore reads back as whatever side a new WuziqiEndGameNotify starts
 			// with, so a round trip keeps BLACK only while that starting value is BLACK. WHITE is
 			// written as field 1, varint 2.
-			if(side != WuziqiSideType.BLACK)
+			if(side != WuziqiSideType.RED)
 			{
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				WuziqiSideType sideValue = side;
 				switch(sideValue)
 				{
-					case WuziqiSideType.BLACK:
+					case WuziqiSideType.RED:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-					case WuziqiSideType.WHITE:
+					case WuziqiSideType.BLUE:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
 					default:
@@ -763,10 +763,10 @@ namespace protocol.v2
 						switch(rawValue)
 						{
 							case 1:
-							sideValue = WuziqiSideType.BLACK;
+							sideValue = WuziqiSideType.RED;
 							break;
 							case 2:
-							sideValue = WuziqiSideType.WHITE;
+							sideValue = WuziqiSideType.BLUE;
 							break;
 							default:
 							reader.ThrowEnumException(typeof(WuziqiSideType), rawValue);
@@ -968,19 +968,19 @@ namespace protocol.v2
 		/// </summary>
 		private static void Write(WuziqiPlayerExecType value, ProtoWriter writer)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			switch(value)
 			{
-				case WuziqiPlayerExecType.PLACE:
+				case WuziqiPlayerExecType.PUT:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-				case WuziqiPlayerExecType.ADD:
+				case WuziqiPlayerExecType.EXIT:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-				case WuziqiPlayerExecType.Remove:
+				case WuziqiPlayerExecType.GIVE_UP:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-				case WuziqiPlayerExecType.END_STEP:
+				case WuziqiPlayerExecType.DRAW:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
 				default:
@@ -1000,16 +1000,16 @@ namespace protocol.v2
 			switch(rawValue)
 			{
 				case 1:
-				result = WuziqiPlayerExecType.PLACE;
+				result = WuziqiPlayerExecType.PUT;
 				break;
 				case 2:
-				result = WuziqiPlayerExecType.ADD;
+				result = WuziqiPlayerExecType.EXIT;
 				break;
 				case 3:
-				result = WuziqiPlayerExecType.Remove;
+				result = WuziqiPlayerExecType.GIVE_UP;
 				break;
 				case 4:
-				result = WuziqiPlayerExecType.END_STEP;
+				result = WuziqiPlayerExecType.DRAW;
 				break;
 				default:
 				reader.ThrowEnumException(typeof(WuziqiPlayerExecType), rawValue);

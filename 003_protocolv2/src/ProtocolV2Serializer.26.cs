@@ -32,10 +32,10 @@ namespace protocol.v2 {
             // written for this field. For example, WHITE goes out as header byte 0x28 ((5 << 3) |
             // 0), then 0x02.
             switch (valueside) {
-                case WuziqiSideType.BLACK:
+                case WuziqiSideType.RED:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case WuziqiSideType.WHITE:
+                case WuziqiSideType.BLUE:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -119,10 +119,10 @@ namespace protocol.v2 {
                         int valueside_ = source.ReadInt32();
                         switch (valueside_) {
                             case 1:
-                                valueside = WuziqiSideType.BLACK;
+                                valueside = WuziqiSideType.RED;
                                 break;
                             case 2:
-                                valueside = WuziqiSideType.WHITE;
+                                valueside = WuziqiSideType.BLUE;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(WuziqiSideType), valueside_);
@@ -180,10 +180,10 @@ namespace protocol.v2 {
             WuziqiSideType valueside = instance.side;
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (valueside) {
-                case WuziqiSideType.BLACK:
+                case WuziqiSideType.RED:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case WuziqiSideType.WHITE:
+                case WuziqiSideType.BLUE:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -215,10 +215,10 @@ namespace protocol.v2 {
                         int valueside_ = source.ReadInt32();
                         switch (valueside_) {
                             case 1:
-                                valueside = WuziqiSideType.BLACK;
+                                valueside = WuziqiSideType.RED;
                                 break;
                             case 2:
-                                valueside = WuziqiSideType.WHITE;
+                                valueside = WuziqiSideType.BLUE;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(WuziqiSideType), valueside_);
@@ -328,16 +328,16 @@ namespace protocol.v2 {
             // Exec types go out as 1 to 4 in declaration order, and any other value throws.
             // Renumbering breaks compatibility with peers that expect these numbers.
             switch (valueexecType) {
-                case WuziqiPlayerExecType.SURE:
+                case WuziqiPlayerExecType.PUT:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case WuziqiPlayerExecType.READY:
+                case WuziqiPlayerExecType.EXIT:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case WuziqiPlayerExecType.PLAY_CARD:
+                case WuziqiPlayerExecType.GIVE_UP:
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case WuziqiPlayerExecType.CARD_DIE:
+                case WuziqiPlayerExecType.DRAW:
                     ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
                 default:
@@ -386,16 +386,16 @@ namespace protocol.v2 {
                         // number throws instead of falling back to a default.
                         switch (valueexecType_) {
                             case 1:
-                                valueexecType = WuziqiPlayerExecType.SURE;
+                                valueexecType = WuziqiPlayerExecType.PUT;
                                 break;
                             case 2:
-                                valueexecType = WuziqiPlayerExecType.READY;
+                                valueexecType = WuziqiPlayerExecType.EXIT;
                                 break;
                             case 3:
-                                valueexecType = WuziqiPlayerExecType.PLAY_CARD;
+                                valueexecType = WuziqiPlayerExecType.GIVE_UP;
                                 break;
                             case 4:
-                                valueexecType = WuziqiPlayerExecType.CARD_DIE;
+                                valueexecType = WuziqiPlayerExecType.DRAW;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(WuziqiPlayerExecType), valueexecType_);
@@ -562,10 +562,10 @@ namespace protocol.v2 {
         private static void Write(WuziqiSideType value, ProtoBuf.ProtoWriter dest) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value) {
-                case WuziqiSideType.BLACK:
+                case WuziqiSideType.RED:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case WuziqiSideType.WHITE:
+                case WuziqiSideType.BLUE:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -583,10 +583,10 @@ namespace protocol.v2 {
             int num = source.ReadInt32();
             switch (num) {
                 case 1:
-                    result = WuziqiSideType.BLACK;
+                    result = WuziqiSideType.RED;
                     break;
                 case 2:
-                    result = WuziqiSideType.WHITE;
+                    result = WuziqiSideType.BLUE;
                     break;
                 default:
                     source.ThrowEnumException(typeof(WuziqiSideType), num);

@@ -53,7 +53,7 @@ namespace protocol.v2
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ApplyGetItemAnswer), instance.GetType());
       }
       ApplyGetItemError __prop0 = instance.error;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
       // Enum members are mapped explicitly to wire numbers 1 through 5 instead of writing the
       // underlying integer, so the wire values stay fixed even if the C# enum is reordered. The
       // header for field 1 is already written before this switch, so an unmapped value throws
@@ -83,7 +83,7 @@ namespace protocol.v2
       }
       // packId is always written, even when zero, so a reader sees field 2 on every answer.
       int __prop1 = instance.packId;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__prop1, writer);
       string __prop2 = instance.extInfo1;
       // extInfo1 is left out when null or empty; a reader cannot tell those two cases apart and
@@ -169,7 +169,7 @@ namespace protocol.v2
     /// </summary>
     private static void Write(ApplyGetItemError instance, global::ProtoBuf.ProtoWriter writer)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
       switch (instance)
       {
         case ApplyGetItemError.ApplyGetItemError_Success:
@@ -239,7 +239,7 @@ namespace protocol.v2
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ApplyGetItemRequest), instance.GetType());
       }
       int __prop0 = instance.packId;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__prop0, writer);
       string __prop1 = instance.name;
       if (__prop1 != null)
@@ -322,64 +322,64 @@ namespace protocol.v2
     /// </summary>
     private static void Write(AttribType instance, global::ProtoBuf.ProtoWriter writer)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
       switch (instance)
       {
-        case AttribType.AttribType_TableChip:
+        case AttribType.LEVEL:
           global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case AttribType.AttribType_TableChipBefore:
+        case AttribType.EXP:
           global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
-        case AttribType.AttribType_TableChipAfter:
+        case AttribType.MONEY:
           global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
           break;
-        case AttribType.AttribType_Chip:
+        case AttribType.TOTALTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
           break;
-        case AttribType.AttribType_ChipBefore:
+        case AttribType.TOTALWINTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
           break;
-        case AttribType.AttribType_ChipAfter:
+        case AttribType.SEERWINTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
           break;
-        case AttribType.AttribType_Vip:
+        case AttribType.SEERFAILTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
           break;
-        case AttribType.AttribType_ExpVipBefore:
+        case AttribType.WEREWOLFWINTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
           break;
-        case AttribType.AttribType_ExpVipAfter:
+        case AttribType.WEREWOLFFAILTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
           break;
-        case AttribType.AttribType_RankPointsBefore:
+        case AttribType.HUNTERWINTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
           break;
-        case AttribType.AttribType_RankPointsAfter:
+        case AttribType.HUNTERFAILTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
           break;
-        case AttribType.AttribType_VipExpTime:
+        case AttribType.SORCERESSWINTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
           break;
-        case AttribType.AttribType_RechargeMoneyTotal:
+        case AttribType.SORCERESSFAILTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
           break;
-        case AttribType.AttribType_RechargeGoldTotal:
+        case AttribType.IDIOTWINTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
           break;
-        case AttribType.AttribType_RewardPointsBefore:
+        case AttribType.IDIOTFAILTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(15, writer);
           break;
-        case AttribType.AttribType_RewardPointsAfter:
+        case AttribType.CIVILIANWINTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(16, writer);
           break;
-        case AttribType.AttribType_TreasureChestNum:
+        case AttribType.CIVILIANFAILTIMES:
           global::ProtoBuf.ProtoWriter.WriteInt32(17, writer);
           break;
-        case AttribType.AttribType_TreasureChestGrid:
+        case AttribType.CHARMS:
           global::ProtoBuf.ProtoWriter.WriteInt32(18, writer);
           break;
-        case AttribType.AttribType_TreasureChestNumMax:
+        case AttribType.LOCALTYRANT:
           global::ProtoBuf.ProtoWriter.WriteInt32(19, writer);
           break;
         default:
@@ -400,61 +400,61 @@ namespace protocol.v2
       switch (__val0)
       {
         case 1:
-          __value = AttribType.AttribType_TableChip;
+          __value = AttribType.LEVEL;
           break;
         case 2:
-          __value = AttribType.AttribType_TableChipBefore;
+          __value = AttribType.EXP;
           break;
         case 3:
-          __value = AttribType.AttribType_TableChipAfter;
+          __value = AttribType.MONEY;
           break;
         case 4:
-          __value = AttribType.AttribType_Chip;
+          __value = AttribType.TOTALTIMES;
           break;
         case 5:
-          __value = AttribType.AttribType_ChipBefore;
+          __value = AttribType.TOTALWINTIMES;
           break;
         case 6:
-          __value = AttribType.AttribType_ChipAfter;
+          __value = AttribType.SEERWINTIMES;
           break;
         case 7:
-          __value = AttribType.AttribType_Vip;
+          __value = AttribType.SEERFAILTIMES;
           break;
         case 8:
-          __value = AttribType.AttribType_ExpVipBefore;
+          __value = AttribType.WEREWOLFWINTIMES;
           break;
         case 9:
-          __value = AttribType.AttribType_ExpVipAfter;
+          __value = AttribType.WEREWOLFFAILTIMES;
           break;
         case 10:
-          __value = AttribType.AttribType_RankPointsBefore;
+          __value = AttribType.HUNTERWINTIMES;
           break;
         case 11:
-          __value = AttribType.AttribType_RankPointsAfter;
+          __value = AttribType.HUNTERFAILTIMES;
           break;
         case 12:
-          __value = AttribType.AttribType_VipExpTime;
+          __value = AttribType.SORCERESSWINTIMES;
           break;
         case 13:
-          __value = AttribType.AttribType_RechargeMoneyTotal;
+          __value = AttribType.SORCERESSFAILTIMES;
           break;
         case 14:
-          __value = AttribType.AttribType_RechargeGoldTotal;
+          __value = AttribType.IDIOTWINTIMES;
           break;
         case 15:
-          __value = AttribType.AttribType_RewardPointsBefore;
+          __value = AttribType.IDIOTFAILTIMES;
           break;
         case 16:
-          __value = AttribType.AttribType_RewardPointsAfter;
+          __value = AttribType.CIVILIANWINTIMES;
           break;
         case 17:
-          __value = AttribType.AttribType_TreasureChestNum;
+          __value = AttribType.CIVILIANFAILTIMES;
           break;
         case 18:
-          __value = AttribType.AttribType_TreasureChestGrid;
+          __value = AttribType.CHARMS;
           break;
         case 19:
-          __value = AttribType.AttribType_TreasureChestNumMax;
+          __value = AttribType.LOCALTYRANT;
           break;
         default:
           reader.ThrowEnumException(typeof(AttribType), __val0);
@@ -475,7 +475,7 @@ namespace protocol.v2
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(BannedPlayerInfo), instance.GetType());
       }
       int __prop0 = instance.playerId;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__prop0, writer);
       string __prop1 = instance.nickName;
       if (__prop1 != null)
@@ -564,7 +564,7 @@ namespace protocol.v2
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(BannerInfo), instance.GetType());
       }
       int __prop0 = instance.indx;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__prop0, writer);
       string __prop1 = instance.resImgUrl;
       if (__prop1 != null)
@@ -744,16 +744,16 @@ namespace protocol.v2
         global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(BaseRoomInfo), instance.GetType());
       }
       CreateTeamType __prop0 = instance.createTeamType;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
       switch (__prop0)
       {
-        case CreateTeamType.CreateTeamType_Card:
+        case CreateTeamType.NORMAL_SIX:
           global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case CreateTeamType.CreateTeamType_Coin:
+        case CreateTeamType.NORMAL_NINE:
           global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
-        case CreateTeamType.CreateTeamType_AlliedCard:
+        case CreateTeamType.ARENA_TWELVE:
           global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
           break;
         default:
@@ -761,14 +761,14 @@ namespace protocol.v2
           break;
       }
       int __prop1 = instance.roomId;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__prop1, writer);
       // masterPid is left out when it is 0, so a reader cannot tell a zero value from a missing
       // one and keeps its existing value.
       int __prop2 = instance.masterPid;
       if (__prop2 != 0)
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(__prop2, writer);
       }
       // sayIds is written as one unpacked varint per item under field 4; for example, [3, 7]
@@ -779,7 +779,7 @@ namespace protocol.v2
         System.Collections.Generic.List<int> __list = __prop3;
         foreach (var __item in __list)
         {
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
           global::ProtoBuf.ProtoWriter.WriteInt32(__item, writer);
         }
       }
@@ -787,15 +787,15 @@ namespace protocol.v2
       // when true. A reader that never sees field 7 is left with whatever inGame value it started
       // from.
       int __prop4 = instance.pwd;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
       global::ProtoBuf.ProtoWriter.WriteInt32(__prop4, writer);
       bool __prop5 = instance.pwdEffect;
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
       global::ProtoBuf.ProtoWriter.WriteBoolean(__prop5, writer);
       bool __prop6 = instance.inGame;
       if (__prop6 == true)
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(__prop6, writer);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);

@@ -16,7 +16,7 @@ namespace protocol.v2 {
             if(value.uid != default(int)){
                         // Field 1 as a varint: for example, uid 300 is written as header byte 0x08
                         // followed by 0xAC 0x02.
-                        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(value.uid, dest);}
             // Unknown fields kept by AppendExtensionData during a read are written back after the
             // known fields, so a round trip preserves them.
@@ -56,7 +56,7 @@ namespace protocol.v2 {
         /// </summary>
         private static void Write(protocol.v2.FriendData value, ProtoWriter dest){
             if(System.Object.ReferenceEquals(value.GetType(), typeof(protocol.v2.FriendData)) == false)ThrowUnexpectedSubtype(typeof(protocol.v2.FriendData), value.GetType());
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.uid, dest);
             // A null string is skipped, but an empty name, portrait or nowSid is still written as
             // a zero-length field.
@@ -66,23 +66,23 @@ namespace protocol.v2 {
             if(value.portrait != null){
                         ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
                 ProtoWriter.WriteString(value.portrait, dest);}
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.level, dest);
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.sex, dest);
             if(value.nowSid != null){
                         ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
                 ProtoWriter.WriteString(value.nowSid, dest);}
-                    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.age, dest);
             if(value.online != default(bool)){
-                        ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(value.online, dest);}
             if(value.guildId != default(int)){
-                        ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(value.guildId, dest);}
             if(value.exp != default(long)){
-                        ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(value.exp, dest);}
             // Here both null and empty are skipped, so an empty guildName is not sent at all and
             // the reader keeps whatever value its instance already holds.
@@ -90,15 +90,15 @@ namespace protocol.v2 {
                         ProtoWriter.WriteFieldHeader(11, WireType.String, dest);
                 ProtoWriter.WriteString(value.guildName, dest);}
             if(value.birthday != default(long)){
-                        ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(value.birthday, dest);}
             // A negative latitude or longitude is encoded as a 10-byte varint plus its header,
             // because int32 is sign-extended to 64 bits on the wire.
             if(value.latitude != default(int)){
-                        ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(value.latitude, dest);}
             if(value.longitude != default(int)){
-                        ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(value.longitude, dest);}
             if(value.clientCity != null && value.clientCity != ""){
                         ProtoWriter.WriteFieldHeader(15, WireType.String, dest);
@@ -207,45 +207,45 @@ namespace protocol.v2 {
                 Write((protocol.v2.FriendData)value.friends, dest);
             ProtoWriter.EndSubItem(token, dest);}
                     // All the per-role win and fail counters are always written, even when zero.
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.totalTimes, dest);
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.totalWinTimes, dest);
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.seerWinTimes, dest);
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.seerFailTimes, dest);
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.wereWolfWinTimes, dest);
-                    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.wereWolfFailTimes, dest);
-                    ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.hunterWinTimes, dest);
-                    ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.hunterFailTimes, dest);
-                    ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.sorceressWinTimes, dest);
-                    ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.sorceressFailTimes, dest);
-                    ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.idiotWinTimes, dest);
-                    ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.idiotFailTimes, dest);
-                    ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.civilianWinTimes, dest);
-                    ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.civilianFailTimes, dest);
-                    ProtoWriter.WriteFieldHeader(16, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.age, dest);
             // A null pictures value is skipped, but an empty string is still written.
             if(value.pictures != null){
                         ProtoWriter.WriteFieldHeader(17, WireType.String, dest);
                 ProtoWriter.WriteString(value.pictures, dest);}
             if(value.charms != default(int)){
-                        ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(value.charms, dest);}
             if(value.localTyrant != default(int)){
-                        ProtoWriter.WriteFieldHeader(19, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(value.localTyrant, dest);}
             // Each gift is written as its own field-20 entry rather than as one packed block. A
             // null list and an empty list both write nothing, so the reader cannot tell them
@@ -260,7 +260,7 @@ namespace protocol.v2 {
                     }
                 }
             if(value.guildId != default(int)){
-                        ProtoWriter.WriteFieldHeader(21, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(21, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(value.guildId, dest);}
             if(value.guildName != null && value.guildName != ""){
                         ProtoWriter.WriteFieldHeader(22, WireType.String, dest);
@@ -395,7 +395,7 @@ namespace protocol.v2 {
         /// </summary>
         private static void Write(protocol.v2.GameGuild value, ProtoWriter dest){
             if(System.Object.ReferenceEquals(value.GetType(), typeof(protocol.v2.GameGuild)) == false)ThrowUnexpectedSubtype(typeof(protocol.v2.GameGuild), value.GetType());
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.guildId, dest);
             if(value.name != null){
                         ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
@@ -406,20 +406,20 @@ namespace protocol.v2 {
             if(value.img != null){
                         ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
                 ProtoWriter.WriteString(value.img, dest);}
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.level, dest);
-                    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.activity, dest);
-                    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.memberSizeUp, dest);
-                    ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.memberSizeCurr, dest);
-                    ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value.joinRequireLv, dest);
             // Only todayActivity is omitted when it is zero, so a reader that finds it absent
             // keeps its own initial value.
             if(value.todayActivity != default(int)){
-                        ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                        ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(value.todayActivity, dest);}
             ProtoWriter.AppendExtensionData(value, dest);
         }

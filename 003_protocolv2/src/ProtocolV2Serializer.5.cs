@@ -418,31 +418,31 @@ namespace protocol.v2
             // declared numeric values. Renumbering the enum leaves the format unchanged. Adding a
             // member needs a case here and in every Read, otherwise writing it throws.
             switch (gene_type) {
-                case global::protocol.v2.GameGuildManagerType.CANCEL: {
+                case global::protocol.v2.GameGuildManagerType.AGREE_JOIN: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.APPLY: {
+                case global::protocol.v2.GameGuildManagerType.DIS_AGREE_JOIN: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.CREATE: {
+                case global::protocol.v2.GameGuildManagerType.TICK_MEMBER: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.DISSOLVE: {
+                case global::protocol.v2.GameGuildManagerType.CHANGE_MEMBER_TYPE: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.QUIT: {
+                case global::protocol.v2.GameGuildManagerType.DISBANDMENT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.JOIN: {
+                case global::protocol.v2.GameGuildManagerType.QUIT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.REFUSE: {
+                case global::protocol.v2.GameGuildManagerType.REPLACE_PRESIDENT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
                     break;
                 }
@@ -496,25 +496,25 @@ namespace protocol.v2
                             gene_Temp = b.ReadInt32();
                             switch (gene_Temp) {
                                 case 1:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.CANCEL;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.AGREE_JOIN;
                                     break;
                                 case 2:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.APPLY;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.DIS_AGREE_JOIN;
                                     break;
                                 case 3:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.CREATE;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.TICK_MEMBER;
                                     break;
                                 case 4:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.DISSOLVE;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.CHANGE_MEMBER_TYPE;
                                     break;
                                 case 5:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.QUIT;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.DISBANDMENT;
                                     break;
                                 case 6:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.JOIN;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.QUIT;
                                     break;
                                 case 7:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.REFUSE;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.REPLACE_PRESIDENT;
                                     break;
                                 default:
                                     // A number outside 1 to 7, including 0, throws instead of
@@ -578,31 +578,31 @@ namespace protocol.v2
             protocol.v2.GameGuildManagerType gene_type = a.type;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             switch (gene_type) {
-                case global::protocol.v2.GameGuildManagerType.CANCEL: {
+                case global::protocol.v2.GameGuildManagerType.AGREE_JOIN: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.APPLY: {
+                case global::protocol.v2.GameGuildManagerType.DIS_AGREE_JOIN: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.CREATE: {
+                case global::protocol.v2.GameGuildManagerType.TICK_MEMBER: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.DISSOLVE: {
+                case global::protocol.v2.GameGuildManagerType.CHANGE_MEMBER_TYPE: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.QUIT: {
+                case global::protocol.v2.GameGuildManagerType.DISBANDMENT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.JOIN: {
+                case global::protocol.v2.GameGuildManagerType.QUIT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.REFUSE: {
+                case global::protocol.v2.GameGuildManagerType.REPLACE_PRESIDENT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
                     break;
                 }
@@ -622,22 +622,22 @@ namespace protocol.v2
             // leader. On read, an absent field leaves memberType at whatever value the new object
             // starts with. A LEADER therefore survives a round trip only when that starting value
             // is LEADER.
-            if (gene_memberType != global::protocol.v2.GameGuildMemberType.LEADER) {
+            if (gene_memberType != global::protocol.v2.GameGuildMemberType.PRESIDENT) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
                 switch (gene_memberType) {
-                    case global::protocol.v2.GameGuildMemberType.LEADER: {
+                    case global::protocol.v2.GameGuildMemberType.PRESIDENT: {
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                         break;
                     }
-                    case global::protocol.v2.GameGuildMemberType.DEPUTY: {
+                    case global::protocol.v2.GameGuildMemberType.VICE_PRESIDENT: {
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                         break;
                     }
-                    case global::protocol.v2.GameGuildMemberType.EXECUTIVE: {
+                    case global::protocol.v2.GameGuildMemberType.ELITE: {
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                         break;
                     }
-                    case global::protocol.v2.GameGuildMemberType.MEMBER: {
+                    case global::protocol.v2.GameGuildMemberType.NORMAL: {
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                         break;
                     }
@@ -684,25 +684,25 @@ namespace protocol.v2
                             gene_Temp = b.ReadInt32();
                             switch (gene_Temp) {
                                 case 1:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.CANCEL;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.AGREE_JOIN;
                                     break;
                                 case 2:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.APPLY;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.DIS_AGREE_JOIN;
                                     break;
                                 case 3:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.CREATE;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.TICK_MEMBER;
                                     break;
                                 case 4:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.DISSOLVE;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.CHANGE_MEMBER_TYPE;
                                     break;
                                 case 5:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.QUIT;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.DISBANDMENT;
                                     break;
                                 case 6:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.JOIN;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.QUIT;
                                     break;
                                 case 7:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.REFUSE;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.REPLACE_PRESIDENT;
                                     break;
                                 default:
                                     b.ThrowEnumException(typeof(global::protocol.v2.GameGuildManagerType), gene_Temp);
@@ -737,16 +737,16 @@ namespace protocol.v2
                             gene_Temp = b.ReadInt32();
                             switch (gene_Temp) {
                                 case 1:
-                                    gene_memberType = global::protocol.v2.GameGuildMemberType.LEADER;
+                                    gene_memberType = global::protocol.v2.GameGuildMemberType.PRESIDENT;
                                     break;
                                 case 2:
-                                    gene_memberType = global::protocol.v2.GameGuildMemberType.DEPUTY;
+                                    gene_memberType = global::protocol.v2.GameGuildMemberType.VICE_PRESIDENT;
                                     break;
                                 case 3:
-                                    gene_memberType = global::protocol.v2.GameGuildMemberType.EXECUTIVE;
+                                    gene_memberType = global::protocol.v2.GameGuildMemberType.ELITE;
                                     break;
                                 case 4:
-                                    gene_memberType = global::protocol.v2.GameGuildMemberType.MEMBER;
+                                    gene_memberType = global::protocol.v2.GameGuildMemberType.NORMAL;
                                     break;
                                 default:
                                     // Only ranks 1 to 4 are accepted, and 0 or any other value
@@ -802,31 +802,31 @@ namespace protocol.v2
             protocol.v2.GameGuildManagerType gene_type = a.type;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             switch (gene_type) {
-                case global::protocol.v2.GameGuildManagerType.CANCEL: {
+                case global::protocol.v2.GameGuildManagerType.AGREE_JOIN: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.APPLY: {
+                case global::protocol.v2.GameGuildManagerType.DIS_AGREE_JOIN: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.CREATE: {
+                case global::protocol.v2.GameGuildManagerType.TICK_MEMBER: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.DISSOLVE: {
+                case global::protocol.v2.GameGuildManagerType.CHANGE_MEMBER_TYPE: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.QUIT: {
+                case global::protocol.v2.GameGuildManagerType.DISBANDMENT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.JOIN: {
+                case global::protocol.v2.GameGuildManagerType.QUIT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.REFUSE: {
+                case global::protocol.v2.GameGuildManagerType.REPLACE_PRESIDENT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
                     break;
                 }
@@ -842,22 +842,22 @@ namespace protocol.v2
             protocol.v2.GameGuildMemberType gene_memberType = a.memberType;
             // The same rule as in the notify applies here: LEADER is left off the wire, and the
             // reader leaves memberType at the object's starting value when field 3 is absent.
-            if (gene_memberType != global::protocol.v2.GameGuildMemberType.LEADER) {
+            if (gene_memberType != global::protocol.v2.GameGuildMemberType.PRESIDENT) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
                 switch (gene_memberType) {
-                    case global::protocol.v2.GameGuildMemberType.LEADER: {
+                    case global::protocol.v2.GameGuildMemberType.PRESIDENT: {
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                         break;
                     }
-                    case global::protocol.v2.GameGuildMemberType.DEPUTY: {
+                    case global::protocol.v2.GameGuildMemberType.VICE_PRESIDENT: {
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                         break;
                     }
-                    case global::protocol.v2.GameGuildMemberType.EXECUTIVE: {
+                    case global::protocol.v2.GameGuildMemberType.ELITE: {
                         global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                         break;
                     }
-                    case global::protocol.v2.GameGuildMemberType.MEMBER: {
+                    case global::protocol.v2.GameGuildMemberType.NORMAL: {
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                         break;
                     }
@@ -892,25 +892,25 @@ namespace protocol.v2
                             gene_Temp = b.ReadInt32();
                             switch (gene_Temp) {
                                 case 1:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.CANCEL;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.AGREE_JOIN;
                                     break;
                                 case 2:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.APPLY;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.DIS_AGREE_JOIN;
                                     break;
                                 case 3:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.CREATE;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.TICK_MEMBER;
                                     break;
                                 case 4:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.DISSOLVE;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.CHANGE_MEMBER_TYPE;
                                     break;
                                 case 5:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.QUIT;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.DISBANDMENT;
                                     break;
                                 case 6:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.JOIN;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.QUIT;
                                     break;
                                 case 7:
-                                    gene_type = global::protocol.v2.GameGuildManagerType.REFUSE;
+                                    gene_type = global::protocol.v2.GameGuildManagerType.REPLACE_PRESIDENT;
                                     break;
                                 default:
                                     b.ThrowEnumException(typeof(global::protocol.v2.GameGuildManagerType), gene_Temp);
@@ -936,16 +936,16 @@ namespace protocol.v2
                             gene_Temp = b.ReadInt32();
                             switch (gene_Temp) {
                                 case 1:
-                                    gene_memberType = global::protocol.v2.GameGuildMemberType.LEADER;
+                                    gene_memberType = global::protocol.v2.GameGuildMemberType.PRESIDENT;
                                     break;
                                 case 2:
-                                    gene_memberType = global::protocol.v2.GameGuildMemberType.DEPUTY;
+                                    gene_memberType = global::protocol.v2.GameGuildMemberType.VICE_PRESIDENT;
                                     break;
                                 case 3:
-                                    gene_memberType = global::protocol.v2.GameGuildMemberType.EXECUTIVE;
+                                    gene_memberType = global::protocol.v2.GameGuildMemberType.ELITE;
                                     break;
                                 case 4:
-                                    gene_memberType = global::protocol.v2.GameGuildMemberType.MEMBER;
+                                    gene_memberType = global::protocol.v2.GameGuildMemberType.NORMAL;
                                     break;
                                 default:
                                     b.ThrowEnumException(typeof(global::protocol.v2.GameGuildMemberType), gene_Temp);
@@ -983,31 +983,31 @@ namespace protocol.v2
         private static void Write(global::protocol.v2.GameGuildManagerType a, global::ProtoBuf.ProtoWriter b) {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             switch (a) {
-                case global::protocol.v2.GameGuildManagerType.CANCEL: {
+                case global::protocol.v2.GameGuildManagerType.AGREE_JOIN: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.APPLY: {
+                case global::protocol.v2.GameGuildManagerType.DIS_AGREE_JOIN: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.CREATE: {
+                case global::protocol.v2.GameGuildManagerType.TICK_MEMBER: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.DISSOLVE: {
+                case global::protocol.v2.GameGuildManagerType.CHANGE_MEMBER_TYPE: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.QUIT: {
+                case global::protocol.v2.GameGuildManagerType.DISBANDMENT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.JOIN: {
+                case global::protocol.v2.GameGuildManagerType.QUIT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
                     break;
                 }
-                case global::protocol.v2.GameGuildManagerType.REFUSE: {
+                case global::protocol.v2.GameGuildManagerType.REPLACE_PRESIDENT: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
                     break;
                 }

@@ -18,31 +18,31 @@ namespace protocol.v2
 			// ThrowEnumException, which throws, so the default held in result is never returned.
 			if (num == 1)
 			{
-				result = GameGuildManagerType.GMT_HIRE;
+				result = GameGuildManagerType.AGREE_JOIN;
 			}
 			else if (num == 2)
 			{
-				result = GameGuildManagerType.GMT_FIRE;
+				result = GameGuildManagerType.DIS_AGREE_JOIN;
 			}
 			else if (num == 3)
 			{
-				result = GameGuildManagerType.GMT_AGREE;
+				result = GameGuildManagerType.TICK_MEMBER;
 			}
 			else if (num == 4)
 			{
-				result = GameGuildManagerType.GMT_REJECT;
+				result = GameGuildManagerType.CHANGE_MEMBER_TYPE;
 			}
 			else if (num == 5)
 			{
-				result = GameGuildManagerType.GMT_RESOLVE;
+				result = GameGuildManagerType.DISBANDMENT;
 			}
 			else if (num == 6)
 			{
-				result = GameGuildManagerType.GMT_DEMISE;
+				result = GameGuildManagerType.QUIT;
 			}
 			else if (num == 7)
 			{
-				result = GameGuildManagerType.GMT_DEPOSE;
+				result = GameGuildManagerType.REPLACE_PRESIDENT;
 			}
 			else
 			{
@@ -73,19 +73,19 @@ namespace protocol.v2
 			// for example, and any value outside the four mapped members throws.
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			GameGuildMemberType gameGuildMemberType = memberType;
-			if (gameGuildMemberType == GameGuildMemberType.GMT_LEADER)
+			if (gameGuildMemberType == GameGuildMemberType.PRESIDENT)
 			{
 				ProtoWriter.WriteInt32(1, b);
 			}
-			else if (gameGuildMemberType == GameGuildMemberType.GMT_PRESIDENT)
+			else if (gameGuildMemberType == GameGuildMemberType.VICE_PRESIDENT)
 			{
 				ProtoWriter.WriteInt32(2, b);
 			}
-			else if (gameGuildMemberType == GameGuildMemberType.GMT_VICE_PRESIDENT)
+			else if (gameGuildMemberType == GameGuildMemberType.ELITE)
 			{
 				ProtoWriter.WriteInt32(3, b);
 			}
-			else if (gameGuildMemberType == GameGuildMemberType.GMT_MEMBER)
+			else if (gameGuildMemberType == GameGuildMemberType.NORMAL)
 			{
 				ProtoWriter.WriteInt32(4, b);
 			}
@@ -155,19 +155,19 @@ namespace protocol.v2
 					GameGuildMemberType memberType;
 					if (num2 == 1)
 					{
-						memberType = GameGuildMemberType.GMT_LEADER;
+						memberType = GameGuildMemberType.PRESIDENT;
 					}
 					else if (num2 == 2)
 					{
-						memberType = GameGuildMemberType.GMT_PRESIDENT;
+						memberType = GameGuildMemberType.VICE_PRESIDENT;
 					}
 					else if (num2 == 3)
 					{
-						memberType = GameGuildMemberType.GMT_VICE_PRESIDENT;
+						memberType = GameGuildMemberType.ELITE;
 					}
 					else if (num2 == 4)
 					{
-						memberType = GameGuildMemberType.GMT_MEMBER;
+						memberType = GameGuildMemberType.NORMAL;
 					}
 					else
 					{
@@ -293,19 +293,19 @@ namespace protocol.v2
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			GameGuildMemberType gameGuildMemberType = a;
-			if (gameGuildMemberType == GameGuildMemberType.GMT_LEADER)
+			if (gameGuildMemberType == GameGuildMemberType.PRESIDENT)
 			{
 				ProtoWriter.WriteInt32(1, b);
 			}
-			else if (gameGuildMemberType == GameGuildMemberType.GMT_PRESIDENT)
+			else if (gameGuildMemberType == GameGuildMemberType.VICE_PRESIDENT)
 			{
 				ProtoWriter.WriteInt32(2, b);
 			}
-			else if (gameGuildMemberType == GameGuildMemberType.GMT_VICE_PRESIDENT)
+			else if (gameGuildMemberType == GameGuildMemberType.ELITE)
 			{
 				ProtoWriter.WriteInt32(3, b);
 			}
-			else if (gameGuildMemberType == GameGuildMemberType.GMT_MEMBER)
+			else if (gameGuildMemberType == GameGuildMemberType.NORMAL)
 			{
 				ProtoWriter.WriteInt32(4, b);
 			}
@@ -325,19 +325,19 @@ namespace protocol.v2
 			int num = b.ReadInt32();
 			if (num == 1)
 			{
-				result = GameGuildMemberType.GMT_LEADER;
+				result = GameGuildMemberType.PRESIDENT;
 			}
 			else if (num == 2)
 			{
-				result = GameGuildMemberType.GMT_PRESIDENT;
+				result = GameGuildMemberType.VICE_PRESIDENT;
 			}
 			else if (num == 3)
 			{
-				result = GameGuildMemberType.GMT_VICE_PRESIDENT;
+				result = GameGuildMemberType.ELITE;
 			}
 			else if (num == 4)
 			{
-				result = GameGuildMemberType.GMT_MEMBER;
+				result = GameGuildMemberType.NORMAL;
 			}
 			else
 			{
@@ -924,31 +924,31 @@ namespace protocol.v2
 			MsgChannelType msgChannelType = channelType;
 			// The channel is always written. MCT_WORLD through MCT_CAMP map to 1–7; MCT_GUILD goes
 			// out as 6, for example, and any other value throws.
-			if (msgChannelType == MsgChannelType.MCT_WORLD)
+			if (msgChannelType == MsgChannelType.SYSTEM)
 			{
 				ProtoWriter.WriteInt32(1, b);
 			}
-			else if (msgChannelType == MsgChannelType.MCT_TEAM)
+			else if (msgChannelType == MsgChannelType.GUILD)
 			{
 				ProtoWriter.WriteInt32(2, b);
 			}
-			else if (msgChannelType == MsgChannelType.MCT_FAMILY)
+			else if (msgChannelType == MsgChannelType.SINGLE)
 			{
 				ProtoWriter.WriteInt32(3, b);
 			}
-			else if (msgChannelType == MsgChannelType.MCT_SINGLE)
+			else if (msgChannelType == MsgChannelType.ROOM)
 			{
 				ProtoWriter.WriteInt32(4, b);
 			}
-			else if (msgChannelType == MsgChannelType.MCT_SYSTEM)
+			else if (msgChannelType == MsgChannelType.WOLRD)
 			{
 				ProtoWriter.WriteInt32(5, b);
 			}
-			else if (msgChannelType == MsgChannelType.MCT_GUILD)
+			else if (msgChannelType == MsgChannelType.DAN_MU)
 			{
 				ProtoWriter.WriteInt32(6, b);
 			}
-			else if (msgChannelType == MsgChannelType.MCT_CAMP)
+			else if (msgChannelType == MsgChannelType.TEMP_SINGLE)
 			{
 				ProtoWriter.WriteInt32(7, b);
 			}

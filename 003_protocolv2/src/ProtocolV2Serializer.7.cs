@@ -36,25 +36,25 @@ namespace protocol.v2 {
                     int value = reader.ReadInt32();
                     switch (value) {
                         case 1:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_WORLD;
+                            channelType = global::protocol.v2.MsgChannelType.SYSTEM;
                             break;
                         case 2:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_GUILD;
+                            channelType = global::protocol.v2.MsgChannelType.GUILD;
                             break;
                         case 3:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_TEAM;
+                            channelType = global::protocol.v2.MsgChannelType.SINGLE;
                             break;
                         case 4:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_PRIVATE;
+                            channelType = global::protocol.v2.MsgChannelType.ROOM;
                             break;
                         case 5:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_PRESENT;
+                            channelType = global::protocol.v2.MsgChannelType.WOLRD;
                             break;
                         case 6:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_GROUP;
+                            channelType = global::protocol.v2.MsgChannelType.DAN_MU;
                             break;
                         case 7:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_SYSTEM;
+                            channelType = global::protocol.v2.MsgChannelType.TEMP_SINGLE;
                             break;
                         default:
                             // ThrowEnumException raises an exception, so an unknown channel number
@@ -131,25 +131,25 @@ namespace protocol.v2 {
             // varint 2.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (channelType) {
-                case global::protocol.v2.MsgChannelType.CHANNEL_WORLD:
+                case global::protocol.v2.MsgChannelType.SYSTEM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_GUILD:
+                case global::protocol.v2.MsgChannelType.GUILD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_TEAM:
+                case global::protocol.v2.MsgChannelType.SINGLE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_PRIVATE:
+                case global::protocol.v2.MsgChannelType.ROOM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_PRESENT:
+                case global::protocol.v2.MsgChannelType.WOLRD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_GROUP:
+                case global::protocol.v2.MsgChannelType.DAN_MU:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_SYSTEM:
+                case global::protocol.v2.MsgChannelType.TEMP_SINGLE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
                 default:
@@ -198,25 +198,25 @@ namespace protocol.v2 {
                     int value = reader.ReadInt32();
                     switch (value) {
                         case 1:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_WORLD;
+                            channelType = global::protocol.v2.MsgChannelType.SYSTEM;
                             break;
                         case 2:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_GUILD;
+                            channelType = global::protocol.v2.MsgChannelType.GUILD;
                             break;
                         case 3:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_TEAM;
+                            channelType = global::protocol.v2.MsgChannelType.SINGLE;
                             break;
                         case 4:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_PRIVATE;
+                            channelType = global::protocol.v2.MsgChannelType.ROOM;
                             break;
                         case 5:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_PRESENT;
+                            channelType = global::protocol.v2.MsgChannelType.WOLRD;
                             break;
                         case 6:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_GROUP;
+                            channelType = global::protocol.v2.MsgChannelType.DAN_MU;
                             break;
                         case 7:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_SYSTEM;
+                            channelType = global::protocol.v2.MsgChannelType.TEMP_SINGLE;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::protocol.v2.MsgChannelType), value);
@@ -279,25 +279,25 @@ namespace protocol.v2 {
             // all three agree on the meaning of each number.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (channelType) {
-                case global::protocol.v2.MsgChannelType.CHANNEL_WORLD:
+                case global::protocol.v2.MsgChannelType.SYSTEM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_GUILD:
+                case global::protocol.v2.MsgChannelType.GUILD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_TEAM:
+                case global::protocol.v2.MsgChannelType.SINGLE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_PRIVATE:
+                case global::protocol.v2.MsgChannelType.ROOM:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_PRESENT:
+                case global::protocol.v2.MsgChannelType.WOLRD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_GROUP:
+                case global::protocol.v2.MsgChannelType.DAN_MU:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case global::protocol.v2.MsgChannelType.CHANNEL_SYSTEM:
+                case global::protocol.v2.MsgChannelType.TEMP_SINGLE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
                 default:
@@ -332,25 +332,25 @@ namespace protocol.v2 {
                     int value = reader.ReadInt32();
                     switch (value) {
                         case 1:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_WORLD;
+                            channelType = global::protocol.v2.MsgChannelType.SYSTEM;
                             break;
                         case 2:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_GUILD;
+                            channelType = global::protocol.v2.MsgChannelType.GUILD;
                             break;
                         case 3:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_TEAM;
+                            channelType = global::protocol.v2.MsgChannelType.SINGLE;
                             break;
                         case 4:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_PRIVATE;
+                            channelType = global::protocol.v2.MsgChannelType.ROOM;
                             break;
                         case 5:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_PRESENT;
+                            channelType = global::protocol.v2.MsgChannelType.WOLRD;
                             break;
                         case 6:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_GROUP;
+                            channelType = global::protocol.v2.MsgChannelType.DAN_MU;
                             break;
                         case 7:
-                            channelType = global::protocol.v2.MsgChannelType.CHANNEL_SYSTEM;
+                            channelType = global::protocol.v2.MsgChannelType.TEMP_SINGLE;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::protocol.v2.MsgChannelType), value);
@@ -515,16 +515,16 @@ namespace protocol.v2 {
             // Main rank type wire numbers 1 to 4 must match both Read methods for this enum. Any
             // other member throws.
             switch (mainType) {
-                case global::protocol.v2.TopRankMainType.TopRankTypeSequence:
+                case global::protocol.v2.TopRankMainType.RANK_LEVEL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::protocol.v2.TopRankMainType.TopRankTypeSingle:
+                case global::protocol.v2.TopRankMainType.RANK_CHARMS:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::protocol.v2.TopRankMainType.TopRankTypeTopLevel:
+                case global::protocol.v2.TopRankMainType.RANK_TYRANT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::protocol.v2.TopRankMainType.TopRankTypeTopRich:
+                case global::protocol.v2.TopRankMainType.RANK_GUILD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
                 default:
@@ -536,16 +536,16 @@ namespace protocol.v2 {
             // The day type has its own wire numbers 1 to 4, which are unrelated to the main type's
             // numbers. Any other member throws.
             switch (dayType) {
-                case global::protocol.v2.TopRankDayType.TopRankDayTypeDaily:
+                case global::protocol.v2.TopRankDayType.DAY_TODAY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::protocol.v2.TopRankDayType.TopRankDayTypeWeekly:
+                case global::protocol.v2.TopRankDayType.DAY_YESTERDAY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::protocol.v2.TopRankDayType.TopRankDayTypeMonthly:
+                case global::protocol.v2.TopRankDayType.DAY_LAST_5_DAY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::protocol.v2.TopRankDayType.TopRankDayTypeTotal:
+                case global::protocol.v2.TopRankDayType.DAY_TOTAL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
                 default:
@@ -591,16 +591,16 @@ namespace protocol.v2 {
                     int value = reader.ReadInt32();
                     switch (value) {
                         case 1:
-                            mainType = global::protocol.v2.TopRankMainType.TopRankTypeSequence;
+                            mainType = global::protocol.v2.TopRankMainType.RANK_LEVEL;
                             break;
                         case 2:
-                            mainType = global::protocol.v2.TopRankMainType.TopRankTypeSingle;
+                            mainType = global::protocol.v2.TopRankMainType.RANK_CHARMS;
                             break;
                         case 3:
-                            mainType = global::protocol.v2.TopRankMainType.TopRankTypeTopLevel;
+                            mainType = global::protocol.v2.TopRankMainType.RANK_TYRANT;
                             break;
                         case 4:
-                            mainType = global::protocol.v2.TopRankMainType.TopRankTypeTopRich;
+                            mainType = global::protocol.v2.TopRankMainType.RANK_GUILD;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::protocol.v2.TopRankMainType), value);
@@ -619,16 +619,16 @@ namespace protocol.v2 {
                     int value = reader.ReadInt32();
                     switch (value) {
                         case 1:
-                            dayType = global::protocol.v2.TopRankDayType.TopRankDayTypeDaily;
+                            dayType = global::protocol.v2.TopRankDayType.DAY_TODAY;
                             break;
                         case 2:
-                            dayType = global::protocol.v2.TopRankDayType.TopRankDayTypeWeekly;
+                            dayType = global::protocol.v2.TopRankDayType.DAY_YESTERDAY;
                             break;
                         case 3:
-                            dayType = global::protocol.v2.TopRankDayType.TopRankDayTypeMonthly;
+                            dayType = global::protocol.v2.TopRankDayType.DAY_LAST_5_DAY;
                             break;
                         case 4:
-                            dayType = global::protocol.v2.TopRankDayType.TopRankDayTypeTotal;
+                            dayType = global::protocol.v2.TopRankDayType.DAY_TOTAL;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::protocol.v2.TopRankDayType), value);
@@ -833,16 +833,16 @@ namespace protocol.v2 {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // Main type members map to 1 to 4. Any other member throws.
             switch (mainType) {
-                case global::protocol.v2.TopRankMainType.TopRankTypeSequence:
+                case global::protocol.v2.TopRankMainType.RANK_LEVEL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::protocol.v2.TopRankMainType.TopRankTypeSingle:
+                case global::protocol.v2.TopRankMainType.RANK_CHARMS:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::protocol.v2.TopRankMainType.TopRankTypeTopLevel:
+                case global::protocol.v2.TopRankMainType.RANK_TYRANT:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::protocol.v2.TopRankMainType.TopRankTypeTopRich:
+                case global::protocol.v2.TopRankMainType.RANK_GUILD:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
                 default:
@@ -853,16 +853,16 @@ namespace protocol.v2 {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             // Day type members map to 1 to 4. Any other member throws.
             switch (dayType) {
-                case global::protocol.v2.TopRankDayType.TopRankDayTypeDaily:
+                case global::protocol.v2.TopRankDayType.DAY_TODAY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::protocol.v2.TopRankDayType.TopRankDayTypeWeekly:
+                case global::protocol.v2.TopRankDayType.DAY_YESTERDAY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::protocol.v2.TopRankDayType.TopRankDayTypeMonthly:
+                case global::protocol.v2.TopRankDayType.DAY_LAST_5_DAY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::protocol.v2.TopRankDayType.TopRankDayTypeTotal:
+                case global::protocol.v2.TopRankDayType.DAY_TOTAL:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
                 default:
@@ -892,16 +892,16 @@ namespace protocol.v2 {
                     int value = reader.ReadInt32();
                     switch (value) {
                         case 1:
-                            mainType = global::protocol.v2.TopRankMainType.TopRankTypeSequence;
+                            mainType = global::protocol.v2.TopRankMainType.RANK_LEVEL;
                             break;
                         case 2:
-                            mainType = global::protocol.v2.TopRankMainType.TopRankTypeSingle;
+                            mainType = global::protocol.v2.TopRankMainType.RANK_CHARMS;
                             break;
                         case 3:
-                            mainType = global::protocol.v2.TopRankMainType.TopRankTypeTopLevel;
+                            mainType = global::protocol.v2.TopRankMainType.RANK_TYRANT;
                             break;
                         case 4:
-                            mainType = global::protocol.v2.TopRankMainType.TopRankTypeTopRich;
+                            mainType = global::protocol.v2.TopRankMainType.RANK_GUILD;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::protocol.v2.TopRankMainType), value);
@@ -920,16 +920,16 @@ namespace protocol.v2 {
                     int value = reader.ReadInt32();
                     switch (value) {
                         case 1:
-                            dayType = global::protocol.v2.TopRankDayType.TopRankDayTypeDaily;
+                            dayType = global::protocol.v2.TopRankDayType.DAY_TODAY;
                             break;
                         case 2:
-                            dayType = global::protocol.v2.TopRankDayType.TopRankDayTypeWeekly;
+                            dayType = global::protocol.v2.TopRankDayType.DAY_YESTERDAY;
                             break;
                         case 3:
-                            dayType = global::protocol.v2.TopRankDayType.TopRankDayTypeMonthly;
+                            dayType = global::protocol.v2.TopRankDayType.DAY_LAST_5_DAY;
                             break;
                         case 4:
-                            dayType = global::protocol.v2.TopRankDayType.TopRankDayTypeTotal;
+                            dayType = global::protocol.v2.TopRankDayType.DAY_TOTAL;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(global::protocol.v2.TopRankDayType), value);

@@ -122,7 +122,7 @@ namespace protocol.v2 {
                         var tmp_token = ProtoBuf.ProtoReader.StartSubItem(source);
                         // Each entry is read into a fresh GiftInfo, passing null, and never merged
                         // into an earlier one.
-                        var tmp_tmp = Read(null, source);
+                        var tmp_tmp = Read((GiftInfo)null, source);
                         ProtoBuf.ProtoReader.EndSubItem(tmp_token, source);
                         tmp_ret.Add(tmp_tmp);
                     } while (source.TryReadFieldHeader(tmp_field));
@@ -534,8 +534,8 @@ namespace protocol.v2 {
                     // Enum members map to fixed wire numbers here, not to their CLR values. A
                     // member added without a case here throws when written.
                     switch(tmp_ent) {
-                        case HorseRaceLampShowType.Small: ProtoBuf.ProtoWriter.WriteInt32((Int32)1, dest); break;
-                        case HorseRaceLampShowType.Big: ProtoBuf.ProtoWriter.WriteInt32((Int32)2, dest); break;
+                        case HorseRaceLampShowType.ROOM: ProtoBuf.ProtoWriter.WriteInt32((Int32)1, dest); break;
+                        case HorseRaceLampShowType.HALL: ProtoBuf.ProtoWriter.WriteInt32((Int32)2, dest); break;
                         default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp_ent); break;
                     }
                 }
@@ -574,8 +574,8 @@ namespace protocol.v2 {
                             List<HorseRaceLampShowType> tmp_ret = tmp_arr;
                             var tmp_num = source.ReadInt32();
                             switch(tmp_num) {
-                                case 1: tmp_ret.Add(HorseRaceLampShowType.Small); break;
-                                case 2: tmp_ret.Add(HorseRaceLampShowType.Big); break;
+                                case 1: tmp_ret.Add(HorseRaceLampShowType.ROOM); break;
+                                case 2: tmp_ret.Add(HorseRaceLampShowType.HALL); break;
                                 // A wire number other than 1 or 2 throws, so values from a newer
                                 // peer fail the whole read instead of being skipped.
                                 default: source.ThrowEnumException(typeof (HorseRaceLampShowType), tmp_num); break;
@@ -588,8 +588,8 @@ namespace protocol.v2 {
                             List<HorseRaceLampShowType> tmp_ret = tmp_arr;
                             var tmp_num = source.ReadInt32();
                             switch(tmp_num) {
-                                case 1: tmp_ret.Add(HorseRaceLampShowType.Small); break;
-                                case 2: tmp_ret.Add(HorseRaceLampShowType.Big); break;
+                                case 1: tmp_ret.Add(HorseRaceLampShowType.ROOM); break;
+                                case 2: tmp_ret.Add(HorseRaceLampShowType.HALL); break;
                                 default: source.ThrowEnumException(typeof (HorseRaceLampShowType), tmp_num); break;
                             }
                         }
@@ -618,8 +618,8 @@ namespace protocol.v2 {
         private static void Write(HorseRaceLampShowType @obj, ProtoBuf.ProtoWriter dest) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch(@obj) {
-                case HorseRaceLampShowType.Small: ProtoBuf.ProtoWriter.WriteInt32((Int32)1, dest); break;
-                case HorseRaceLampShowType.Big: ProtoBuf.ProtoWriter.WriteInt32((Int32)2, dest); break;
+                case HorseRaceLampShowType.ROOM: ProtoBuf.ProtoWriter.WriteInt32((Int32)1, dest); break;
+                case HorseRaceLampShowType.HALL: ProtoBuf.ProtoWriter.WriteInt32((Int32)2, dest); break;
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, @obj); break;
             }
         }
@@ -631,8 +631,8 @@ namespace protocol.v2 {
         private static HorseRaceLampShowType Read(HorseRaceLampShowType obj, ProtoBuf.ProtoReader source) {
             var tmp_num = source.ReadInt32();
             switch(tmp_num) {
-                case 1: return HorseRaceLampShowType.Small;
-                case 2: return HorseRaceLampShowType.Big;
+                case 1: return HorseRaceLampShowType.ROOM;
+                case 2: return HorseRaceLampShowType.HALL;
                 default: source.ThrowEnumException(typeof (HorseRaceLampShowType), tmp_num); return default(HorseRaceLampShowType);
             }
         }
@@ -709,12 +709,12 @@ namespace protocol.v2 {
                 // listed below. Any other value, including one cast from an integer, throws before
                 // the rest of the message is written.
                 switch(tmp_value) {
-                    case InformReason.Harass: ProtoBuf.ProtoWriter.WriteInt32((Int32)1, dest); break;
-                    case InformReason.Private_message: ProtoBuf.ProtoWriter.WriteInt32((Int32)2, dest); break;
-                    case InformReason.Insult: ProtoBuf.ProtoWriter.WriteInt32((Int32)3, dest); break;
-                    case InformReason.Malicious_ad: ProtoBuf.ProtoWriter.WriteInt32((Int32)4, dest); break;
-                    case InformReason.Coercion: ProtoBuf.ProtoWriter.WriteInt32((Int32)5, dest); break;
-                    case InformReason.Other: ProtoBuf.ProtoWriter.WriteInt32((Int32)6, dest); break;
+                    case InformReason.reason_1: ProtoBuf.ProtoWriter.WriteInt32((Int32)1, dest); break;
+                    case InformReason.reason_2: ProtoBuf.ProtoWriter.WriteInt32((Int32)2, dest); break;
+                    case InformReason.reason_3: ProtoBuf.ProtoWriter.WriteInt32((Int32)3, dest); break;
+                    case InformReason.reason_4: ProtoBuf.ProtoWriter.WriteInt32((Int32)4, dest); break;
+                    case InformReason.reason_5: ProtoBuf.ProtoWriter.WriteInt32((Int32)5, dest); break;
+                    case InformReason.reason_6: ProtoBuf.ProtoWriter.WriteInt32((Int32)6, dest); break;
                     default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp_value); break;
                 }
             }

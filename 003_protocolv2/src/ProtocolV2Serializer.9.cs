@@ -64,22 +64,22 @@ namespace protocol.v2
 			// but changing these numbers breaks existing peers.
 			switch (value)
 			{
-				case InformReason.Gamble:
+				case InformReason.reason_1:
 					ProtoWriter.WriteInt32(1, writer);
 					break;
-				case InformReason.Abuse:
+				case InformReason.reason_2:
 					ProtoWriter.WriteInt32(2, writer);
 					break;
-				case InformReason.VulgarLanguage:
+				case InformReason.reason_3:
 					ProtoWriter.WriteInt32(3, writer);
 					break;
-				case InformReason.RaceLanguage:
+				case InformReason.reason_4:
 					ProtoWriter.WriteInt32(4, writer);
 					break;
-				case InformReason.Boggart:
+				case InformReason.reason_5:
 					ProtoWriter.WriteInt32(5, writer);
 					break;
-				case InformReason.IllegalAddress:
+				case InformReason.reason_6:
 					ProtoWriter.WriteInt32(6, writer);
 					break;
 				default:
@@ -99,22 +99,22 @@ namespace protocol.v2
 			switch (wireValue)
 			{
 				case 1:
-					result = InformReason.Gamble;
+					result = InformReason.reason_1;
 					break;
 				case 2:
-					result = InformReason.Abuse;
+					result = InformReason.reason_2;
 					break;
 				case 3:
-					result = InformReason.VulgarLanguage;
+					result = InformReason.reason_3;
 					break;
 				case 4:
-					result = InformReason.RaceLanguage;
+					result = InformReason.reason_4;
 					break;
 				case 5:
-					result = InformReason.Boggart;
+					result = InformReason.reason_5;
 					break;
 				case 6:
-					result = InformReason.IllegalAddress;
+					result = InformReason.reason_6;
 					break;
 				default:
 					// A wire value outside 1 to 6 throws here, so a reason added to the enum must

@@ -15,7 +15,7 @@ namespace protocol.v2
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(AddFriendAnswer), obj.GetType());
             }
             int state = obj.state;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(state, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -105,7 +105,7 @@ namespace protocol.v2
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(AddFriendRequest), obj.GetType());
             }
             int uid = obj.uid;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(uid, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -191,39 +191,39 @@ namespace protocol.v2
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(AlertNotify), obj.GetType());
             }
             AlertType alertId = obj.alertId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             switch (alertId) {
                 case v2.AlertType.Draw_GuildGift:
                     ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case v2.AlertType.Refresh_GuildGift_Btn:
+                case v2.AlertType.ATUpdateMulti:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case v2.AlertType.Serve_End:
+                case v2.AlertType.ATGuildChange:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case v2.AlertType.TreasureNull:
+                case v2.AlertType.ATBeKickOff:
                     ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case v2.AlertType.HarmonyAddlingsFally:
+                case v2.AlertType.ATRankUpdate:
                     ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case v2.AlertType.CommentTimeOut:
+                case v2.AlertType.ATMapStateUpdate:
                     ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case v2.AlertType.CannotConnect:
+                case v2.AlertType.ATLandOwnerUpdate:
                     ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case v2.AlertType.ResetPlayerInfoPanel:
+                case v2.AlertType.ATGangUpdate:
                     ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
-                case v2.AlertType.ClosePalyerInfoPanel:
+                case v2.AlertType.ATRewardRefresh:
                     ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
-                case v2.AlertType.MultityAlert:
+                case v2.AlertType.ATReconnectSuccess:
                     ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                     break;
-                case v2.AlertType.OutOfMaxCardGetNumber:
+                case v2.AlertType.ATDyeColorChange:
                     ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
                 case v2.AlertType.NationalDayRestartGame:
@@ -276,34 +276,34 @@ namespace protocol.v2
                                 alertType = AlertType.Draw_GuildGift;
                                 break;
                             case 1:
-                                alertType = AlertType.Refresh_GuildGift_Btn;
+                                alertType = AlertType.ATUpdateMulti;
                                 break;
                             case 2:
-                                alertType = AlertType.Serve_End;
+                                alertType = AlertType.ATGuildChange;
                                 break;
                             case 3:
-                                alertType = AlertType.TreasureNull;
+                                alertType = AlertType.ATBeKickOff;
                                 break;
                             case 4:
-                                alertType = AlertType.HarmonyAddlingsFally;
+                                alertType = AlertType.ATRankUpdate;
                                 break;
                             case 5:
-                                alertType = AlertType.CommentTimeOut;
+                                alertType = AlertType.ATMapStateUpdate;
                                 break;
                             case 6:
-                                alertType = AlertType.CannotConnect;
+                                alertType = AlertType.ATLandOwnerUpdate;
                                 break;
                             case 7:
-                                alertType = AlertType.ResetPlayerInfoPanel;
+                                alertType = AlertType.ATGangUpdate;
                                 break;
                             case 8:
-                                alertType = AlertType.ClosePalyerInfoPanel;
+                                alertType = AlertType.ATRewardRefresh;
                                 break;
                             case 9:
-                                alertType = AlertType.MultityAlert;
+                                alertType = AlertType.ATReconnectSuccess;
                                 break;
                             case 10:
-                                alertType = AlertType.OutOfMaxCardGetNumber;
+                                alertType = AlertType.ATDyeColorChange;
                                 break;
                             case 11:
                                 alertType = AlertType.NationalDayRestartGame;
@@ -359,39 +359,39 @@ namespace protocol.v2
         }
         
         private static void Write(AlertType value, ProtoBuf.ProtoWriter writer) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             switch (value) {
                 case AlertType.Draw_GuildGift:
                     ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case AlertType.Refresh_GuildGift_Btn:
+                case AlertType.ATUpdateMulti:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case AlertType.Serve_End:
+                case AlertType.ATGuildChange:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case AlertType.TreasureNull:
+                case AlertType.ATBeKickOff:
                     ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case AlertType.HarmonyAddlingsFally:
+                case AlertType.ATRankUpdate:
                     ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case AlertType.CommentTimeOut:
+                case AlertType.ATMapStateUpdate:
                     ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case AlertType.CannotConnect:
+                case AlertType.ATLandOwnerUpdate:
                     ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case AlertType.ResetPlayerInfoPanel:
+                case AlertType.ATGangUpdate:
                     ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
-                case AlertType.ClosePalyerInfoPanel:
+                case AlertType.ATRewardRefresh:
                     ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
-                case AlertType.MultityAlert:
+                case AlertType.ATReconnectSuccess:
                     ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                     break;
-                case AlertType.OutOfMaxCardGetNumber:
+                case AlertType.ATDyeColorChange:
                     ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
                 case AlertType.NationalDayRestartGame:
@@ -426,34 +426,34 @@ namespace protocol.v2
                     result = AlertType.Draw_GuildGift;
                     break;
                 case 1:
-                    result = AlertType.Refresh_GuildGift_Btn;
+                    result = AlertType.ATUpdateMulti;
                     break;
                 case 2:
-                    result = AlertType.Serve_End;
+                    result = AlertType.ATGuildChange;
                     break;
                 case 3:
-                    result = AlertType.TreasureNull;
+                    result = AlertType.ATBeKickOff;
                     break;
                 case 4:
-                    result = AlertType.HarmonyAddlingsFally;
+                    result = AlertType.ATRankUpdate;
                     break;
                 case 5:
-                    result = AlertType.CommentTimeOut;
+                    result = AlertType.ATMapStateUpdate;
                     break;
                 case 6:
-                    result = AlertType.CannotConnect;
+                    result = AlertType.ATLandOwnerUpdate;
                     break;
                 case 7:
-                    result = AlertType.ResetPlayerInfoPanel;
+                    result = AlertType.ATGangUpdate;
                     break;
                 case 8:
-                    result = AlertType.ClosePalyerInfoPanel;
+                    result = AlertType.ATRewardRefresh;
                     break;
                 case 9:
-                    result = AlertType.MultityAlert;
+                    result = AlertType.ATReconnectSuccess;
                     break;
                 case 10:
-                    result = AlertType.OutOfMaxCardGetNumber;
+                    result = AlertType.ATDyeColorChange;
                     break;
                 case 11:
                     result = AlertType.NationalDayRestartGame;
@@ -665,10 +665,10 @@ namespace protocol.v2
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ApplyForJoinGuildAnswer), obj.GetType());
             }
             bool ok = obj.ok;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(ok, writer);
             int guildId = obj.guildId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(guildId, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -804,11 +804,11 @@ namespace protocol.v2
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ApplyForJoinGuildRequest), obj.GetType());
             }
             int guildId = obj.guildId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(guildId, writer);
             int inviterPid = obj.inviterPid;
             if ((inviterPid != 0)) {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(inviterPid, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

@@ -1,0 +1,32 @@
+namespace protocol.v2
+{
+  using System;
+  using ProtoBuf;
+  using System.Collections.Generic;
+  using System.ComponentModel;
+  
+  [Serializable, ProtoContract(Name=@"ChangeNameAnswer")]
+  public class ChangeNameAnswer : IExtensible
+  {
+    public ChangeNameAnswer() {}
+    
+    private string _name;
+    [ProtoMember(1, IsRequired = true, Name=@"name", DataFormat = DataFormat.Default)]
+    public string name
+    {
+      get { return _name; }
+      set { _name = value; }
+    }
+    private int _state;
+    [ProtoMember(2, IsRequired = true, Name=@"state", DataFormat = DataFormat.TwosComplement)]
+    public int state
+    {
+      get { return _state; }
+      set { _state = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}
