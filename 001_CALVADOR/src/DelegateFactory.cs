@@ -1,8 +1,18 @@
 using System;
+using System.Collections.Generic;
 using LuaInterface;
 
 public partial class DelegateFactory
 {
+    public delegate Delegate DelegateCreate(LuaFunction func, LuaTable self, bool flag);
+    public static Dictionary<Type, DelegateCreate> dict = new Dictionary<Type, DelegateCreate>();
+    static DelegateFactory factory = new DelegateFactory();
+
+    public static void Init()
+    {
+        Register();
+    }
+
     /// <summary>
     /// Fills four registries for the same list of delegate types: the type-to-creator table,
     /// DelegateTraits, TypeTraits and StackTraits. Each type has to appear in all four blocks. A
@@ -315,5 +325,2199 @@ public partial class DelegateFactory
         LuaInterface.StackTraits<UniWebView.InsetsForScreenOreitationDelegate>.Push = factory.Push_UniWebView_InsetsForScreenOreitationDelegate;
         LuaInterface.StackTraits<System.Action<UnityEngine.GameObject>>.Push = factory.Push_System_Action_UnityEngine_GameObject;
         LuaInterface.StackTraits<System.Action<RoomMessageBoxTipUI>>.Push = factory.Push_System_Action_RoomMessageBoxTipUI;
+    }
+
+    class System_Action_Event : LuaDelegate
+    {
+        public System_Action_Event(LuaFunction func) : base(func) { }
+        public System_Action_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call()
+        {
+            func.Call();
+        }
+
+        public void CallWithSelf()
+        {
+            func.Call(self);
+        }
+    }
+
+    public System.Action System_Action(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action fn = delegate()
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Action_Event target = new System_Action_Event(func);
+            System.Action d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Action_Event target = new System_Action_Event(func, self);
+            System.Action d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Action(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action), L, pos);
+    }
+
+    void Push_System_Action(IntPtr L, System.Action o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class UnityEngine_Events_UnityAction_Event : LuaDelegate
+    {
+        public UnityEngine_Events_UnityAction_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Events_UnityAction_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call()
+        {
+            func.Call();
+        }
+
+        public void CallWithSelf()
+        {
+            func.Call(self);
+        }
+    }
+
+    public UnityEngine.Events.UnityAction UnityEngine_Events_UnityAction(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UnityEngine.Events.UnityAction fn = delegate()
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            UnityEngine_Events_UnityAction_Event target = new UnityEngine_Events_UnityAction_Event(func);
+            UnityEngine.Events.UnityAction d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            UnityEngine_Events_UnityAction_Event target = new UnityEngine_Events_UnityAction_Event(func, self);
+            UnityEngine.Events.UnityAction d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_UnityEngine_Events_UnityAction(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UnityEngine.Events.UnityAction), L, pos);
+    }
+
+    void Push_UnityEngine_Events_UnityAction(IntPtr L, UnityEngine.Events.UnityAction o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class System_Predicate_int_Event : LuaDelegate
+    {
+        public System_Predicate_int_Event(LuaFunction func) : base(func) { }
+        public System_Predicate_int_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public bool Call(int param0)
+        {
+            return func.Invoke<bool>(param0);
+        }
+
+        public bool CallWithSelf(int param0)
+        {
+            return func.Invoke<bool>(self, param0);
+        }
+    }
+
+    public System.Predicate<int> System_Predicate_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Predicate<int> fn = delegate(int param0)
+            {
+                return default(bool);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Predicate_int_Event target = new System_Predicate_int_Event(func);
+            System.Predicate<int> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Predicate_int_Event target = new System_Predicate_int_Event(func, self);
+            System.Predicate<int> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Predicate_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Predicate<int>), L, pos);
+    }
+
+    void Push_System_Predicate_int(IntPtr L, System.Predicate<int> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class System_Action_int_Event : LuaDelegate
+    {
+        public System_Action_int_Event(LuaFunction func) : base(func) { }
+        public System_Action_int_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(int param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(int param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public System.Action<int> System_Action_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action<int> fn = delegate(int param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Action_int_Event target = new System_Action_int_Event(func);
+            System.Action<int> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Action_int_Event target = new System_Action_int_Event(func, self);
+            System.Action<int> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Action_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<int>), L, pos);
+    }
+
+    void Push_System_Action_int(IntPtr L, System.Action<int> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class System_Comparison_int_Event : LuaDelegate
+    {
+        public System_Comparison_int_Event(LuaFunction func) : base(func) { }
+        public System_Comparison_int_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public int Call(int param0, int param1)
+        {
+            return func.Invoke<int>(param0, param1);
+        }
+
+        public int CallWithSelf(int param0, int param1)
+        {
+            return func.Invoke<int>(self, param0, param1);
+        }
+    }
+
+    public System.Comparison<int> System_Comparison_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Comparison<int> fn = delegate(int param0, int param1)
+            {
+                return default(int);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Comparison_int_Event target = new System_Comparison_int_Event(func);
+            System.Comparison<int> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Comparison_int_Event target = new System_Comparison_int_Event(func, self);
+            System.Comparison<int> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Comparison_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Comparison<int>), L, pos);
+    }
+
+    void Push_System_Comparison_int(IntPtr L, System.Comparison<int> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class System_Func_int_int_Event : LuaDelegate
+    {
+        public System_Func_int_int_Event(LuaFunction func) : base(func) { }
+        public System_Func_int_int_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public int Call(int param0)
+        {
+            return func.Invoke<int>(param0);
+        }
+
+        public int CallWithSelf(int param0)
+        {
+            return func.Invoke<int>(self, param0);
+        }
+    }
+
+    public System.Func<int, int> System_Func_int_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Func<int, int> fn = delegate(int param0)
+            {
+                return default(int);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Func_int_int_Event target = new System_Func_int_int_Event(func);
+            System.Func<int, int> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Func_int_int_Event target = new System_Func_int_int_Event(func, self);
+            System.Func<int, int> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Func_int_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Func<int, int>), L, pos);
+    }
+
+    void Push_System_Func_int_int(IntPtr L, System.Func<int, int> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOGetter_float_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_float_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_float_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public float Call()
+        {
+            return func.Invoke<float>();
+        }
+
+        public float CallWithSelf()
+        {
+            return func.Invoke<float>(self);
+        }
+    }
+
+    public DG.Tweening.Core.DOGetter<float> DG_Tweening_Core_DOGetter_float(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<float> fn = delegate()
+            {
+                return default(float);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_float_Event target = new DG_Tweening_Core_DOGetter_float_Event(func);
+            DG.Tweening.Core.DOGetter<float> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_float_Event target = new DG_Tweening_Core_DOGetter_float_Event(func, self);
+            DG.Tweening.Core.DOGetter<float> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOGetter_float(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<float>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOGetter_float(IntPtr L, DG.Tweening.Core.DOGetter<float> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOSetter_float_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_float_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_float_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(float param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(float param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public DG.Tweening.Core.DOSetter<float> DG_Tweening_Core_DOSetter_float(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<float> fn = delegate(float param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_float_Event target = new DG_Tweening_Core_DOSetter_float_Event(func);
+            DG.Tweening.Core.DOSetter<float> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_float_Event target = new DG_Tweening_Core_DOSetter_float_Event(func, self);
+            DG.Tweening.Core.DOSetter<float> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOSetter_float(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<float>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOSetter_float(IntPtr L, DG.Tweening.Core.DOSetter<float> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOGetter_double_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_double_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_double_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public double Call()
+        {
+            return func.Invoke<double>();
+        }
+
+        public double CallWithSelf()
+        {
+            return func.Invoke<double>(self);
+        }
+    }
+
+    public DG.Tweening.Core.DOGetter<double> DG_Tweening_Core_DOGetter_double(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<double> fn = delegate()
+            {
+                return default(double);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_double_Event target = new DG_Tweening_Core_DOGetter_double_Event(func);
+            DG.Tweening.Core.DOGetter<double> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_double_Event target = new DG_Tweening_Core_DOGetter_double_Event(func, self);
+            DG.Tweening.Core.DOGetter<double> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOGetter_double(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<double>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOGetter_double(IntPtr L, DG.Tweening.Core.DOGetter<double> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOSetter_double_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_double_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_double_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(double param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(double param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public DG.Tweening.Core.DOSetter<double> DG_Tweening_Core_DOSetter_double(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<double> fn = delegate(double param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_double_Event target = new DG_Tweening_Core_DOSetter_double_Event(func);
+            DG.Tweening.Core.DOSetter<double> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_double_Event target = new DG_Tweening_Core_DOSetter_double_Event(func, self);
+            DG.Tweening.Core.DOSetter<double> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOSetter_double(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<double>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOSetter_double(IntPtr L, DG.Tweening.Core.DOSetter<double> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOGetter_int_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_int_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_int_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public int Call()
+        {
+            return func.Invoke<int>();
+        }
+
+        public int CallWithSelf()
+        {
+            return func.Invoke<int>(self);
+        }
+    }
+
+    public DG.Tweening.Core.DOGetter<int> DG_Tweening_Core_DOGetter_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<int> fn = delegate()
+            {
+                return default(int);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_int_Event target = new DG_Tweening_Core_DOGetter_int_Event(func);
+            DG.Tweening.Core.DOGetter<int> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_int_Event target = new DG_Tweening_Core_DOGetter_int_Event(func, self);
+            DG.Tweening.Core.DOGetter<int> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOGetter_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<int>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOGetter_int(IntPtr L, DG.Tweening.Core.DOGetter<int> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOSetter_int_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_int_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_int_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(int param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(int param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public DG.Tweening.Core.DOSetter<int> DG_Tweening_Core_DOSetter_int(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<int> fn = delegate(int param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_int_Event target = new DG_Tweening_Core_DOSetter_int_Event(func);
+            DG.Tweening.Core.DOSetter<int> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_int_Event target = new DG_Tweening_Core_DOSetter_int_Event(func, self);
+            DG.Tweening.Core.DOSetter<int> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOSetter_int(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<int>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOSetter_int(IntPtr L, DG.Tweening.Core.DOSetter<int> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOGetter_uint_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_uint_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_uint_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public uint Call()
+        {
+            return func.Invoke<uint>();
+        }
+
+        public uint CallWithSelf()
+        {
+            return func.Invoke<uint>(self);
+        }
+    }
+
+    public DG.Tweening.Core.DOGetter<uint> DG_Tweening_Core_DOGetter_uint(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<uint> fn = delegate()
+            {
+                return default(uint);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_uint_Event target = new DG_Tweening_Core_DOGetter_uint_Event(func);
+            DG.Tweening.Core.DOGetter<uint> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_uint_Event target = new DG_Tweening_Core_DOGetter_uint_Event(func, self);
+            DG.Tweening.Core.DOGetter<uint> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOGetter_uint(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<uint>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOGetter_uint(IntPtr L, DG.Tweening.Core.DOGetter<uint> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOSetter_uint_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_uint_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_uint_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(uint param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(uint param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public DG.Tweening.Core.DOSetter<uint> DG_Tweening_Core_DOSetter_uint(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<uint> fn = delegate(uint param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_uint_Event target = new DG_Tweening_Core_DOSetter_uint_Event(func);
+            DG.Tweening.Core.DOSetter<uint> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_uint_Event target = new DG_Tweening_Core_DOSetter_uint_Event(func, self);
+            DG.Tweening.Core.DOSetter<uint> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOSetter_uint(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<uint>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOSetter_uint(IntPtr L, DG.Tweening.Core.DOSetter<uint> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOGetter_long_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_long_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_long_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public long Call()
+        {
+            return func.Invoke<long>();
+        }
+
+        public long CallWithSelf()
+        {
+            return func.Invoke<long>(self);
+        }
+    }
+
+    public DG.Tweening.Core.DOGetter<long> DG_Tweening_Core_DOGetter_long(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<long> fn = delegate()
+            {
+                return default(long);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_long_Event target = new DG_Tweening_Core_DOGetter_long_Event(func);
+            DG.Tweening.Core.DOGetter<long> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_long_Event target = new DG_Tweening_Core_DOGetter_long_Event(func, self);
+            DG.Tweening.Core.DOGetter<long> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOGetter_long(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<long>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOGetter_long(IntPtr L, DG.Tweening.Core.DOGetter<long> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOSetter_long_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_long_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_long_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(long param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(long param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public DG.Tweening.Core.DOSetter<long> DG_Tweening_Core_DOSetter_long(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<long> fn = delegate(long param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_long_Event target = new DG_Tweening_Core_DOSetter_long_Event(func);
+            DG.Tweening.Core.DOSetter<long> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_long_Event target = new DG_Tweening_Core_DOSetter_long_Event(func, self);
+            DG.Tweening.Core.DOSetter<long> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOSetter_long(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<long>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOSetter_long(IntPtr L, DG.Tweening.Core.DOSetter<long> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOGetter_ulong_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_ulong_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_ulong_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public ulong Call()
+        {
+            return func.Invoke<ulong>();
+        }
+
+        public ulong CallWithSelf()
+        {
+            return func.Invoke<ulong>(self);
+        }
+    }
+
+    public DG.Tweening.Core.DOGetter<ulong> DG_Tweening_Core_DOGetter_ulong(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<ulong> fn = delegate()
+            {
+                return default(ulong);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_ulong_Event target = new DG_Tweening_Core_DOGetter_ulong_Event(func);
+            DG.Tweening.Core.DOGetter<ulong> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_ulong_Event target = new DG_Tweening_Core_DOGetter_ulong_Event(func, self);
+            DG.Tweening.Core.DOGetter<ulong> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOGetter_ulong(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOGetter<ulong>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOGetter_ulong(IntPtr L, DG.Tweening.Core.DOGetter<ulong> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOSetter_ulong_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_ulong_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_ulong_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(ulong param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(ulong param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public DG.Tweening.Core.DOSetter<ulong> DG_Tweening_Core_DOSetter_ulong(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOSetter<ulong> fn = delegate(ulong param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOSetter_ulong_Event target = new DG_Tweening_Core_DOSetter_ulong_Event(func);
+            DG.Tweening.Core.DOSetter<ulong> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOSetter_ulong_Event target = new DG_Tweening_Core_DOSetter_ulong_Event(func, self);
+            DG.Tweening.Core.DOSetter<ulong> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_DG_Tweening_Core_DOSetter_ulong(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(DG.Tweening.Core.DOSetter<ulong>), L, pos);
+    }
+
+    void Push_DG_Tweening_Core_DOSetter_ulong(IntPtr L, DG.Tweening.Core.DOSetter<ulong> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class DG_Tweening_Core_DOGetter_string_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_string_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_string_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public string Call()
+        {
+            return func.Invoke<string>();
+        }
+
+        public string CallWithSelf()
+        {
+            return func.Invoke<string>(self);
+        }
+    }
+
+    public DG.Tweening.Core.DOGetter<string> DG_Tweening_Core_DOGetter_string(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            DG.Tweening.Core.DOGetter<string> fn = delegate()
+            {
+                return default(string);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            DG_Tweening_Core_DOGetter_string_Event target = new DG_Tweening_Core_DOGetter_string_Event(func);
+            DG.Tweening.Core.DOGetter<string> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            DG_Tweening_Core_DOGetter_string_Event target = new DG_Tweening_Core_DOGetter_string_Event(func, self);
+            DG.Tweening.Core.DOGetter<string> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    class DG_Tweening_Core_DOSetter_string_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_string_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_string_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(string param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(string param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector2_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Vector2 Call()
+        {
+            return func.Invoke<UnityEngine.Vector2>();
+        }
+
+        public UnityEngine.Vector2 CallWithSelf()
+        {
+            return func.Invoke<UnityEngine.Vector2>(self);
+        }
+    }
+
+    class DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector2_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Vector2 param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.Vector2 param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector3_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Vector3 Call()
+        {
+            return func.Invoke<UnityEngine.Vector3>();
+        }
+
+        public UnityEngine.Vector3 CallWithSelf()
+        {
+            return func.Invoke<UnityEngine.Vector3>(self);
+        }
+    }
+
+    class DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector3_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Vector3 param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.Vector3 param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Vector4_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Vector4 Call()
+        {
+            return func.Invoke<UnityEngine.Vector4>();
+        }
+
+        public UnityEngine.Vector4 CallWithSelf()
+        {
+            return func.Invoke<UnityEngine.Vector4>(self);
+        }
+    }
+
+    class DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Vector4_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Vector4 param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.Vector4 param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Quaternion_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Quaternion Call()
+        {
+            return func.Invoke<UnityEngine.Quaternion>();
+        }
+
+        public UnityEngine.Quaternion CallWithSelf()
+        {
+            return func.Invoke<UnityEngine.Quaternion>(self);
+        }
+    }
+
+    class DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Quaternion_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Quaternion param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.Quaternion param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class DG_Tweening_Core_DOGetter_UnityEngine_Color_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Color_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Color Call()
+        {
+            return func.Invoke<UnityEngine.Color>();
+        }
+
+        public UnityEngine.Color CallWithSelf()
+        {
+            return func.Invoke<UnityEngine.Color>(self);
+        }
+    }
+
+    class DG_Tweening_Core_DOSetter_UnityEngine_Color_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Color_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Color param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.Color param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_Rect_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.Rect Call()
+        {
+            return func.Invoke<UnityEngine.Rect>();
+        }
+
+        public UnityEngine.Rect CallWithSelf()
+        {
+            return func.Invoke<UnityEngine.Rect>(self);
+        }
+    }
+
+    class DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_Rect_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Rect param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.Rect param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOGetter_UnityEngine_RectOffset_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UnityEngine.RectOffset Call()
+        {
+            return func.Invoke<UnityEngine.RectOffset>();
+        }
+
+        public UnityEngine.RectOffset CallWithSelf()
+        {
+            return func.Invoke<UnityEngine.RectOffset>(self);
+        }
+    }
+
+    class DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event : LuaDelegate
+    {
+        public DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(LuaFunction func) : base(func) { }
+        public DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.RectOffset param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.RectOffset param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class UnityEngine_Camera_CameraCallback_Event : LuaDelegate
+    {
+        public UnityEngine_Camera_CameraCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Camera_CameraCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Camera param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.Camera param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class UnityEngine_RectTransform_ReapplyDrivenProperties_Event : LuaDelegate
+    {
+        public UnityEngine_RectTransform_ReapplyDrivenProperties_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_RectTransform_ReapplyDrivenProperties_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.RectTransform param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.RectTransform param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event : LuaDelegate
+    {
+        public UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.LoadSceneMode param1)
+        {
+            func.Call(param0, param1);
+        }
+
+        public void CallWithSelf(UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.LoadSceneMode param1)
+        {
+            func.Call(self, param0, param1);
+        }
+    }
+
+    class UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event : LuaDelegate
+    {
+        public UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.SceneManagement.Scene param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.SceneManagement.Scene param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event : LuaDelegate
+    {
+        public UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1)
+        {
+            func.Call(param0, param1);
+        }
+
+        public void CallWithSelf(UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1)
+        {
+            func.Call(self, param0, param1);
+        }
+    }
+
+    class UnityEngine_Application_AdvertisingIdentifierCallback_Event : LuaDelegate
+    {
+        public UnityEngine_Application_AdvertisingIdentifierCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Application_AdvertisingIdentifierCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(string param0, bool param1, string param2)
+        {
+            func.Call(param0, param1, param2);
+        }
+
+        public void CallWithSelf(string param0, bool param1, string param2)
+        {
+            func.Call(self, param0, param1, param2);
+        }
+    }
+
+    class UnityEngine_Application_LogCallback_Event : LuaDelegate
+    {
+        public UnityEngine_Application_LogCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Application_LogCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(string param0, string param1, UnityEngine.LogType param2)
+        {
+            func.Call(param0, param1, param2);
+        }
+
+        public void CallWithSelf(string param0, string param1, UnityEngine.LogType param2)
+        {
+            func.Call(self, param0, param1, param2);
+        }
+    }
+
+    class UnityEngine_AudioClip_PCMReaderCallback_Event : LuaDelegate
+    {
+        public UnityEngine_AudioClip_PCMReaderCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_AudioClip_PCMReaderCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(float[] param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(float[] param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class UnityEngine_AudioClip_PCMSetPositionCallback_Event : LuaDelegate
+    {
+        public UnityEngine_AudioClip_PCMSetPositionCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_AudioClip_PCMSetPositionCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(int param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(int param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class UnityEngine_UI_InputField_OnValidateInput_Event : LuaDelegate
+    {
+        public UnityEngine_UI_InputField_OnValidateInput_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_UI_InputField_OnValidateInput_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public char Call(string param0, int param1, char param2)
+        {
+            return func.Invoke<char>(param0, param1, param2);
+        }
+
+        public char CallWithSelf(string param0, int param1, char param2)
+        {
+            return func.Invoke<char>(self, param0, param1, param2);
+        }
+    }
+
+    class UnityEngine_Events_UnityAction_int_Event : LuaDelegate
+    {
+        public UnityEngine_Events_UnityAction_int_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Events_UnityAction_int_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(int param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(int param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class UnityEngine_Canvas_WillRenderCanvases_Event : LuaDelegate
+    {
+        public UnityEngine_Canvas_WillRenderCanvases_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Canvas_WillRenderCanvases_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call()
+        {
+            func.Call();
+        }
+
+        public void CallWithSelf()
+        {
+            func.Call(self);
+        }
+    }
+
+    class UnityEngine_Font_FontTextureRebuildCallback_Event : LuaDelegate
+    {
+        public UnityEngine_Font_FontTextureRebuildCallback_Event(LuaFunction func) : base(func) { }
+        public UnityEngine_Font_FontTextureRebuildCallback_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call()
+        {
+            func.Call();
+        }
+
+        public void CallWithSelf()
+        {
+            func.Call(self);
+        }
+    }
+
+    class System_Action_UnityEngine_Font_Event : LuaDelegate
+    {
+        public System_Action_UnityEngine_Font_Event(LuaFunction func) : base(func) { }
+        public System_Action_UnityEngine_Font_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Font param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.Font param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class System_Action_NotiData_Event : LuaDelegate
+    {
+        public System_Action_NotiData_Event(LuaFunction func) : base(func) { }
+        public System_Action_NotiData_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(NotiData param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(NotiData param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class System_Action_UnityEngine_Objects_Event : LuaDelegate
+    {
+        public System_Action_UnityEngine_Objects_Event(LuaFunction func) : base(func) { }
+        public System_Action_UnityEngine_Objects_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.Object[] param0)
+        {
+            func.Call((object)param0);
+        }
+
+        public void CallWithSelf(UnityEngine.Object[] param0)
+        {
+            func.Call(self, (object)param0);
+        }
+    }
+
+    class System_Action_GiftPlayerInfo_Event : LuaDelegate
+    {
+        public System_Action_GiftPlayerInfo_Event(LuaFunction func) : base(func) { }
+        public System_Action_GiftPlayerInfo_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(GiftPlayerInfo param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(GiftPlayerInfo param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class System_Action_string_Event : LuaDelegate
+    {
+        public System_Action_string_Event(LuaFunction func) : base(func) { }
+        public System_Action_string_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(string param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(string param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    class System_Action_bool_Event : LuaDelegate
+    {
+        public System_Action_bool_Event(LuaFunction func) : base(func) { }
+        public System_Action_bool_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(bool param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(bool param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public System.Action<bool> System_Action_bool(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action<bool> fn = delegate(bool param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Action_bool_Event target = new System_Action_bool_Event(func);
+            System.Action<bool> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Action_bool_Event target = new System_Action_bool_Event(func, self);
+            System.Action<bool> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Action_bool(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<bool>), L, pos);
+    }
+
+    void Push_System_Action_bool(IntPtr L, System.Action<bool> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class System_Action_bool_string_Event : LuaDelegate
+    {
+        public System_Action_bool_string_Event(LuaFunction func) : base(func) { }
+        public System_Action_bool_string_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(bool param0, string param1)
+        {
+            func.Call(param0, param1);
+        }
+
+        public void CallWithSelf(bool param0, string param1)
+        {
+            func.Call(self, param0, param1);
+        }
+    }
+
+    public System.Action<bool, string> System_Action_bool_string(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action<bool, string> fn = delegate(bool param0, string param1)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Action_bool_string_Event target = new System_Action_bool_string_Event(func);
+            System.Action<bool, string> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Action_bool_string_Event target = new System_Action_bool_string_Event(func, self);
+            System.Action<bool, string> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Action_bool_string(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<bool, string>), L, pos);
+    }
+
+    void Push_System_Action_bool_string(IntPtr L, System.Action<bool, string> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class System_Action_bool_ZH_SimpleWebAssetManager_WebAsset_Event : LuaDelegate
+    {
+        public System_Action_bool_ZH_SimpleWebAssetManager_WebAsset_Event(LuaFunction func) : base(func) { }
+        public System_Action_bool_ZH_SimpleWebAssetManager_WebAsset_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(bool param0, CALVADOR.SimpleWebAssetManager.WebAsset param1)
+        {
+            func.Call(param0, param1);
+        }
+
+        public void CallWithSelf(bool param0, CALVADOR.SimpleWebAssetManager.WebAsset param1)
+        {
+            func.Call(self, param0, param1);
+        }
+    }
+
+    public System.Action<bool, CALVADOR.SimpleWebAssetManager.WebAsset> System_Action_bool_ZH_SimpleWebAssetManager_WebAsset(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action<bool, CALVADOR.SimpleWebAssetManager.WebAsset> fn = delegate(bool param0, CALVADOR.SimpleWebAssetManager.WebAsset param1)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Action_bool_ZH_SimpleWebAssetManager_WebAsset_Event target = new System_Action_bool_ZH_SimpleWebAssetManager_WebAsset_Event(func);
+            System.Action<bool, CALVADOR.SimpleWebAssetManager.WebAsset> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Action_bool_ZH_SimpleWebAssetManager_WebAsset_Event target = new System_Action_bool_ZH_SimpleWebAssetManager_WebAsset_Event(func, self);
+            System.Action<bool, CALVADOR.SimpleWebAssetManager.WebAsset> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Action_bool_ZH_SimpleWebAssetManager_WebAsset(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<bool, CALVADOR.SimpleWebAssetManager.WebAsset>), L, pos);
+    }
+
+    void Push_System_Action_bool_ZH_SimpleWebAssetManager_WebAsset(IntPtr L, System.Action<bool, CALVADOR.SimpleWebAssetManager.WebAsset> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class System_Action_float_Event : LuaDelegate
+    {
+        public System_Action_float_Event(LuaFunction func) : base(func) { }
+        public System_Action_float_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(float param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(float param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public System.Action<float> System_Action_float(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action<float> fn = delegate(float param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Action_float_Event target = new System_Action_float_Event(func);
+            System.Action<float> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Action_float_Event target = new System_Action_float_Event(func, self);
+            System.Action<float> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Action_float(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<float>), L, pos);
+    }
+
+    void Push_System_Action_float(IntPtr L, System.Action<float> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class UniWebView_LoadCompleteDelegate_Event : LuaDelegate
+    {
+        public UniWebView_LoadCompleteDelegate_Event(LuaFunction func) : base(func) { }
+        public UniWebView_LoadCompleteDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UniWebView param0, bool param1, string param2)
+        {
+            func.Call(param0, param1, param2);
+        }
+
+        public void CallWithSelf(UniWebView param0, bool param1, string param2)
+        {
+            func.Call(self, param0, param1, param2);
+        }
+    }
+
+    public UniWebView.LoadCompleteDelegate UniWebView_LoadCompleteDelegate(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UniWebView.LoadCompleteDelegate fn = delegate(UniWebView param0, bool param1, string param2)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            UniWebView_LoadCompleteDelegate_Event target = new UniWebView_LoadCompleteDelegate_Event(func);
+            UniWebView.LoadCompleteDelegate d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            UniWebView_LoadCompleteDelegate_Event target = new UniWebView_LoadCompleteDelegate_Event(func, self);
+            UniWebView.LoadCompleteDelegate d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_UniWebView_LoadCompleteDelegate(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UniWebView.LoadCompleteDelegate), L, pos);
+    }
+
+    void Push_UniWebView_LoadCompleteDelegate(IntPtr L, UniWebView.LoadCompleteDelegate o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class UniWebView_LoadBeginDelegate_Event : LuaDelegate
+    {
+        public UniWebView_LoadBeginDelegate_Event(LuaFunction func) : base(func) { }
+        public UniWebView_LoadBeginDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UniWebView param0, string param1)
+        {
+            func.Call(param0, param1);
+        }
+
+        public void CallWithSelf(UniWebView param0, string param1)
+        {
+            func.Call(self, param0, param1);
+        }
+    }
+
+    public UniWebView.LoadBeginDelegate UniWebView_LoadBeginDelegate(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UniWebView.LoadBeginDelegate fn = delegate(UniWebView param0, string param1)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            UniWebView_LoadBeginDelegate_Event target = new UniWebView_LoadBeginDelegate_Event(func);
+            UniWebView.LoadBeginDelegate d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            UniWebView_LoadBeginDelegate_Event target = new UniWebView_LoadBeginDelegate_Event(func, self);
+            UniWebView.LoadBeginDelegate d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_UniWebView_LoadBeginDelegate(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UniWebView.LoadBeginDelegate), L, pos);
+    }
+
+    void Push_UniWebView_LoadBeginDelegate(IntPtr L, UniWebView.LoadBeginDelegate o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class UniWebView_ReceivedMessageDelegate_Event : LuaDelegate
+    {
+        public UniWebView_ReceivedMessageDelegate_Event(LuaFunction func) : base(func) { }
+        public UniWebView_ReceivedMessageDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UniWebView param0, UniWebViewMessage param1)
+        {
+            func.Call(param0, param1);
+        }
+
+        public void CallWithSelf(UniWebView param0, UniWebViewMessage param1)
+        {
+            func.Call(self, param0, param1);
+        }
+    }
+
+    public UniWebView.ReceivedMessageDelegate UniWebView_ReceivedMessageDelegate(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UniWebView.ReceivedMessageDelegate fn = delegate(UniWebView param0, UniWebViewMessage param1)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            UniWebView_ReceivedMessageDelegate_Event target = new UniWebView_ReceivedMessageDelegate_Event(func);
+            UniWebView.ReceivedMessageDelegate d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            UniWebView_ReceivedMessageDelegate_Event target = new UniWebView_ReceivedMessageDelegate_Event(func, self);
+            UniWebView.ReceivedMessageDelegate d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_UniWebView_ReceivedMessageDelegate(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UniWebView.ReceivedMessageDelegate), L, pos);
+    }
+
+    void Push_UniWebView_ReceivedMessageDelegate(IntPtr L, UniWebView.ReceivedMessageDelegate o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class UniWebView_EvalJavaScriptFinishedDelegate_Event : LuaDelegate
+    {
+        public UniWebView_EvalJavaScriptFinishedDelegate_Event(LuaFunction func) : base(func) { }
+        public UniWebView_EvalJavaScriptFinishedDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UniWebView param0, string param1)
+        {
+            func.Call(param0, param1);
+        }
+
+        public void CallWithSelf(UniWebView param0, string param1)
+        {
+            func.Call(self, param0, param1);
+        }
+    }
+
+    public UniWebView.EvalJavaScriptFinishedDelegate UniWebView_EvalJavaScriptFinishedDelegate(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UniWebView.EvalJavaScriptFinishedDelegate fn = delegate(UniWebView param0, string param1)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            UniWebView_EvalJavaScriptFinishedDelegate_Event target = new UniWebView_EvalJavaScriptFinishedDelegate_Event(func);
+            UniWebView.EvalJavaScriptFinishedDelegate d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            UniWebView_EvalJavaScriptFinishedDelegate_Event target = new UniWebView_EvalJavaScriptFinishedDelegate_Event(func, self);
+            UniWebView.EvalJavaScriptFinishedDelegate d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_UniWebView_EvalJavaScriptFinishedDelegate(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UniWebView.EvalJavaScriptFinishedDelegate), L, pos);
+    }
+
+    void Push_UniWebView_EvalJavaScriptFinishedDelegate(IntPtr L, UniWebView.EvalJavaScriptFinishedDelegate o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class UniWebView_WebViewShouldCloseDelegate_Event : LuaDelegate
+    {
+        public UniWebView_WebViewShouldCloseDelegate_Event(LuaFunction func) : base(func) { }
+        public UniWebView_WebViewShouldCloseDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public bool Call(UniWebView param0)
+        {
+            return func.Invoke<bool>(param0);
+        }
+
+        public bool CallWithSelf(UniWebView param0)
+        {
+            return func.Invoke<bool>(self, param0);
+        }
+    }
+
+    public UniWebView.WebViewShouldCloseDelegate UniWebView_WebViewShouldCloseDelegate(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UniWebView.WebViewShouldCloseDelegate fn = delegate(UniWebView param0)
+            {
+                return default(bool);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            UniWebView_WebViewShouldCloseDelegate_Event target = new UniWebView_WebViewShouldCloseDelegate_Event(func);
+            UniWebView.WebViewShouldCloseDelegate d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            UniWebView_WebViewShouldCloseDelegate_Event target = new UniWebView_WebViewShouldCloseDelegate_Event(func, self);
+            UniWebView.WebViewShouldCloseDelegate d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_UniWebView_WebViewShouldCloseDelegate(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UniWebView.WebViewShouldCloseDelegate), L, pos);
+    }
+
+    void Push_UniWebView_WebViewShouldCloseDelegate(IntPtr L, UniWebView.WebViewShouldCloseDelegate o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class UniWebView_ReceivedKeyCodeDelegate_Event : LuaDelegate
+    {
+        public UniWebView_ReceivedKeyCodeDelegate_Event(LuaFunction func) : base(func) { }
+        public UniWebView_ReceivedKeyCodeDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UniWebView param0, int param1)
+        {
+            func.Call(param0, param1);
+        }
+
+        public void CallWithSelf(UniWebView param0, int param1)
+        {
+            func.Call(self, param0, param1);
+        }
+    }
+
+    public UniWebView.ReceivedKeyCodeDelegate UniWebView_ReceivedKeyCodeDelegate(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UniWebView.ReceivedKeyCodeDelegate fn = delegate(UniWebView param0, int param1)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            UniWebView_ReceivedKeyCodeDelegate_Event target = new UniWebView_ReceivedKeyCodeDelegate_Event(func);
+            UniWebView.ReceivedKeyCodeDelegate d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            UniWebView_ReceivedKeyCodeDelegate_Event target = new UniWebView_ReceivedKeyCodeDelegate_Event(func, self);
+            UniWebView.ReceivedKeyCodeDelegate d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_UniWebView_ReceivedKeyCodeDelegate(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UniWebView.ReceivedKeyCodeDelegate), L, pos);
+    }
+
+    void Push_UniWebView_ReceivedKeyCodeDelegate(IntPtr L, UniWebView.ReceivedKeyCodeDelegate o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class UniWebView_InsetsForScreenOreitationDelegate_Event : LuaDelegate
+    {
+        public UniWebView_InsetsForScreenOreitationDelegate_Event(LuaFunction func) : base(func) { }
+        public UniWebView_InsetsForScreenOreitationDelegate_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public UniWebViewEdgeInsets Call(UniWebView param0, UniWebViewOrientation param1)
+        {
+            return func.Invoke<UniWebViewEdgeInsets>(param0, param1);
+        }
+
+        public UniWebViewEdgeInsets CallWithSelf(UniWebView param0, UniWebViewOrientation param1)
+        {
+            return func.Invoke<UniWebViewEdgeInsets>(self, param0, param1);
+        }
+    }
+
+    public UniWebView.InsetsForScreenOreitationDelegate UniWebView_InsetsForScreenOreitationDelegate(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            UniWebView.InsetsForScreenOreitationDelegate fn = delegate(UniWebView param0, UniWebViewOrientation param1)
+            {
+                return default(UniWebViewEdgeInsets);
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            UniWebView_InsetsForScreenOreitationDelegate_Event target = new UniWebView_InsetsForScreenOreitationDelegate_Event(func);
+            UniWebView.InsetsForScreenOreitationDelegate d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            UniWebView_InsetsForScreenOreitationDelegate_Event target = new UniWebView_InsetsForScreenOreitationDelegate_Event(func, self);
+            UniWebView.InsetsForScreenOreitationDelegate d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_UniWebView_InsetsForScreenOreitationDelegate(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(UniWebView.InsetsForScreenOreitationDelegate), L, pos);
+    }
+
+    void Push_UniWebView_InsetsForScreenOreitationDelegate(IntPtr L, UniWebView.InsetsForScreenOreitationDelegate o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class System_Action_UnityEngine_GameObject_Event : LuaDelegate
+    {
+        public System_Action_UnityEngine_GameObject_Event(LuaFunction func) : base(func) { }
+        public System_Action_UnityEngine_GameObject_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(UnityEngine.GameObject param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(UnityEngine.GameObject param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public System.Action<UnityEngine.GameObject> System_Action_UnityEngine_GameObject(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action<UnityEngine.GameObject> fn = delegate(UnityEngine.GameObject param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Action_UnityEngine_GameObject_Event target = new System_Action_UnityEngine_GameObject_Event(func);
+            System.Action<UnityEngine.GameObject> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Action_UnityEngine_GameObject_Event target = new System_Action_UnityEngine_GameObject_Event(func, self);
+            System.Action<UnityEngine.GameObject> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Action_UnityEngine_GameObject(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<UnityEngine.GameObject>), L, pos);
+    }
+
+    void Push_System_Action_UnityEngine_GameObject(IntPtr L, System.Action<UnityEngine.GameObject> o)
+    {
+        ToLua.Push(L, (Delegate)o);
+    }
+
+    class System_Action_RoomMessageBoxTipUI_Event : LuaDelegate
+    {
+        public System_Action_RoomMessageBoxTipUI_Event(LuaFunction func) : base(func) { }
+        public System_Action_RoomMessageBoxTipUI_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(RoomMessageBoxTipUI param0)
+        {
+            func.Call(param0);
+        }
+
+        public void CallWithSelf(RoomMessageBoxTipUI param0)
+        {
+            func.Call(self, param0);
+        }
+    }
+
+    public System.Action<RoomMessageBoxTipUI> System_Action_RoomMessageBoxTipUI(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action<RoomMessageBoxTipUI> fn = delegate(RoomMessageBoxTipUI param0)
+            {
+            };
+            return fn;
+        }
+
+        if (!flag)
+        {
+            System_Action_RoomMessageBoxTipUI_Event target = new System_Action_RoomMessageBoxTipUI_Event(func);
+            System.Action<RoomMessageBoxTipUI> d = target.Call;
+            target.method = d.Method;
+            return d;
+        }
+        else
+        {
+            System_Action_RoomMessageBoxTipUI_Event target = new System_Action_RoomMessageBoxTipUI_Event(func, self);
+            System.Action<RoomMessageBoxTipUI> d = target.CallWithSelf;
+            target.method = d.Method;
+            return d;
+        }
+    }
+
+    bool Check_System_Action_RoomMessageBoxTipUI(IntPtr L, int pos)
+    {
+        return TypeChecker.CheckDelegateType(typeof(System.Action<RoomMessageBoxTipUI>), L, pos);
+    }
+
+    void Push_System_Action_RoomMessageBoxTipUI(IntPtr L, System.Action<RoomMessageBoxTipUI> o)
+    {
+        ToLua.Push(L, (Delegate)o);
     }
 }
