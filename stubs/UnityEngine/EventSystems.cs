@@ -234,7 +234,7 @@ namespace UnityEngine.EventSystems
 
         internal override void EngineDisable()
         {
-            s_Systems.Remove(this);
+            s_Systems.RefRemove(this);
         }
     }
 

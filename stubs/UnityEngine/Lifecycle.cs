@@ -109,11 +109,11 @@ namespace UnityEngine
             rt.CopyLayout(old);
             rt.m_Parent = old.m_Parent;
             if (old.m_Parent != null)
-                old.m_Parent.m_Children[old.m_Parent.m_Children.IndexOf(old)] = rt;
+                old.m_Parent.m_Children[old.m_Parent.m_Children.RefIndexOf(old)] = rt;
             rt.m_Children.AddRange(old.m_Children);
             foreach (Transform child in rt.m_Children)
                 child.m_Parent = rt;
-            go.m_Components[go.m_Components.IndexOf(old)] = rt;
+            go.m_Components[go.m_Components.RefIndexOf(old)] = rt;
             go.m_Transform = rt;
             old.m_Destroyed = true;
             return rt;
@@ -171,14 +171,15 @@ namespace UnityEngine
             if (was == now)
                 return;
             if (now)
-                Activate(go);
+                Activate(go, true);
             else
-                Deactivate(go);
+                Deactivate(go, true);
         }
 
-        static void Activate(GameObject go)
+        // The root of the change may itself have just been switched off; below it only active objects change.
+        static void Activate(GameObject go, bool root)
         {
-            if (!go.m_ActiveSelf)
+            if (!root && !go.m_ActiveSelf)
                 return;
             foreach (Component c in go.m_Components.ToArray())
             {
@@ -186,15 +187,15 @@ namespace UnityEngine
                     Wake(c);
             }
             foreach (Transform child in go.m_Transform.m_Children.ToArray())
-                Activate(child.m_GameObject);
+                Activate(child.m_GameObject, false);
         }
 
-        static void Deactivate(GameObject go)
+        static void Deactivate(GameObject go, bool root)
         {
-            if (!go.m_ActiveSelf)
+            if (!root && !go.m_ActiveSelf)
                 return;
             foreach (Transform child in go.m_Transform.m_Children.ToArray())
-                Deactivate(child.m_GameObject);
+                Deactivate(child.m_GameObject, false);
             foreach (Component c in go.m_Components.ToArray())
             {
                 Behaviour b = c as Behaviour;
@@ -215,11 +216,11 @@ namespace UnityEngine
             {
                 bool live = go.isLive;
                 if (live)
-                    Deactivate(go);
+                    Deactivate(go, true);
                 DestroyTree(go);
                 Transform t = go.m_Transform;
                 if (t.m_Parent != null)
-                    t.m_Parent.m_Children.Remove(t);
+                    t.m_Parent.m_Children.RefRemove(t);
                 else
                     SceneRegistry.RootChanged(go, false);
                 t.m_Parent = null;
@@ -237,7 +238,7 @@ namespace UnityEngine
                 if (b != null && b.m_Awoken && b.enabled && c.m_GameObject.isLive)
                     Disable(b);
                 DestroyComponent(c);
-                c.m_GameObject.m_Components.Remove(c);
+                c.m_GameObject.m_Components.RefRemove(c);
                 return;
             }
             obj.OnDestroyedByEngine();

@@ -113,3 +113,32 @@ namespace UnityEngine
         }
     }
 }
+
+namespace UnityEngine
+{
+    // The engine's own lists hold objects by reference: destroyed objects all compare equal to null.
+    internal static class RefList
+    {
+        public static int RefIndexOf<T>(this List<T> list, T item) where T : class
+        {
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (ReferenceEquals(list[i], item))
+                    return i;
+            }
+            return -1;
+        }
+
+        public static bool RefContains<T>(this List<T> list, T item) where T : class
+        {
+            return list.RefIndexOf(item) >= 0;
+        }
+
+        public static void RefRemove<T>(this List<T> list, T item) where T : class
+        {
+            int i = list.RefIndexOf(item);
+            if (i >= 0)
+                list.RemoveAt(i);
+        }
+    }
+}

@@ -20,28 +20,28 @@ namespace UnityEngine
 
         public static void Remove(GameObject go)
         {
-            s_All.Remove(go);
-            s_Roots.Remove(go);
+            s_All.RefRemove(go);
+            s_Roots.RefRemove(go);
         }
 
         // Assets are kept out of the scene.
         public static void MakeAsset(GameObject go)
         {
-            s_All.Remove(go);
-            s_Roots.Remove(go);
+            s_All.RefRemove(go);
+            s_Roots.RefRemove(go);
         }
 
         public static void RootChanged(GameObject go, bool isRoot)
         {
             if (!isRoot)
-                s_Roots.Remove(go);
-            else if (s_All.Contains(go) && !s_Roots.Contains(go))
+                s_Roots.RefRemove(go);
+            else if (s_All.RefContains(go) && !s_Roots.RefContains(go))
                 s_Roots.Add(go);
         }
 
         public static int RootIndex(GameObject go)
         {
-            return s_Roots.IndexOf(go);
+            return s_Roots.RefIndexOf(go);
         }
 
         public static GameObject[] Roots()

@@ -70,7 +70,7 @@ namespace UnityEngine
             Vector3 scale = lossyScale;
             bool was = m_GameObject.isLive;
             if (m_Parent != null)
-                m_Parent.m_Children.Remove(this);
+                m_Parent.m_Children.RefRemove(this);
             else
                 SceneRegistry.RootChanged(m_GameObject, false);
             m_Parent = parent;
@@ -95,14 +95,14 @@ namespace UnityEngine
 
         public int GetSiblingIndex()
         {
-            return m_Parent != null ? m_Parent.m_Children.IndexOf(this) : SceneRegistry.RootIndex(m_GameObject);
+            return m_Parent != null ? m_Parent.m_Children.RefIndexOf(this) : SceneRegistry.RootIndex(m_GameObject);
         }
 
         public void SetAsLastSibling()
         {
             if (m_Parent == null)
                 return;
-            m_Parent.m_Children.Remove(this);
+            m_Parent.m_Children.RefRemove(this);
             m_Parent.m_Children.Add(this);
         }
 
@@ -139,7 +139,7 @@ namespace UnityEngine
         public Transform Find(string n)
         {
             Transform found = FindExisting(n);
-            if (found == null && m_GameObject.m_Placeholder)
+            if (found == null && m_GameObject.m_Placeholder && !m_Destroyed)
                 found = Placeholders.CreatePath(this, n);
             return found;
         }

@@ -142,9 +142,9 @@ namespace UnityEngine.UI
             set
             {
                 if (m_Group != null)
-                    m_Group.m_Toggles.Remove(this);
+                    m_Group.m_Toggles.RefRemove(this);
                 m_Group = value;
-                if (m_Group != null && !m_Group.m_Toggles.Contains(this))
+                if (m_Group != null && !m_Group.m_Toggles.RefContains(this))
                     m_Group.m_Toggles.Add(this);
                 if (m_Group != null && m_IsOn)
                     m_Group.NotifyToggleOn(this);
