@@ -87,8 +87,14 @@ public class SolbeTixPlatfrom : CALVADOR.IPlatform
     public void Pay(int _tableID, float amount, string desc, string callbackExt, string callbackUrl)
     {
     }
+    /// <summary>
+    /// Signs this device's visitor in to the login server once it has welcomed the client. The
+    /// answer comes back through GameBackend.loginEvent.
+    /// </summary>
     public void GameServerValidation()
     {
+        GameBackend.loginEvent += OnLoginResponse;
+        GameBackend.RequestLogin(UserName, Token, "VISITOR");
     }
     private void OnLoginResponse(bool obj)
     {
