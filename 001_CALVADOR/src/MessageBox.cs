@@ -4,6 +4,12 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 
+/// <summary>
+/// A box's answer: true for OK, false for cancel.
+/// </summary>
+public delegate void MsgSelectHandler(bool isOk);
+public delegate void MsgSelectHandlerWithParameter(bool isOk, object parameter);
+
 public class MessageBox {
     private static string RES_MESSAGE = "prefabs/Message";
     private static string RES_MESSAGEBOX = "prefabs/MessageBox";
