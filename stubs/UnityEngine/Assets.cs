@@ -108,6 +108,14 @@ namespace UnityEngine
             return request;
         }
 
+        public AssetBundleRequest LoadAssetAsync(string name, Type type)
+        {
+            AssetBundleRequest request = new AssetBundleRequest();
+            request.asset = AssetStore.Load(name, type);
+            request.m_Done = true;
+            return request;
+        }
+
         public Object[] LoadAllAssets()
         {
             return new Object[0];

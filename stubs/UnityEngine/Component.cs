@@ -93,6 +93,11 @@ namespace UnityEngine
         bool m_Enabled = true;
         internal bool m_Awoken;
 
+        internal bool isActiveAndEnabled
+        {
+            get { return m_Enabled && m_GameObject.activeInHierarchy; }
+        }
+
         public bool enabled
         {
             get { return m_Enabled; }

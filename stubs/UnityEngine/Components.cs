@@ -124,6 +124,7 @@ namespace UnityEngine
 
     public class Collider : Component
     {
+        public bool enabled { get; set; } = true;
     }
 
     public class Shader : Object
@@ -190,7 +191,7 @@ namespace UnityEngine
         {
         }
 
-        public byte[] EncodeToJPG()
+        public byte[] EncodeToJPG(int quality)
         {
             return new byte[0];
         }

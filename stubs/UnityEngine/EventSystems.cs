@@ -214,8 +214,12 @@ namespace UnityEngine.EventSystems
         }
     }
 
-    public class UIBehaviour : MonoBehaviour
+    public abstract class UIBehaviour : MonoBehaviour
     {
+        public virtual bool IsActive()
+        {
+            return isActiveAndEnabled;
+        }
     }
 
     public class EventSystem : UIBehaviour

@@ -109,11 +109,6 @@ namespace UnityEngine.UI
                 m_OnClick.Invoke();
         }
 
-        internal bool IsActive()
-        {
-            return enabled && gameObject.activeInHierarchy;
-        }
-
         internal override void EngineCloned()
         {
             m_OnClick = new ButtonClickedEvent();
