@@ -19,8 +19,6 @@ namespace UnityEngine
         {
             get { return m_Done ? 1f : 0f; }
         }
-
-        public bool allowSceneActivation { get; set; } = true;
     }
 
     public sealed class AssetBundleRequest : AsyncOperation
@@ -85,7 +83,7 @@ namespace UnityEngine
             return new AssetBundle { name = Path.GetFileName(path) };
         }
 
-        public static AssetBundle LoadFromMemory(byte[] binary)
+        internal static AssetBundle LoadFromMemory(byte[] binary)
         {
             return new AssetBundle();
         }

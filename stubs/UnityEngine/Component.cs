@@ -35,11 +35,6 @@ namespace UnityEngine
             return m_GameObject.GetComponent(type);
         }
 
-        public T[] GetComponents<T>()
-        {
-            return m_GameObject.GetComponents<T>();
-        }
-
         public T GetComponentInChildren<T>()
         {
             return m_GameObject.GetComponentInChildren<T>();
@@ -159,11 +154,6 @@ namespace UnityEngine
             Coroutines.Stop(this, c => c.m_MethodName == methodName);
         }
 
-        public void StopAllCoroutines()
-        {
-            Coroutines.Stop(this, c => true);
-        }
-
         public void Invoke(string methodName, float time)
         {
             Invokes.Add(this, methodName, time, -1f);
@@ -182,11 +172,6 @@ namespace UnityEngine
         public void CancelInvoke(string methodName)
         {
             Invokes.Cancel(this, methodName);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return Invokes.IsInvoking(this, methodName);
         }
 
         public static void print(object message)

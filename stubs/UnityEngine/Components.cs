@@ -141,10 +141,7 @@ namespace UnityEngine
     {
         public Material(Shader shader)
         {
-            this.shader = shader;
         }
-
-        public Shader shader { get; set; }
     }
 
     public enum TextureWrapMode
@@ -249,10 +246,6 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
 
         public void Play(string stateName)
-        {
-        }
-
-        public void SetTrigger(string name)
         {
         }
     }
@@ -381,8 +374,6 @@ namespace UnityEngine
 
         public bool mute { get; set; }
 
-        public bool playOnAwake { get; set; } = true;
-
         public bool isPlaying { get; private set; }
 
         public void Play()
@@ -403,10 +394,6 @@ namespace UnityEngine
         public void Pause()
         {
             isPlaying = false;
-        }
-
-        public void PlayOneShot(AudioClip clip)
-        {
         }
     }
 }

@@ -234,11 +234,6 @@ namespace UnityEngine
             s_Entries.RemoveAll(e => e.owner == (object)owner && (method == null || e.method == method));
         }
 
-        public static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return s_Entries.Exists(e => e.owner == (object)owner && e.method == method);
-        }
-
         public static void RunDue()
         {
             foreach (Entry e in s_Entries.ToArray())

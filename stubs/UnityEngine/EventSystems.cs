@@ -203,7 +203,7 @@ namespace UnityEngine.EventSystems
             return null;
         }
 
-        public static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
+        internal static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
         {
             for (Transform t = root != null ? root.transform : null; t != null; t = t.m_Parent)
             {

@@ -142,7 +142,7 @@ namespace UnityEngine
             return FindOrSupply(type);
         }
 
-        public T[] GetComponents<T>()
+        internal T[] GetComponents<T>()
         {
             List<T> result = new List<T>();
             foreach (Component c in m_Components)

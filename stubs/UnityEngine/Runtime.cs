@@ -54,7 +54,7 @@ namespace UnityEngine
 
         public static float timeScale { get; set; } = 1f;
 
-        public static int frameCount
+        internal static int frameCount
         {
             get { return s_FrameCount; }
         }
@@ -160,7 +160,7 @@ namespace UnityEngine
         public static int sleepTimeout { get; set; }
     }
 
-    public class UnityException : Exception
+    internal class UnityException : Exception
     {
         public UnityException(string message) : base(message)
         {
@@ -287,17 +287,6 @@ namespace UnityEngine
             if (Values.TryGetValue(key, out v) && v.StartsWith("s"))
                 return v.Substring(1);
             return defaultValue;
-        }
-
-        public static bool HasKey(string key)
-        {
-            return Values.ContainsKey(key);
-        }
-
-        public static void DeleteKey(string key)
-        {
-            Values.Remove(key);
-            Save();
         }
 
         public static void Save()

@@ -14,30 +14,19 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         internal string m_Name;
-        internal int m_BuildIndex;
 
         public string name
         {
             get { return m_Name; }
         }
-
-        public int buildIndex
-        {
-            get { return m_BuildIndex; }
-        }
     }
 
     public static class SceneManager
     {
-        static Scene s_Active = new Scene { m_Name = "Launcher", m_BuildIndex = 0 };
+        static Scene s_Active = new Scene { m_Name = "Launcher" };
         static readonly List<KeyValuePair<Scene, AsyncOperation>> s_Pending = new List<KeyValuePair<Scene, AsyncOperation>>();
 
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
-
-        public static Scene GetActiveScene()
-        {
-            return s_Active;
-        }
 
         // Loads at the start of the next frame, as the engine does.
         public static void LoadScene(string sceneName)
@@ -48,7 +37,7 @@ namespace UnityEngine.SceneManagement
         public static AsyncOperation LoadSceneAsync(string sceneName)
         {
             AsyncOperation op = new AsyncOperation();
-            s_Pending.Add(new KeyValuePair<Scene, AsyncOperation>(new Scene { m_Name = sceneName, m_BuildIndex = -1 }, op));
+            s_Pending.Add(new KeyValuePair<Scene, AsyncOperation>(new Scene { m_Name = sceneName }, op));
             return op;
         }
 

@@ -172,7 +172,7 @@ namespace UnityEngine
             set { m_LocalScale = value; }
         }
 
-        public Vector3 lossyScale
+        internal Vector3 lossyScale
         {
             get
             {

@@ -50,8 +50,6 @@ namespace UnityEngine.UI
 
         public int fontSize { get; set; } = 14;
 
-        public FontStyle fontStyle { get; set; }
-
         public TextAnchor alignment { get; set; }
 
         // No font metrics here: a rough width of the laid-out text.
@@ -190,7 +188,7 @@ namespace UnityEngine.UI
     {
         internal List<Toggle> m_Toggles = new List<Toggle>();
 
-        public bool allowSwitchOff { get; set; }
+        internal bool allowSwitchOff;
 
         internal void NotifyToggleOn(Toggle toggle)
         {
@@ -201,7 +199,7 @@ namespace UnityEngine.UI
             }
         }
 
-        public bool AnyTogglesOn()
+        internal bool AnyTogglesOn()
         {
             return m_Toggles.Exists(t => t.isOn);
         }
@@ -234,24 +232,12 @@ namespace UnityEngine.UI
             set
             {
                 string v = value ?? "";
-                if (characterLimit > 0 && v.Length > characterLimit)
-                    v = v.Substring(0, characterLimit);
                 if (m_Text == v)
                     return;
                 m_Text = v;
-                if (textComponent != null)
-                    textComponent.text = v;
                 m_OnValueChanged.Invoke(v);
             }
         }
-
-        public int characterLimit { get; set; }
-
-        public Text textComponent { get; set; }
-
-        public Graphic placeholder { get; set; }
-
-        public OnValidateInput onValidateInput { get; set; }
 
         public SubmitEvent onEndEdit
         {
@@ -265,26 +251,14 @@ namespace UnityEngine.UI
             set { m_OnValueChanged = value; }
         }
 
-        public bool isFocused { get; private set; }
-
         public void ActivateInputField()
         {
-            isFocused = true;
         }
 
-        // What typing does: each character passes onValidateInput, then editing ends.
+        // What typing does: the text changes, then editing ends.
         internal void Type(string value)
         {
-            string result = "";
-            foreach (char ch in value)
-            {
-                char c = onValidateInput != null ? onValidateInput(result, result.Length, ch) : ch;
-                if (c != '\0')
-                    result += c;
-            }
-            isFocused = true;
-            text = result;
-            isFocused = false;
+            text = value;
             m_OnEndEdit.Invoke(m_Text);
         }
 
@@ -337,8 +311,6 @@ namespace UnityEngine.UI
     {
         public RectTransform content { get; set; }
 
-        public Vector2 normalizedPosition { get; set; }
-
         public float verticalNormalizedPosition { get; set; }
 
         public float horizontalNormalizedPosition { get; set; }
@@ -368,8 +340,6 @@ namespace UnityEngine.UI
         }
 
         public RectOffset padding { get; set; } = new RectOffset();
-
-        public TextAnchor childAlignment { get; set; }
     }
 
     public class GridLayoutGroup : LayoutGroup
@@ -436,8 +406,6 @@ namespace UnityEngine.UI
         public ScreenMatchMode screenMatchMode { get; set; }
 
         public Vector2 referenceResolution { get; set; } = new Vector2(800f, 600f);
-
-        public float matchWidthOrHeight { get; set; }
     }
 
     public class GraphicRaycaster : UIBehaviour
@@ -497,7 +465,6 @@ namespace UnityEngine
     {
         public Vector3 position;
         public Color32 color;
-        public Vector2 uv0;
         public Vector2 uv1;
     }
 }
