@@ -203,7 +203,7 @@ namespace UnityEngine.EventSystems
             return null;
         }
 
-        public static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
+        internal static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
         {
             for (Transform t = root != null ? root.transform : null; t != null; t = t.m_Parent)
             {
@@ -214,8 +214,12 @@ namespace UnityEngine.EventSystems
         }
     }
 
-    public class UIBehaviour : MonoBehaviour
+    public abstract class UIBehaviour : MonoBehaviour
     {
+        public virtual bool IsActive()
+        {
+            return isActiveAndEnabled;
+        }
     }
 
     public class EventSystem : UIBehaviour
