@@ -1,6 +1,6 @@
 // Stands in for ToLua's LuaInterface.DelegateTraits<T>, TypeTraits<T> and StackTraits<T>: per-type
 // hooks that DelegateFactory fills for each delegate type (how to build one from a Lua function,
-// how to check a stack value for it, how to push one).
+// how to check a stack value for it, how to push one and read one back).
 using System;
 using System.Collections.Generic;
 
@@ -50,6 +50,17 @@ namespace LuaInterface
 
     public static class StackTraits<T>
     {
-        public static Action<IntPtr, T> Push = null;
+        public static Action<IntPtr, T> Push = DefaultPush;
+        public static Func<IntPtr, int, T> Check = DefaultCheck;
+
+        static void DefaultPush(IntPtr L, T value)
+        {
+            ToLua.Push(L, (object)value);
+        }
+
+        static T DefaultCheck(IntPtr L, int pos)
+        {
+            return (T)ToLua.CheckObject(L, pos, typeof(T));
+        }
     }
 }
