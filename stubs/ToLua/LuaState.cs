@@ -130,7 +130,11 @@ return rt
         {
             lua = new Lua(true);
             lua.Encoding = Encoding.UTF8;
-            states[lua.Handle] = this;
+
+            lock (states)
+            {
+                states[lua.Handle] = this;
+            }
 
             if (lua.LoadString(runtime, "tolua") != LuaStatus.OK || lua.PCall(0, 1, 0) != LuaStatus.OK)
             {
@@ -166,7 +170,11 @@ return rt
         {
             lua = Lua.FromIntPtr(L);
             lua.Encoding = Encoding.UTF8;
-            return states[lua.MainThread.Handle];
+
+            lock (states)
+            {
+                return states[lua.MainThread.Handle];
+            }
         }
 
         internal static LuaState Get(IntPtr L)
@@ -195,8 +203,13 @@ return rt
         static KeraLua.LuaFunction Keep(LuaCSFunction func)
         {
             KeraLua.LuaFunction fn = new KeraLua.LuaFunction(func);
-            keepAlive.Add(func);
-            keepAlive.Add(fn);
+
+            lock (keepAlive)
+            {
+                keepAlive.Add(func);
+                keepAlive.Add(fn);
+            }
+
             return fn;
         }
 
@@ -470,7 +483,12 @@ return rt
             {
                 IntPtr handle = lua.Handle;
                 lua.Close();
-                states.Remove(handle);
+
+                lock (states)
+                {
+                    states.Remove(handle);
+                }
+
                 lua = null;
             }
         }

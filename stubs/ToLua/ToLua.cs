@@ -298,7 +298,14 @@ namespace LuaInterface
 
             Func<LuaFunction, LuaTable, bool, Delegate> create;
 
-            if (luaType == LuaType.Function && DelegateTraits.creators.TryGetValue(t, out create))
+            bool found;
+
+            lock (DelegateTraits.creators)
+            {
+                found = DelegateTraits.creators.TryGetValue(t, out create);
+            }
+
+            if (luaType == LuaType.Function && found)
             {
                 lua.PushCopy(stackPos);
                 return create(new LuaFunction(lua.Ref(LuaRegistry.Index), state), null, false);

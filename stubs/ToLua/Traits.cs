@@ -13,7 +13,11 @@ namespace LuaInterface
         public static void Init(Func<LuaFunction, LuaTable, bool, T> func)
         {
             _Create = func;
-            DelegateTraits.creators[typeof(T)] = (f, self, flag) => (Delegate)(object)func(f, self, flag);
+
+            lock (DelegateTraits.creators)
+            {
+                DelegateTraits.creators[typeof(T)] = (f, self, flag) => (Delegate)(object)func(f, self, flag);
+            }
         }
 
         public static T Create(LuaFunction func)
