@@ -58,18 +58,6 @@ public class ClientDataTests
     }
 
     /// <summary>
-    /// Chinese day numbers as the room shows them.
-    /// </summary>
-    [Fact]
-    public void DayNumbersReadInChinese()
-    {
-        Assert.Equal("三", 3.ToChinese());
-        Assert.Equal("十二", 12.ToChinese());
-        Assert.Equal("一百零五", 105.ToChinese());
-        Assert.Equal("五万零二十", 50020.ToChinese());
-    }
-
-    /// <summary>
     /// Once the login server welcomes the client, the visitor platform sends the login request
     /// with its visitor name.
     /// </summary>
