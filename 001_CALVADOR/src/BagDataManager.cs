@@ -62,16 +62,16 @@ public class BagDataManager
         {
             switch (Item.changeType)
             {
-                case PackageChangeType.PACKAGE_CHANGE_TYPE_ADD:
+                case PackageChangeType.ADD:
                     AddProp(Item);
                     break;
-                case PackageChangeType.PACKAGE_CHANGE_TYPE_UPDATE:
+                case PackageChangeType.NUM_CHANGE:
                     UpdateProp(Item);
                     break;
-                case PackageChangeType.PACKAGE_CHANGE_TYPE_REMOVE:
+                case PackageChangeType.REMOVE:
                     RemovProp(Item);
                     break;
-                case PackageChangeType.PACKAGE_CHANGE_TYPE_EXPIRE:
+                case PackageChangeType.INIT:
                     break;
             }
         }

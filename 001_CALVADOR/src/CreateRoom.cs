@@ -191,18 +191,18 @@ public class CreateRoom : UIBase
     private void btnCreateOk()
     {
         // The toggles are read in the order 6, 9, 12, so if several are on the last one wins. If
-        // none is on, selectType keeps its previous value, which starts as CREATE_TEAM_6.
+        // none is on, selectType keeps its previous value, which starts as NORMAL_SIX.
         if(toggle_6.GetOrAdd<Toggle>().isOn)
         {
-            selectType = CreateTeamType.CREATE_TEAM_6;
+            selectType = CreateTeamType.NORMAL_SIX;
         }
         if (toggle_9.GetOrAdd<Toggle>().isOn)
         {
-            selectType = CreateTeamType.CREATE_TEAM_9;
+            selectType = CreateTeamType.NORMAL_NINE;
         }
         if (toggle_12.GetOrAdd<Toggle>().isOn)
         {
-            selectType = CreateTeamType.CREATE_TEAM_12;
+            selectType = CreateTeamType.ARENA_TWELVE;
         }
 
         if (!switchOff)
@@ -273,7 +273,7 @@ public class CreateRoom : UIBase
     }
 
     int pwd = 0;
-    CreateTeamType selectType = CreateTeamType.CREATE_TEAM_6;
+    CreateTeamType selectType = CreateTeamType.NORMAL_SIX;
     List<Transform> listKey = new List<Transform>();
     bool switchOff = true;//开关状态
 

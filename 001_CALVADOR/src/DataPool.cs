@@ -69,13 +69,13 @@ public class DataPool
         int playerCnt = 0;
         switch (PlayerMode)
         {
-            case CreateTeamType.CLASSIC_MODE:
+            case CreateTeamType.NORMAL_SIX:
                 playerCnt = 6;
                 break;
-            case CreateTeamType.ELITE_MODE:
+            case CreateTeamType.NORMAL_NINE:
                 playerCnt = 9;
                 break;
-            case CreateTeamType.ULTIMATE_MODE:
+            case CreateTeamType.ARENA_TWELVE:
                 playerCnt = 12;
                 break;
             default: break;

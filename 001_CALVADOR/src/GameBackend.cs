@@ -178,19 +178,19 @@ public static class GameBackend
         // A dissolved guild clears the local guild for everyone. Removal and quitting clear it
         // only when the notify names the local player. ADD_MEMBER copies id and name from the
         // notify, and other types change nothing.
-        if(obj.type == GameGuildManagerType.DEATH)
+        if(obj.type == GameGuildManagerType.DISBANDMENT)
         {
             DataPool.Instance.localPlayer.guildId = 0;
             DataPool.Instance.localPlayer.guildName = string.Empty;
-        }else if (obj.type == GameGuildManagerType.REMOVE_MEMBER && obj.playerId == DataPool.Instance.LocalUID)
+        }else if (obj.type == GameGuildManagerType.TICK_MEMBER && obj.playerId == DataPool.Instance.LocalUID)
         {
             DataPool.Instance.localPlayer.guildId = 0;
             DataPool.Instance.localPlayer.guildName = string.Empty;
-        }else if (obj.type == GameGuildManagerType.QUIT_GUILD && obj.playerId == DataPool.Instance.LocalUID)
+        }else if (obj.type == GameGuildManagerType.QUIT && obj.playerId == DataPool.Instance.LocalUID)
         {
             DataPool.Instance.localPlayer.guildId = 0;
             DataPool.Instance.localPlayer.guildName = string.Empty;
-        }else if(obj.type == GameGuildManagerType.ADD_MEMBER)
+        }else if(obj.type == GameGuildManagerType.AGREE_JOIN)
         {
             DataPool.Instance.localPlayer.guildId = obj.guildId;
             DataPool.Instance.localPlayer.guildName = obj.guildName;
@@ -251,7 +251,7 @@ public static class GameBackend
 		LuaFramework.Util.CallMethod("Network", "OnException");
         // Text notices show the server's text as is and do not raise alertEvent. Other ids use the
         // enum name as the localization key and do raise it.
-        if (notify.alertId == AlertType.TEXT_NOTIFY)
+        if (notify.alertId == AlertType.Draw_GuildGift)
         {
             Debug.Log("net===========TEXT_NOTIFY=" + notify.ext);
             MessageBox.Alert(notify.ext);
@@ -691,13 +691,13 @@ public static class GameBackend
         //不知道为什么，虽然服务器返回的是个int，但是给的数据一直是long
         switch (type)
         {
-            case AttribType.EXP_ATTRIB:
+            case AttribType.EXP:
                 DataPool.Instance.localPlayer.exp = (int)data;
                 break;
-            case AttribType.LEVEL_ATTRIB:
+            case AttribType.LEVEL:
                 DataPool.Instance.localPlayer.level = (int)data;
                 break;
-            case AttribType.MONEY_ATTRIB:
+            case AttribType.MONEY:
                 DataPool.Instance.localPlayer.money = (int)data;
                 // Only a money change notifies atriChange. Other stat changes are silent.
                 if (atriChange != null)
@@ -705,46 +705,46 @@ public static class GameBackend
                     atriChange();
                 }
                 break;
-            case AttribType.CIVILIAN_FAIL_TIMES_ATTRIB:
+            case AttribType.CIVILIANFAILTIMES:
                 DataPool.Instance.localPlayer.civilianFailTimes = (int)data;
                 break;
-            case AttribType.CIVILIAN_WIN_TIMES_ATTRIB:
+            case AttribType.CIVILIANWINTIMES:
                 DataPool.Instance.localPlayer.civilianWinTimes = (int)data;
                 break;
-            case AttribType.HUNTER_FAIL_TIMES_ATTRIB:
+            case AttribType.HUNTERFAILTIMES:
                 DataPool.Instance.localPlayer.hunterFailTimes = (int)data;
                 break;
-            case AttribType.HUNTER_WIN_TIMES_ATTRIB:
+            case AttribType.HUNTERWINTIMES:
                 DataPool.Instance.localPlayer.hunterWinTimes = (int)data;
                 break;
-            case AttribType.IDIOT_FAIL_TIMES_ATTRIB:
+            case AttribType.IDIOTFAILTIMES:
                 DataPool.Instance.localPlayer.idiotFailTimes = (int)data;
                 break;
-            case AttribType.IDIOT_WIN_TIMES_ATTRIB:
+            case AttribType.IDIOTWINTIMES:
                 DataPool.Instance.localPlayer.idiotWinTimes = (int)data;
                 break;
-            case AttribType.SEER_FAIL_TIMES_ATTRIB:
+            case AttribType.SEERFAILTIMES:
                 DataPool.Instance.localPlayer.seerFailTimes = (int)data;
                 break;
-            case AttribType.SEER_WIN_TIMES_ATTRIB:
+            case AttribType.SEERWINTIMES:
                 DataPool.Instance.localPlayer.seerWinTimes = (int)data;
                 break;
-            case AttribType.SORCERESS_FAIL_TIMES_ATTRIB:
+            case AttribType.SORCERESSFAILTIMES:
                 DataPool.Instance.localPlayer.sorceressFailTimes = (int)data;
                 break;
-            case AttribType.SORCERESS_WIN_TIMES_ATTRIB:
+            case AttribType.SORCERESSWINTIMES:
                 DataPool.Instance.localPlayer.sorceressWinTimes = (int)data;
                 break;
-            case AttribType.TOTAL_TIMES_ATTRIB:
+            case AttribType.TOTALTIMES:
                 DataPool.Instance.localPlayer.totalTimes = (int)data;
                 break;
-            case AttribType.TOTAL_WIN_TIMES_ATTRIB:
+            case AttribType.TOTALWINTIMES:
                 DataPool.Instance.localPlayer.totalWinTimes = (int)data;
                 break;
-            case AttribType.WEREWOLF_FAIL_TIMES_ATTRIB:
+            case AttribType.WEREWOLFFAILTIMES:
                 DataPool.Instance.localPlayer.wereWolfFailTimes = (int)data;
                 break;
-            case AttribType.WEREWOLF_WIN_TIMES_ATTRIB:
+            case AttribType.WEREWOLFWINTIMES:
                 DataPool.Instance.localPlayer.wereWolfWinTimes = (int)data;
                 break;
             // Attribute types not listed are ignored.
@@ -1495,19 +1495,19 @@ public static class GameBackend
         // Error codes not listed show nothing.
         switch (_answer.errorCode)
         {
-            case ExchangeErrorCode.SUCCESS:
+            case ExchangeErrorCode.error_ok:
                 WuPinHuoDe.ShowUI("钻石", _answer.gold);
                 break;
-            case ExchangeErrorCode.NOT_EFFECTIVE:
+            case ExchangeErrorCode.error_lose_efficacy:
                 GameError.OnGameError(null, L10N.Localize("兑换码已失效！"));
                 break;
-            case ExchangeErrorCode.ALREADY_USE:
+            case ExchangeErrorCode.error_used:
                 GameError.OnGameError(null, L10N.Localize("兑换码已被使用！"));
                 break;
-            case ExchangeErrorCode.INVALID:
+            case ExchangeErrorCode.error_not_find:
                 GameError.OnGameError(null, L10N.Localize("无效的兑换码！"));
                 break;
-            case ExchangeErrorCode.ALREADY_USE_CHANNELS:
+            case ExchangeErrorCode.error_same_batch_used:
                 GameError.OnGameError(null, L10N.Localize("已使用过相同批次的！"));
                 break;
         }
@@ -1635,22 +1635,22 @@ public static class GameBackend
     {
         switch (_answer.errorBuyItems)
         {
-            case BuyItemsError.SUCESS:
+            case BuyItemsError.error_ok:
                 MessageBox.Prompt(L10N.Localize("购买成功"), 3f);
                 if (BuyShopUpdateUI != null)
                 {
                     BuyShopUpdateUI();
                 }
                 break;
-            case BuyItemsError.BUYITEMS_NOTFUND:
+            case BuyItemsError.error_not_find:
                 MessageBox.Prompt(L10N.Localize("道具不存在"), 3f);
                 break;
-            case BuyItemsError.MONEY_NOTENOUGH:
+            case BuyItemsError.error_short_of_price:
                 MessageBox.Prompt(L10N.Localize("钻石不足"), 3f);
                 // A diamond shortage also opens the diamond purchase view.
                 BuyDiamondUI.instance.OnJewelBtn();
                 break;
-            case BuyItemsError.BUYNUM_ERROR:
+            case BuyItemsError.error_num_invalid:
                 MessageBox.Prompt(L10N.Localize("购买数量无效"), 3f);
                 break;
         }
@@ -1695,17 +1695,14 @@ public static class GameBackend
     static void OnPackageChangeNotify(PackageChangeNotify _notify)
     {
 
-        // Only reduce and delete reasons touch the bag, and only reduce feeds statistics. Other
-        // reasons are ignored here.
+        // Only the daily reason (items used up) touches the bag and feeds statistics; the protocol
+        // has no delete reason. Other reasons are ignored here.
         switch (_notify.changeReason)
         {
-            case PackageChangeReason.PACKAGE_REDUCE_MOUNT:
+            case PackageChangeReason.DAILY:
 
                 BagDataManager.Instance.UpdateBag(_notify);
                 BagDataManager.Instance.UmengPropStatistics(_notify);
-                break;
-            case PackageChangeReason.PACKAGE_DEL_ITEM:
-                BagDataManager.Instance.UpdateBag(_notify);
                 break;
         }
     }
@@ -1831,19 +1828,19 @@ public static class GameBackend
     {
         switch (obj.error)
         {
-            case ApplyGetItemError.SUCESS:
+            case ApplyGetItemError.ApplyGetItemError_Success:
                 MessageBox.Prompt(L10N.Localize("使用成功"), 3f);
                 break;
-            case ApplyGetItemError.PAKEAG_NOT_ITEM:
+            case ApplyGetItemError.ApplyGetItemError_Failed:
                 MessageBox.Prompt(L10N.Localize("没有该道具"), 3f);
                 break;
-            case ApplyGetItemError.HAVE_APPLY:
+            case ApplyGetItemError.ApplyGetItemError_Standout:
                 MessageBox.Prompt(L10N.Localize("已经提交申请"), 3f);
                 break;
-            case ApplyGetItemError.EXPIRED_APPLY:
+            case ApplyGetItemError.ApplyGetItemError_Daily:
                 MessageBox.Prompt(L10N.Localize("过期提交申请"), 3f);
                 break;
-            case ApplyGetItemError.APPLY_INFO_ERROR:
+            case ApplyGetItemError.ApplyGetItemError_Parameter:
                 // This error shows no message.
                 break;
         }
@@ -2001,16 +1998,16 @@ public static class GameBackend
     {
         switch (_ans.registerError)
         {
-            case RegisterError.SUCCESS:
+            case RegisterError.OK:
                 // This logs straight in with the stored RegisterName and RegisterPW under
                 // "OFFICE". Both must be set before the register request is sent.
                 RequestLogin(DataPool.Instance.RegisterName, DataPool.Instance.RegisterPW, "OFFICE");
                 break;
-            case RegisterError.EXIST_USER:
+            case RegisterError.HAS_ACCOUNT:
                 GameError.OnGameError(null, L10N.Localize("账号已存在！"));
                 PlayerRegisterUI.ShowUI();
                 break;
-            case RegisterError.ILLEGAL_USER:
+            case RegisterError.WRONGFUL:
                 GameError.OnGameError(null, L10N.Localize("账号不合法！"));
                 PlayerRegisterUI.ShowUI();
                 break;

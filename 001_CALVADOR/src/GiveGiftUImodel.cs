@@ -141,11 +141,11 @@ public class GiveGiftUImodel : MonoBehaviour
     {
         switch (PlayerMode)
         {
-            case CreateTeamType.TtNormal:
+            case CreateTeamType.NORMAL_SIX:
                 return isDie();
-            case CreateTeamType.TtLunch:
+            case CreateTeamType.NORMAL_NINE:
                 return isDie();
-            case CreateTeamType.TtCandy:
+            case CreateTeamType.ARENA_TWELVE:
                 return isDie();
             default:
                 MessageBox.Prompt("状态异常");
@@ -170,16 +170,16 @@ public class GiveGiftUImodel : MonoBehaviour
     {
         switch (obj.sendResult)
         {
-            case SendResult.SgSuccess:
+            case SendResult.SUCCESS:
                 GiveGiftSuccess(obj);
                 break;
-            case SendResult.SgFail:
+            case SendResult.DIAMOND_NOT_ENOUGH:
                 MessageBox.Prompt("钻石不足");
                 break;
-            case SendResult.SgGiftNotExit:
+            case SendResult.GIFT_NON_EXISTENT:
                 MessageBox.Prompt("礼物不存在");
                 break;
-            case SendResult.SgCheck:
+            case SendResult.INVALID_QUANTITY:
                 MessageBox.Prompt("赠送数量无效");
                 break;
         }

@@ -136,7 +136,7 @@ public class GreenhandUI : UIBase, IPointerDownHandler, IPointerUpHandler
     /// </summary>
     void OnClose()
     {
-        GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, protocol.v2.CreateTeamType.TtNormal);
+        GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, protocol.v2.CreateTeamType.NORMAL_SIX);
         OnIsGuidance(true);
         GuidObj = this.gameObject;
     }

@@ -439,26 +439,26 @@ public class MainUI : UIBase
 
     /// <summary>
     /// Each quick-match handler switches to RoomMode before sending the request. The nine-seat
-    /// button sends _quick_create_3_.
+    /// button sends NORMAL_NINE.
     /// </summary>
     void OnBtn_nine()
     {
         GameMode.ChangeGameMode<RoomMode>();
-        GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, protocol.v2.CreateTeamType._quick_create_3_);
+        GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, protocol.v2.CreateTeamType.NORMAL_NINE);
     }
 
     /// <summary>
-    /// The twelve-seat button sends _quick_create_4_.
+    /// The twelve-seat button sends ARENA_TWELVE.
     /// </summary>
     void OnBtn_Twelve()
     {
         GameMode.ChangeGameMode<RoomMode>();
-        GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, protocol.v2.CreateTeamType._quick_create_4_);
+        GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, protocol.v2.CreateTeamType.ARENA_TWELVE);
     }
 
     /// <summary>
     /// While the guidance flag is set, the six-seat buttons open GreenhandUI instead of matching.
-    /// Otherwise they send _quick_create_2_.
+    /// Otherwise they send NORMAL_SIX.
     /// </summary>
     void OnBtn_Six()
     {
@@ -469,7 +469,7 @@ public class MainUI : UIBase
         else
         {
             GameMode.ChangeGameMode<RoomMode>();
-            GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, protocol.v2.CreateTeamType._quick_create_2_);
+            GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, protocol.v2.CreateTeamType.NORMAL_SIX);
         }
     }
 	

@@ -31,13 +31,13 @@ public class MasterSettingUI : SettingUI
         // Any other type leaves lblGameMode as it was.
         switch ((CreateTeamType)type)
         {
-            case CreateTeamType.SIX:
+            case CreateTeamType.NORMAL_SIX:
                 lblGameMode.text = "6人屠城局";
                 break;
-            case CreateTeamType.NINE:
+            case CreateTeamType.NORMAL_NINE:
                 lblGameMode.text = "9人屠城局";
                 break;
-            case CreateTeamType.TWELVE:
+            case CreateTeamType.ARENA_TWELVE:
                 lblGameMode.text = "12人屠边局";
                 break;
         }

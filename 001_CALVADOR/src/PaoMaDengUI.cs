@@ -51,13 +51,13 @@ public class PaoMaDengUI : UIBase
         // Only the first showType entry decides whether the message is dropped.
         switch (mContent.showType[0])
         {
-            case protocol.v2.HorseRaceLampShowType.HORSE_RACE_LAMP_SHOW_TYPE_ROOM:
+            case protocol.v2.HorseRaceLampShowType.ROOM:
                 if (GameMode.gameState == GameState.InTheRoom)
                 {
                     Remove();
                 }
                 break;
-            case protocol.v2.HorseRaceLampShowType.HORSE_RACE_LAMP_SHOW_TYPE_HALL:
+            case protocol.v2.HorseRaceLampShowType.HALL:
                 if (GameMode.gameState == GameState.InTheHall)
                 {
                     Remove();

@@ -90,11 +90,11 @@ public class PlayingMethodUI : UIBase
     public void PlayingMethod(protocol.v2.CreateTeamType _mold)
     {
         this.gameObject.SetActive(true);
-        // For modes other than SixMember and NineMember, nothing is hidden and the prefab's texts
+        // For modes other than NORMAL_SIX and NORMAL_NINE, nothing is hidden and the prefab's texts
         // stay unchanged.
         switch(_mold)
         {
-            case protocol.v2.CreateTeamType.SixMember:
+            case protocol.v2.CreateTeamType.NORMAL_SIX:
                 TransformExtension.SetActive(Com_shenzhi_Ima_nvwu,false);
                 TransformExtension.SetActive(Com_shenzhi_Ima_baichi,false);
                 TransformExtension.SetActive(Com_Night_Ima_nvwu,false);
@@ -106,7 +106,7 @@ public class PlayingMethodUI : UIBase
                 Camp(2);
                 UpdatePlayingMethod(6, "6人快速局");
                 break;
-            case protocol.v2.CreateTeamType.NineMember:
+            case protocol.v2.CreateTeamType.NORMAL_NINE:
                 TransformExtension.SetActive(Com_shenzhi_Ima_baichi,false);
                 Camp(3);
                 UpdatePlayingMethod(9, "9人娱乐局");

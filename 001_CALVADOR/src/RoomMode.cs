@@ -23,9 +23,9 @@ public class RoomMode : GameMode
     {
         switch (type)
         {
-            case protocol.v2.CreateTeamType.PT_INNER_9:
+            case protocol.v2.CreateTeamType.NORMAL_NINE:
                 return 9;
-            case protocol.v2.CreateTeamType.PT_INNER_12:
+            case protocol.v2.CreateTeamType.ARENA_TWELVE:
                 return 12;
             default:
                 return 6;
@@ -47,9 +47,9 @@ public class RoomMode : GameMode
         string txt = string.Empty;
         switch (mRoomInfo.baseInfo.createTeamType)
         {
-            case protocol.v2.CreateTeamType.PT_INNER_6:     txt += "6人屠城局"; break;
-            case protocol.v2.CreateTeamType.PT_INNER_9:     txt += "9人屠城局"; break;
-            case protocol.v2.CreateTeamType.PT_INNER_12:    txt += "12人屠边局"; break;
+            case protocol.v2.CreateTeamType.NORMAL_SIX:     txt += "6人屠城局"; break;
+            case protocol.v2.CreateTeamType.NORMAL_NINE:     txt += "9人屠城局"; break;
+            case protocol.v2.CreateTeamType.ARENA_TWELVE:    txt += "12人屠边局"; break;
         }
 
         txt += "\n房号:" + mRoomInfo.baseInfo.roomId;
@@ -222,49 +222,49 @@ public class RoomMode : GameMode
 
         switch (_AttribType)
         {
-            case protocol.v2.AttribType.AT_LEVEL:
+            case protocol.v2.AttribType.LEVEL:
                 mPlayer.level = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_CIVILIAN_FAIL_TIMES:
+            case protocol.v2.AttribType.CIVILIANFAILTIMES:
                 mPlayer.civilianFailTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_CIVILIAN_WIN_TIMES:
+            case protocol.v2.AttribType.CIVILIANWINTIMES:
                 mPlayer.civilianWinTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_HUNTER_FAIL_TIMES:
+            case protocol.v2.AttribType.HUNTERFAILTIMES:
                 mPlayer.hunterFailTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_HUNTER_WIN_TIMES:
+            case protocol.v2.AttribType.HUNTERWINTIMES:
                 mPlayer.hunterWinTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_IDIOT_FAIL_TIMES:
+            case protocol.v2.AttribType.IDIOTFAILTIMES:
                 mPlayer.idiotFailTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_IDIOT_WIN_TIMES:
+            case protocol.v2.AttribType.IDIOTWINTIMES:
                 mPlayer.idiotWinTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_SEER_FAIL_TIMES:
+            case protocol.v2.AttribType.SEERFAILTIMES:
                 mPlayer.seerFailTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_SEER_WIN_TIMES:
+            case protocol.v2.AttribType.SEERWINTIMES:
                 mPlayer.seerWinTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_SORCERESS_FAIL_TIMES:
+            case protocol.v2.AttribType.SORCERESSFAILTIMES:
                 mPlayer.sorceressFailTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_SORCERESS_WIN_TIMES:
+            case protocol.v2.AttribType.SORCERESSWINTIMES:
                 mPlayer.sorceressWinTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_TOTAL_TIMES:
+            case protocol.v2.AttribType.TOTALTIMES:
                 mPlayer.totalTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_TOTAL_WIN_TIMES:
+            case protocol.v2.AttribType.TOTALWINTIMES:
                 mPlayer.totalWinTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_WERE_WOLF_FAIL_TIMES:
+            case protocol.v2.AttribType.WEREWOLFFAILTIMES:
                 mPlayer.wereWolfFailTimes = (int)data;
                 break;
-            case protocol.v2.AttribType.AT_WERE_WOLF_WIN_TIMES:
+            case protocol.v2.AttribType.WEREWOLFWINTIMES:
                 mPlayer.wereWolfWinTimes = (int)data;
                 break;
             default:

@@ -23,7 +23,7 @@ public class RoomTips : MonoBehaviour {
 	void Start () {
         // Start runs after the first OnEnable, so the first tip is filtered while isTwelve is
         // still false.
-        isTwelve = GetComponentInParent<RoomUI>().mode.mRoomInfo.baseInfo.createTeamType == CreateTeamType.TWELVE;
+        isTwelve = GetComponentInParent<RoomUI>().mode.mRoomInfo.baseInfo.createTeamType == CreateTeamType.ARENA_TWELVE;
     }
 
     void OnEnable(){

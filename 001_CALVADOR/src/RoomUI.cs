@@ -332,15 +332,15 @@ public class RoomUI : UIBase
 
         switch(mode.mRoomInfo.baseInfo.createTeamType)
         {
-            case CreateTeamType.SIX:
+            case CreateTeamType.NORMAL_SIX:
                 Text_jiaose.SetText("6人屠城,狼X2,民X2,预言家,猎人");
                 imgTransRoomType_6.SetActive(true);
                 break;
-            case CreateTeamType.NINE:
+            case CreateTeamType.NORMAL_NINE:
                 Text_jiaose.SetText("9人屠城,狼X3,民X3,预言家,女巫,猎人");
                 imgTransRoomType_9.SetActive(true);
                 break;
-            case CreateTeamType.TWELVE:
+            case CreateTeamType.ARENA_TWELVE:
                 Text_jiaose.SetText("12人屠边,狼X4,民X4,预言家,女巫,猎人,白痴");
                 imgTransRoomType_12.SetActive(true);
                 break;
@@ -877,14 +877,14 @@ public class RoomUI : UIBase
 
     private void OnReadyGameCDNotifyEvent(StartGameCdNotify obj)
     {
-        // BEGIN starts the master's start countdown with the server-given length. END clears the
+        // ADD starts the master's start countdown with the server-given length. CANCEL clears the
         // label, and passing 0 stops any running countdown without starting a new one.
-        if (obj.cdType == StartGameCdType.BEGIN)
+        if (obj.cdType == StartGameCdType.ADD)
         {
             SetContentLabel(L10N.Localize("房主请在20秒内开始游戏！"));
             SetCountDownTime(obj.maxCdSecond, null);
         }
-        else if(obj.cdType == StartGameCdType.END)
+        else if(obj.cdType == StartGameCdType.CANCEL)
         {
             SetContentLabel(L10N.Localize(string.Empty));
             SetCountDownTime(0, null);
@@ -1301,7 +1301,7 @@ public class RoomUI : UIBase
             {
                 // The mute-everyone control exists only in 6- and 9-player rooms; 12-player rooms
                 // never show it.
-                if (mode.mRoomInfo.baseInfo.createTeamType == CreateTeamType.NINE || mode.mRoomInfo.baseInfo.createTeamType == CreateTeamType.SIX)
+                if (mode.mRoomInfo.baseInfo.createTeamType == CreateTeamType.NORMAL_NINE || mode.mRoomInfo.baseInfo.createTeamType == CreateTeamType.NORMAL_SIX)
                 {
                     BanSpeak.SetActive(true);
                     Btn_Jinmai.SetActive(true);
@@ -1329,7 +1329,7 @@ public class RoomUI : UIBase
                 bool isDie = PlayerIsDie(DataPool.Instance.LocalUID);
                 // In 12-player rooms, and for dead players, other people cannot chime in during
                 // someone's turn.
-                if (mode.mRoomInfo.baseInfo.createTeamType != CreateTeamType.TWELVE && isDie == false) //防止狼人通过观众插麦搞事情
+                if (mode.mRoomInfo.baseInfo.createTeamType != CreateTeamType.ARENA_TWELVE && isDie == false) //防止狼人通过观众插麦搞事情
                 {
                     SetSpeakButton(true);
                 }              
@@ -2747,7 +2747,7 @@ public class RoomUI : UIBase
             bool isDieAva = PlayerIsDie(DataPool.Instance.LocalUID);
             // In 6- and 9-player rooms a living player may chime in during the day, except during
             // skill settlement and exile votes.
-            if (mode.mRoomInfo.baseInfo.createTeamType != CreateTeamType.TWELVE && isDieAva == false && mode.mRoomInfo.gameInfo.processData.dayornight == 0 && obj.operProcess != (int)OperProcessType.WanShangCaoZuoJiNengShengXiao && obj.operProcess != (int)OperProcessType.FangZhuTouPiao && obj.operProcess != (int)OperProcessType.FangZhuPkTouPiao)
+            if (mode.mRoomInfo.baseInfo.createTeamType != CreateTeamType.ARENA_TWELVE && isDieAva == false && mode.mRoomInfo.gameInfo.processData.dayornight == 0 && obj.operProcess != (int)OperProcessType.WanShangCaoZuoJiNengShengXiao && obj.operProcess != (int)OperProcessType.FangZhuTouPiao && obj.operProcess != (int)OperProcessType.FangZhuPkTouPiao)
             {
                 SetSpeakButton(true);
             }
@@ -2927,11 +2927,11 @@ public class RoomUI : UIBase
 
                 switch (mode.mRoomInfo.baseInfo.createTeamType)
                 {
-                    case CreateTeamType.SIX:
-                    case CreateTeamType.NINE:
+                    case CreateTeamType.NORMAL_SIX:
+                    case CreateTeamType.NORMAL_NINE:
                         this.AddMessage(L10N.Localize("预言家、狼人执行动作"));
                         break;
-                    case CreateTeamType.TWELVE:
+                    case CreateTeamType.ARENA_TWELVE:
                         this.AddMessage(L10N.Localize("预言家、女巫、狼人执行动作"));
                         break;
                 }
@@ -3611,10 +3611,10 @@ public class RoomUI : UIBase
         string text = "12人局为屠边模式\n有竞选警长环节\n不能插麦，女巫首夜可自救";
         switch (mode.mRoomInfo.baseInfo.createTeamType)
         {
-            case CreateTeamType.SIX:
+            case CreateTeamType.NORMAL_SIX:
                 text = "6人局为屠城模式\n没有警长，自由插麦";
                 break;
-            case CreateTeamType.NINE:
+            case CreateTeamType.NORMAL_NINE:
                 text = "9人局为屠城模式\n没有警长，自由插麦\n女巫首夜可自救";
                 break;
         }

@@ -61,13 +61,13 @@ public class SettingUI : UIBase
         // Any other type leaves the label text as it was.
         switch ((CreateTeamType)type)
         {
-            case CreateTeamType.HighLevel:
+            case CreateTeamType.NORMAL_SIX:
                 lblGameMode.text = "6人屠城局";
                 break;
-            case CreateTeamType.Supper:
+            case CreateTeamType.NORMAL_NINE:
                 lblGameMode.text = "9人屠城局";
                 break;
-            case CreateTeamType.Normal:
+            case CreateTeamType.ARENA_TWELVE:
                 lblGameMode.text = "12人屠边局";
                 break;
             default:

@@ -59,10 +59,10 @@ public class TalkDialogUI : UIBase, IScocialSystem
             {
                 _input.text = SensitiveWordFilter.FilteringString(_input.text);
                 MsgBody msgBody = new MsgBody();
-                msgBody.channelType = MsgChannelType.channel_private;
+                msgBody.channelType = MsgChannelType.SINGLE;
                 msgBody.content = _input.text;
                 msgBody.createTime = ConvertDateTimeToInt(DateTime.Now);
-                msgBody.dataType = MsgDataType.text;
+                msgBody.dataType = MsgDataType.TEXT;
                 msgBody.target = CacheSocialDatas.Instance.isTalking.uid;
                 msgBody.from = DataPool.Instance.LocalUID;
 

@@ -271,7 +271,7 @@ public class TeamUI : UIBase
     /// </summary>
     void OnEnterAlgorithmNotify()
     {
-        if (DataPool.Instance.team.createTeamType == CreateTeamType.TeamTypePing)
+        if (DataPool.Instance.team.createTeamType == CreateTeamType.NORMAL_SIX)
         {
             Text_RoomName.gameObject.GetComponent<Text>().text = "6人屠城局";
             Text_renshu.gameObject.GetComponent<Text>().text = "X " + 2;
@@ -279,14 +279,14 @@ public class TeamUI : UIBase
             Ima_baichi.gameObject.SetActive(false);
             Ima_nvwu.gameObject.SetActive(false);
         }
-        if (DataPool.Instance.team.createTeamType == CreateTeamType.TeamTypeHalf)
+        if (DataPool.Instance.team.createTeamType == CreateTeamType.NORMAL_NINE)
         {
             Text_RoomName.gameObject.GetComponent<Text>().text = "9人屠城局";
             Text_renshu.gameObject.GetComponent<Text>().text = "X " + 3;
             Text_langshu.gameObject.GetComponent<Text>().text = "X " + 3;
             Ima_baichi.gameObject.SetActive(false);
         }
-        if (DataPool.Instance.team.createTeamType == CreateTeamType.TeamTypeFull)
+        if (DataPool.Instance.team.createTeamType == CreateTeamType.ARENA_TWELVE)
         {
             Text_RoomName.gameObject.GetComponent<Text>().text = "12人屠边局";
             Text_renshu.gameObject.GetComponent<Text>().text = "X " + 4;

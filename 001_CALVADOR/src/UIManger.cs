@@ -46,13 +46,13 @@ public class UIManger
                 BuyDiamondUI.ShowUI();
                 break;
             case 3:
-                GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, CreateTeamType.TeamTypePing);
+                GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, CreateTeamType.NORMAL_SIX);
                 break;
             case 4:
-                GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, CreateTeamType.TeamTypeHalf);
+                GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, CreateTeamType.NORMAL_NINE);
                 break;
             case 5:
-                GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, CreateTeamType.TeamTypeFull);
+                GameBackend.RequestQuickJoinGame(DataPool.Instance.localPlayer.uid, CreateTeamType.ARENA_TWELVE);
                 break;
             case 6:
                 break;
