@@ -1,0 +1,491 @@
+// Stands in for the game's world server: package, shop, gifts, sign-in, lottery, share and CD keys.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using protocol.v2;
+
+namespace GameServer
+{
+    public static class Items
+    {
+        /// <summary>
+        /// The shop: item config id, price in diamonds, and for gifts the charm it gives.
+        /// </summary>
+        public class ItemConfig
+        {
+            public int id;
+            public int price;
+            public int charms;
+            public bool rename;
+
+            public ItemConfig(int id, int price, int charms = 0, bool rename = false)
+            {
+                this.id = id;
+                this.price = price;
+                this.charms = charms;
+                this.rename = rename;
+            }
+        }
+
+        public static readonly ItemConfig[] Shop =
+        {
+            new ItemConfig(1001, 20, 0, true),
+            new ItemConfig(1002, 10),
+            new ItemConfig(2001, 1, 1),
+            new ItemConfig(2002, 5, 6),
+            new ItemConfig(2003, 20, 25),
+        };
+
+        /// <summary>
+        /// Seven days of sign-in rewards: item config id and count per day.
+        /// </summary>
+        static readonly int[][] CheckInRewards =
+        {
+            new[] { 2001, 1 }, new[] { 2001, 2 }, new[] { 1002, 1 }, new[] { 2002, 1 },
+            new[] { 2001, 5 }, new[] { 2002, 2 }, new[] { 1001, 1 },
+        };
+
+        /// <summary>
+        /// The lottery wheel: slot id, item config id, count.
+        /// </summary>
+        static readonly int[][] Lottery =
+        {
+            new[] { 1, 2001, 1 }, new[] { 2, 2001, 3 }, new[] { 3, 2002, 1 }, new[] { 4, 1002, 1 },
+            new[] { 5, 2003, 1 }, new[] { 6, 1001, 1 },
+        };
+        const int LotteryPrice = 10;
+
+        /// <summary>
+        /// CD keys and the diamonds each gives; each key once per player.
+        /// </summary>
+        static readonly Dictionary<string, int> Codes = new Dictionary<string, int>
+        {
+            { "WELCOME", 50 },
+        };
+
+        static int nextSlotId = 1;
+
+        public static ItemConfig Find(int id)
+        {
+            return Shop.FirstOrDefault(i => i.id == id);
+        }
+
+        public static void GiveStartItems(Player player)
+        {
+            Add(player, 1001, 1, null);
+            Add(player, 2001, 5, null);
+        }
+
+        /// <summary>
+        /// Adds count of an item to the player's package, telling the client when a reason is given.
+        /// </summary>
+        public static void Add(Player player, int itemId, int count, PackageChangeReason? reason)
+        {
+            PackageItemChangeData slot = player.package.Values.FirstOrDefault(s => s.configItemId == itemId);
+            if (slot == null)
+            {
+                slot = new PackageItemChangeData();
+                slot.id = nextSlotId++;
+                slot.configItemId = itemId;
+                slot.gotTime = GameState.Now();
+                slot.changeType = PackageChangeType.ADD;
+                player.package[slot.id] = slot;
+            }
+            else
+            {
+                slot.changeType = PackageChangeType.NUM_CHANGE;
+            }
+            slot.changeNum = count;
+            slot.finalNum += count;
+            if (reason.HasValue)
+            {
+                PackageChangeNotify notify = new PackageChangeNotify();
+                notify.changeReason = reason.Value;
+                notify.item.Add(slot);
+                player.Send(CommandID.PACKAGE_CHANGE_NOTIFY, notify);
+            }
+        }
+
+        /// <summary>
+        /// Takes num of the slot's item away, removing the slot when it runs out.
+        /// </summary>
+        static bool Take(Player player, PackageItemChangeData slot, int num)
+        {
+            if (slot == null || num <= 0 || slot.finalNum < num)
+            {
+                return false;
+            }
+            slot.finalNum -= num;
+            slot.changeNum = -num;
+            slot.changeType = slot.finalNum > 0 ? PackageChangeType.NUM_CHANGE : PackageChangeType.REMOVE;
+            if (slot.finalNum == 0)
+            {
+                player.package.Remove(slot.id);
+            }
+            return true;
+        }
+
+        public static void AddMoney(Player player, int diamonds)
+        {
+            player.info.money += diamonds;
+            WorldServer.SendAttrib(player, AttribType.MONEY, player.info.money);
+        }
+
+        public static void OnPackage(Connection conn, PackageRequest request)
+        {
+            PackageAnswer answer = new PackageAnswer();
+            foreach (PackageItemChangeData slot in conn.player.package.Values)
+            {
+                slot.changeType = PackageChangeType.INIT;
+                answer.pkg.Add(slot);
+            }
+            conn.Send(CommandID.PACKAGE_ANSWER, answer);
+        }
+
+        public static void OnItemUseInf(Connection conn, ItemUseInfRequest request)
+        {
+            conn.Send(CommandID.ITEMUSEINF_ANSWER, new ItemUseInfAnswer());
+        }
+
+        /// <summary>
+        /// How often each diamond pack was bought; billing answers unpaid, so always none.
+        /// </summary>
+        public static void OnPayTimes(Connection conn, PayTimesRequest request)
+        {
+            conn.Send(CommandID.PAY_TIMES_ANSWER, new PayTimesAnswer());
+        }
+
+        public static void OnBuyItems(Connection conn, BuyItemsRequest request)
+        {
+            BuyItemsAnswer answer = new BuyItemsAnswer();
+            ItemConfig item = Find(request.item_id);
+            Player player = conn.player;
+            if (item == null)
+            {
+                answer.errorBuyItems = BuyItemsError.error_not_find;
+            }
+            else if (request.item_num <= 0 || request.item_num > 99)
+            {
+                answer.errorBuyItems = BuyItemsError.error_num_invalid;
+            }
+            else if (player.info.money < item.price * request.item_num)
+            {
+                answer.errorBuyItems = BuyItemsError.error_short_of_price;
+            }
+            else
+            {
+                AddMoney(player, -item.price * request.item_num);
+                Add(player, item.id, request.item_num, PackageChangeReason.SHOP_BUY);
+                answer.errorBuyItems = BuyItemsError.error_ok;
+            }
+            conn.Send(CommandID.BUY_ITEMS_ANSWER, answer);
+        }
+
+        /// <summary>
+        /// State 0 uses num of the slot's item; the rename card renames the role to extInfo.
+        /// State 1: no such item or too few; 2: the new name is empty or taken.
+        /// </summary>
+        public static void OnUsePackageItem(Connection conn, UsePackageItemRequest request)
+        {
+            Player player = conn.player;
+            UsePackageItemAnswer answer = new UsePackageItemAnswer();
+            answer.id = request.id;
+            PackageItemChangeData slot;
+            player.package.TryGetValue(request.id, out slot);
+            ItemConfig item = slot != null ? Find(slot.configItemId) : null;
+            answer.itemId = slot != null ? slot.configItemId : 0;
+            if (slot == null || slot.finalNum < request.num || request.num <= 0)
+            {
+                answer.state = 1;
+            }
+            else if (item != null && item.rename && !Social.CanRename(player, request.extInfo))
+            {
+                answer.state = 2;
+            }
+            else
+            {
+                if (item != null && item.rename)
+                {
+                    player.info.name = request.extInfo;
+                    answer.extInfo = request.extInfo;
+                }
+                Take(player, slot, request.num);
+                answer.state = 0;
+                PackageChangeNotify notify = new PackageChangeNotify();
+                notify.changeReason = PackageChangeReason.DAILY;
+                notify.item.Add(slot);
+                player.Send(CommandID.PACKAGE_CHANGE_NOTIFY, notify);
+            }
+            conn.Send(CommandID.USE_PACKAGE_ITEM_ANSWER, answer);
+        }
+
+        /// <summary>
+        /// A claim for a real-world item; the stand-in has none to hand out.
+        /// </summary>
+        public static void OnApplyGetItem(Connection conn, ApplyGetItemRequest request)
+        {
+            ApplyGetItemAnswer answer = new ApplyGetItemAnswer();
+            answer.packId = request.packId;
+            answer.error = ApplyGetItemError.PAKEAG_NOT_ITEM;
+            conn.Send(CommandID.APPLY_GET_ITEM_ANSWER, answer);
+        }
+
+        public static void OnGiftInfo(Connection conn, GiftInfoRequest request)
+        {
+            Player player = GameState.FindPlayer(request.playerId) ?? conn.player;
+            GiftInfoAnswer answer = new GiftInfoAnswer();
+            answer.getGift.AddRange(player.gifts);
+            conn.Send(CommandID.GIFT_INFO_ANSWER, answer);
+        }
+
+        /// <summary>
+        /// A gift is paid from the package when the sender holds it, else in diamonds; the receiver
+        /// gains its charm and the sender the same as local-tyrant points.
+        /// </summary>
+        public static void OnSendGift(Connection conn, SendGiftRequest request)
+        {
+            Player player = conn.player;
+            Player target = GameState.FindPlayer(request.playerId);
+            ItemConfig item = Find(request.giftId);
+            SendGiftAnswer answer = new SendGiftAnswer();
+            PackageItemChangeData slot = player.package.Values.FirstOrDefault(s => s.configItemId == request.giftId);
+            if (target == null || item == null || item.charms == 0)
+            {
+                answer.sendResult = SendResult.GIFT_NON_EXISTENT;
+            }
+            else if (request.giftNum <= 0)
+            {
+                answer.sendResult = SendResult.INVALID_QUANTITY;
+            }
+            else if ((slot == null || slot.finalNum < request.giftNum) && player.info.money < item.price * request.giftNum)
+            {
+                answer.sendResult = SendResult.DIAMOND_NOT_ENOUGH;
+            }
+            else
+            {
+                if (slot != null && slot.finalNum >= request.giftNum)
+                {
+                    Take(player, slot, request.giftNum);
+                }
+                else
+                {
+                    AddMoney(player, -item.price * request.giftNum);
+                }
+                int charms = item.charms * request.giftNum;
+                target.info.charms += charms;
+                player.info.localTyrant += charms;
+                GiftInfo gift = target.gifts.FirstOrDefault(g => g.itemIds == item.id);
+                if (gift == null)
+                {
+                    gift = new GiftInfo();
+                    gift.itemIds = item.id;
+                    target.gifts.Add(gift);
+                }
+                gift.itemNums += request.giftNum;
+                Tasks.Progress(player, Tasks.SendGift);
+                SendGiftLogData log = new SendGiftLogData();
+                log.senderId = player.uid;
+                log.senderName = player.info.name;
+                log.giftId = item.id;
+                log.num = request.giftNum;
+                log.time = GameState.Now();
+                target.giftLogs.Insert(0, log);
+
+                answer.sendResult = SendResult.SUCCESS;
+                answer.myLocalTyrant = player.info.localTyrant;
+                answer.otherCharms = target.info.charms;
+                answer.otherLocalTyrant = target.info.localTyrant;
+                answer.giftInfo = new GiftInfo();
+                answer.giftInfo.itemIds = item.id;
+                answer.giftInfo.itemNums = request.giftNum;
+
+                SendGiftNotify notify = new SendGiftNotify();
+                notify.onRoom = player.room != null ? player.room.id : 0;
+                notify.giftInfo = answer.giftInfo;
+                notify.sendGiftPlayerId = player.uid;
+                notify.sendGiftPlayerName = player.info.name;
+                notify.getGiftPlayerId = target.uid;
+                notify.getGiftPlayerName = target.info.name;
+                notify.charms = target.info.charms;
+                notify.message = string.Empty;
+                if (player.room != null && player.room == target.room)
+                {
+                    player.room.Broadcast(CommandID.SEND_GIFT_NOTIFY, notify);
+                }
+                else
+                {
+                    target.Send(CommandID.SEND_GIFT_NOTIFY, notify);
+                    player.Send(CommandID.SEND_GIFT_NOTIFY, notify);
+                }
+            }
+            conn.Send(CommandID.SEND_GIFT_ANSWER, answer);
+        }
+
+        public static void OnSendGiftLog(Connection conn, SendGiftLogRequest request)
+        {
+            Player player = GameState.FindPlayer(request.playerId) ?? conn.player;
+            SendGiftLogAnswer answer = new SendGiftLogAnswer();
+            answer.logs.AddRange(player.giftLogs.Take(50));
+            conn.Send(CommandID.SEND_GIFT_LOG_ANSWER, answer);
+        }
+
+        static bool CheckedInToday(Player player)
+        {
+            return player.lastCheckIn.Date == DateTime.Now.Date;
+        }
+
+        public static void OnCurrCheckInInfo(Connection conn, CurrCheckInInfoRequest request)
+        {
+            conn.Send(CommandID.CURR_CHECK_IN_INFO_ANSWER, CheckInInfo(conn.player));
+        }
+
+        public static CurrCheckInInfoAnswer CheckInInfo(Player player)
+        {
+            CurrCheckInInfoAnswer answer = new CurrCheckInInfoAnswer();
+            for (int i = 0; i < CheckInRewards.Length; i++)
+            {
+                CheckConfig config = new CheckConfig();
+                config.day = i + 1;
+                config.itemType = CheckInRewards[i][0];
+                config.intemCount = CheckInRewards[i][1];
+                answer.checkConfig.Add(config);
+            }
+            answer.day = CheckedInToday(player) ? player.checkInDay : player.checkInDay % CheckInRewards.Length + 1;
+            answer.gotReward = CheckedInToday(player);
+            return answer;
+        }
+
+        /// <summary>
+        /// One sign-in a day; the days run round the seven rewards.
+        /// </summary>
+        public static void OnCheckIn(Connection conn, CheckInRequest request)
+        {
+            Player player = conn.player;
+            CheckInAnswer answer = new CheckInAnswer();
+            if (CheckedInToday(player))
+            {
+                answer.succ = false;
+            }
+            else
+            {
+                player.checkInDay = player.checkInDay % CheckInRewards.Length + 1;
+                player.lastCheckIn = DateTime.Now;
+                int[] reward = CheckInRewards[player.checkInDay - 1];
+                Add(player, reward[0], reward[1], PackageChangeReason.DAILY);
+                answer.succ = true;
+                answer.itemId = reward[0];
+                answer.getItemCount = reward[1];
+            }
+            conn.Send(CommandID.CHECK_IN_ANSWER, answer);
+        }
+
+        static LotteryUIAnswer LotteryInfo(Player player)
+        {
+            LotteryUIAnswer answer = new LotteryUIAnswer();
+            foreach (int[] slot in Lottery)
+            {
+                LotteryConfigItem item = new LotteryConfigItem();
+                item.id = slot[0];
+                item.itemId = slot[1];
+                item.count = slot[2];
+                answer.configItems.Add(item);
+            }
+            answer.dailyFreeTimes = player.freeLotteryTimes;
+            answer.shareRewardTimes = player.shared ? 0 : 1;
+            return answer;
+        }
+
+        public static void OnLotteryUI(Connection conn, LotteryUIRequest request)
+        {
+            conn.Send(CommandID.LOTTERY_UI_ANSWER, LotteryInfo(conn.player));
+        }
+
+        /// <summary>
+        /// Draws 1 or 10 times; free draws go first, the rest cost diamonds.
+        /// </summary>
+        public static void OnLotteryDraw(Connection conn, LotteryDrawRequest request)
+        {
+            Player player = conn.player;
+            LotteryDrawAnswer answer = new LotteryDrawAnswer();
+            int times = request.times == 10 ? 10 : 1;
+            int free = Math.Min(times, player.freeLotteryTimes);
+            int cost = (times - free) * LotteryPrice;
+            answer.times = times;
+            if (player.info.money < cost)
+            {
+                answer.errorCode = LotteryDrawAnswerErrorCode.ERROR_GOLD_NOT_ENOUGH;
+            }
+            else
+            {
+                player.freeLotteryTimes -= free;
+                if (cost > 0)
+                {
+                    AddMoney(player, -cost);
+                }
+                for (int i = 0; i < times; i++)
+                {
+                    int[] slot = Lottery[GameState.random.Next(Lottery.Length)];
+                    Add(player, slot[1], slot[2], PackageChangeReason.LOTTERY_GET);
+                    LotteryConfigItem reward = new LotteryConfigItem();
+                    reward.id = slot[0];
+                    reward.itemId = slot[1];
+                    reward.count = slot[2];
+                    answer.rewards.Add(reward);
+                }
+                answer.errorCode = LotteryDrawAnswerErrorCode.OK;
+            }
+            answer.uiAnswer = LotteryInfo(player);
+            conn.Send(CommandID.LOTTERY_DRAW_ANSWER, answer);
+        }
+
+        /// <summary>
+        /// The first share gives one more free draw.
+        /// </summary>
+        public static void OnShareInviteCode(Connection conn, ShareInviteCodeRequest request)
+        {
+            ShareInviteCodeAnswer answer = new ShareInviteCodeAnswer();
+            answer.state = Share(conn.player) ? 0 : 1;
+            conn.Send(CommandID.SHARE_INVITE_CODE_ANSWER, answer);
+        }
+
+        public static void OnOnceShared(Connection conn, OnceSharedRequest request)
+        {
+            Share(conn.player);
+        }
+
+        static bool Share(Player player)
+        {
+            if (player.shared)
+            {
+                return false;
+            }
+            player.shared = true;
+            player.freeLotteryTimes++;
+            return true;
+        }
+
+        public static void OnExchange(Connection conn, ExchangeRequest request)
+        {
+            Player player = conn.player;
+            ExchangeAnswer answer = new ExchangeAnswer();
+            string code = (request.code ?? string.Empty).Trim().ToUpperInvariant();
+            int gold;
+            if (!Codes.TryGetValue(code, out gold))
+            {
+                answer.errorCode = ExchangeErrorCode.error_not_find;
+            }
+            else if (player.usedCodes.Contains(code))
+            {
+                answer.errorCode = ExchangeErrorCode.error_used;
+            }
+            else
+            {
+                player.usedCodes.Add(code);
+                AddMoney(player, gold);
+                answer.errorCode = ExchangeErrorCode.error_ok;
+                answer.gold = gold;
+            }
+            conn.Send(CommandID.EXCHANGE_ANSWER, answer);
+        }
+    }
+}
