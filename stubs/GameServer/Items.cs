@@ -226,7 +226,7 @@ namespace GameServer
         {
             ApplyGetItemAnswer answer = new ApplyGetItemAnswer();
             answer.packId = request.packId;
-            answer.error = ApplyGetItemError.PAKEAG_NOT_ITEM;
+            answer.error = ApplyGetItemError.ApplyGetItemError_Failed;
             conn.Send(CommandID.APPLY_GET_ITEM_ANSWER, answer);
         }
 
