@@ -20,6 +20,11 @@ namespace GameServer
 
         public string Name { get; private set; }
 
+        /// <summary>
+        /// Runs once when a client connects, before its first request is read.
+        /// </summary>
+        public Action<Connection> connected;
+
         public Dispatcher(string name)
         {
             Name = name;
@@ -80,6 +85,13 @@ namespace GameServer
         {
             try
             {
+                if (dispatcher.connected != null)
+                {
+                    lock (GameState.Lock)
+                    {
+                        dispatcher.connected(this);
+                    }
+                }
                 byte[] header = new byte[2];
                 while (ReadFully(header, 2))
                 {

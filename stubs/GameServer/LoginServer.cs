@@ -17,6 +17,7 @@ namespace GameServer
         public static Dispatcher Create()
         {
             Dispatcher d = new Dispatcher("login");
+            d.connected = conn => conn.Send(CommandID.WELCOME_NOTIFY, new WelcomeNotify());
             d.On<RegisterRequest>(CommandID.REGISTER_REQUEST, OnRegister);
             d.On<LoginRequest>(CommandID.LOGIN_REQUEST, OnLogin);
             d.On(CommandID.SERVER_LIST_REQUEST, OnServerList);
@@ -48,13 +49,24 @@ namespace GameServer
 
         /// <summary>
         /// State 0 is a good login with a fresh session; state 1 is a failed check (unknown user,
-        /// wrong password or a bad signature).
+        /// wrong password or a bad signature). Accounts of the game's own sign-in ("OFFICE") are
+        /// registered first; a platform sign-in (QQ, WeChat...) is vouched for by its platform, and
+        /// its first login makes the account.
         /// </summary>
         static void OnLogin(Connection conn, LoginRequest request)
         {
             LoginAnswer answer = new LoginAnswer();
             Account account;
-            GameState.accounts.TryGetValue(request.user ?? string.Empty, out account);
+            string user = request.user ?? string.Empty;
+            if (!string.IsNullOrEmpty(request.ssoType) && request.ssoType != "OFFICE" && user.Length > 0)
+            {
+                user = request.ssoType + ":" + user;
+                if (!GameState.accounts.ContainsKey(user) && CheckSign(request))
+                {
+                    GameState.accounts[user] = new Account { user = user, password = request.password };
+                }
+            }
+            GameState.accounts.TryGetValue(user, out account);
             if (account == null || account.password != request.password || !CheckSign(request))
             {
                 answer.state = 1;
