@@ -72,14 +72,15 @@ namespace GameServer
 
         public static void GiveStartItems(Player player)
         {
-            Add(player, 1001, 1, null);
-            Add(player, 2001, 5, null);
+            Add(player, 1001, 1, false);
+            Add(player, 2001, 5, false);
         }
 
         /// <summary>
-        /// Adds count of an item to the player's package, telling the client when a reason is given.
+        /// Adds count of an item to the player's package, sending the package again when notify is
+        /// set.
         /// </summary>
-        public static void Add(Player player, int itemId, int count, PackageChangeReason? reason)
+        public static void Add(Player player, int itemId, int count, bool notify = true)
         {
             PackageItemChangeData slot = player.package.Values.FirstOrDefault(s => s.configItemId == itemId);
             if (slot == null)
@@ -88,21 +89,12 @@ namespace GameServer
                 slot.id = nextSlotId++;
                 slot.configItemId = itemId;
                 slot.gotTime = GameState.Now();
-                slot.changeType = PackageChangeType.ADD;
                 player.package[slot.id] = slot;
             }
-            else
-            {
-                slot.changeType = PackageChangeType.NUM_CHANGE;
-            }
-            slot.changeNum = count;
             slot.finalNum += count;
-            if (reason.HasValue)
+            if (notify)
             {
-                PackageChangeNotify notify = new PackageChangeNotify();
-                notify.changeReason = reason.Value;
-                notify.item.Add(slot);
-                player.Send(CommandID.PACKAGE_CHANGE_NOTIFY, notify);
+                SendPackage(player);
             }
         }
 
@@ -116,8 +108,6 @@ namespace GameServer
                 return false;
             }
             slot.finalNum -= num;
-            slot.changeNum = -num;
-            slot.changeType = slot.finalNum > 0 ? PackageChangeType.NUM_CHANGE : PackageChangeType.REMOVE;
             if (slot.finalNum == 0)
             {
                 player.package.Remove(slot.id);
@@ -133,13 +123,23 @@ namespace GameServer
 
         public static void OnPackage(Connection conn, PackageRequest request)
         {
+            SendPackage(conn.player);
+        }
+
+        /// <summary>
+        /// The whole package; the client replaces its bag with it, so it also serves after each
+        /// change.
+        /// </summary>
+        public static void SendPackage(Player player)
+        {
             PackageAnswer answer = new PackageAnswer();
-            foreach (PackageItemChangeData slot in conn.player.package.Values)
+            foreach (PackageItemChangeData slot in player.package.Values)
             {
                 slot.changeType = PackageChangeType.INIT;
+                slot.changeNum = slot.finalNum;
                 answer.pkg.Add(slot);
             }
-            conn.Send(CommandID.PACKAGE_ANSWER, answer);
+            player.Send(CommandID.PACKAGE_ANSWER, answer);
         }
 
         public static void OnItemUseInf(Connection conn, ItemUseInfRequest request)
@@ -175,7 +175,7 @@ namespace GameServer
             else
             {
                 AddMoney(player, -item.price * request.item_num);
-                Add(player, item.id, request.item_num, PackageChangeReason.SHOP_BUY);
+                Add(player, item.id, request.item_num);
                 answer.errorBuyItems = BuyItemsError.error_ok;
             }
             conn.Send(CommandID.BUY_ITEMS_ANSWER, answer);
@@ -211,10 +211,7 @@ namespace GameServer
                 }
                 Take(player, slot, request.num);
                 answer.state = 0;
-                PackageChangeNotify notify = new PackageChangeNotify();
-                notify.changeReason = PackageChangeReason.DAILY;
-                notify.item.Add(slot);
-                player.Send(CommandID.PACKAGE_CHANGE_NOTIFY, notify);
+                SendPackage(player);
             }
             conn.Send(CommandID.USE_PACKAGE_ITEM_ANSWER, answer);
         }
@@ -371,7 +368,7 @@ namespace GameServer
                 player.checkInDay = player.checkInDay % CheckInRewards.Length + 1;
                 player.lastCheckIn = DateTime.Now;
                 int[] reward = CheckInRewards[player.checkInDay - 1];
-                Add(player, reward[0], reward[1], PackageChangeReason.DAILY);
+                Add(player, reward[0], reward[1]);
                 answer.succ = true;
                 answer.itemId = reward[0];
                 answer.getItemCount = reward[1];
@@ -425,7 +422,7 @@ namespace GameServer
                 for (int i = 0; i < times; i++)
                 {
                     int[] slot = Lottery[GameState.random.Next(Lottery.Length)];
-                    Add(player, slot[1], slot[2], PackageChangeReason.LOTTERY_GET);
+                    Add(player, slot[1], slot[2]);
                     LotteryConfigItem reward = new LotteryConfigItem();
                     reward.id = slot[0];
                     reward.itemId = slot[1];

@@ -378,14 +378,16 @@ namespace GameServer
                 p.sitNo = seat.sitNo;
                 p.sex = seat.player.info.sex;
                 notify.players.Add(p);
-                bool won = (seat.job == RoundCodes.Werewolf) == (win == RoundCodes.WolfWin);
-                if (won)
+                if ((seat.job == RoundCodes.Werewolf) == (win == RoundCodes.WolfWin))
                 {
                     notify.winPlayers.Add(seat.player.uid);
                 }
-                Record(seat, won);
             }
             room.Broadcast(CommandID.END_GAME_NOTIFY, notify);
+            foreach (Seat seat in seats)
+            {
+                Record(seat, notify.winPlayers.Contains(seat.player.uid));
+            }
             room.round = null;
             room.ready.Clear();
             foreach (Player player in room.seats.Values.ToList())

@@ -63,7 +63,7 @@ namespace GameServer
                 if (!player.boxRewarded && player.tasks.All(t => t.reward))
                 {
                     player.boxRewarded = true;
-                    Items.Add(player, BoxItem, 1, PackageChangeReason.DAILY);
+                    Items.Add(player, BoxItem, 1);
                     PlayerTaskRewardItem item = new PlayerTaskRewardItem();
                     item.itemId = BoxItem;
                     item.num = 1;
@@ -78,7 +78,7 @@ namespace GameServer
                     task.reward = true;
                     foreach (PlayerTaskRewardItem item in task.rewardItems)
                     {
-                        Items.Add(player, item.itemId, item.num, PackageChangeReason.DAILY);
+                        Items.Add(player, item.itemId, item.num);
                     }
                     answer.rewardItems.AddRange(task.rewardItems);
                 }

@@ -104,8 +104,9 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The answer's uid is the new role's id, or -1 for an empty name, -2 for a name in use,
-        /// -3 when the account already has a role (CreateCharacterUI).
+        /// The request carries nothing, so the role is named after the account (with its number
+        /// when that name is taken). The answer's uid is the new role's id, or -3 when the account
+        /// already has a role (CreateCharacterUI).
         /// </summary>
         static void OnCreateRole(Connection conn, CreateRoleRequest request)
         {
@@ -114,17 +115,15 @@ namespace GameServer
             {
                 answer.uid = -3;
             }
-            else if (string.IsNullOrEmpty(request.name) || request.name.Contains(" "))
-            {
-                answer.uid = -1;
-            }
-            else if (GameState.FindPlayerByName(request.name) != null)
-            {
-                answer.uid = -2;
-            }
             else
             {
-                answer.uid = GameState.CreatePlayer(conn.account, request.name, request.sex, request.age, request.portrait).uid;
+                string name = conn.account.user;
+                name = name.Substring(name.IndexOf(':') + 1);
+                if (GameState.FindPlayerByName(name) != null)
+                {
+                    name += GameState.players.Count + 1;
+                }
+                answer.uid = GameState.CreatePlayer(conn.account, name, 1, 18, string.Empty).uid;
             }
             conn.Send(CommandID.CREATE_ROLE_ANSWER, answer);
         }
