@@ -126,24 +126,24 @@ namespace GameServer
                 Log("{0}: no handler for {1} ({2})", dispatcher.Name, cmd, (int)cmd);
                 return;
             }
-            object msg = null;
-            if (type != null)
-            {
-                using (MemoryStream body = new MemoryStream(frame, 2, frame.Length - 2))
-                {
-                    msg = serializer.Deserialize(body, null, type);
-                }
-            }
             Log("{0} <- {1}", dispatcher.Name, cmd);
             lock (GameState.Lock)
             {
                 try
                 {
+                    object msg = null;
+                    if (type != null)
+                    {
+                        using (MemoryStream body = new MemoryStream(frame, 2, frame.Length - 2))
+                        {
+                            msg = serializer.Deserialize(body, null, type);
+                        }
+                    }
                     handler(this, msg);
                 }
                 catch (Exception e)
                 {
-                    Log("{0}: {1} failed: {2}", dispatcher.Name, cmd, e);
+                    Log("{0}: {1} failed: {2}", dispatcher.Name, cmd, e.Message);
                 }
             }
         }
@@ -175,9 +175,17 @@ namespace GameServer
             using (MemoryStream ms = new MemoryStream())
             {
                 ms.Write(new byte[4], 0, 4);
-                if (msg != null)
+                try
                 {
-                    serializer.Serialize(ms, msg);
+                    if (msg != null)
+                    {
+                        serializer.Serialize(ms, msg);
+                    }
+                }
+                catch (Exception e)
+                {
+                    Log("{0}: {1} not sent: {2}", dispatcher.Name, cmd, e.Message);
+                    return;
                 }
                 int size = (int)ms.Length - 2;
                 byte[] frame = ms.ToArray();

@@ -587,7 +587,14 @@ namespace GameServer
                     {
                         foreach (Room room in GameState.rooms.Values.ToList())
                         {
-                            Tick(room);
+                            try
+                            {
+                                Tick(room);
+                            }
+                            catch (System.Exception e)
+                            {
+                                Connection.Log("room {0}: {1}", room.id, e);
+                            }
                         }
                     }
                 }
