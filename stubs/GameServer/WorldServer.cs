@@ -78,8 +78,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// State 0 with the role id (0 when the account has no role yet); state 1 when the role is
-        /// already online on another connection; state 2 for an unknown session.
+        /// State 0 with the role id (0 when the account has no role yet), or state 2 for an unknown
+        /// session. A role still online elsewhere is taken over when this connection enters.
         /// </summary>
         static void OnWorldLogin(Connection conn, WorldLoginRequest request)
         {
@@ -88,11 +88,6 @@ namespace GameServer
             if (account == null)
             {
                 answer.state = 2;
-            }
-            else if (account.player != null && account.player.online && account.player.connection != conn)
-            {
-                answer.state = 1;
-                answer.nowSid = GameState.ServerId;
             }
             else
             {
