@@ -286,6 +286,11 @@ namespace protocol.v2
             knownTypes.Add(typeof(WuziqiqiPlayerExec), 273);
             knownTypes.Add(typeof(changeHeadUrlAnswer), 274);
             knownTypes.Add(typeof(changeHeadUrlRequest), 275);
+            knownTypes.Add(typeof(PlayerSendMessageRequest), 276);
+            knownTypes.Add(typeof(PlayerSpeakNotify), 277);
+            knownTypes.Add(typeof(PlayerStartSpeakRequest), 278);
+            knownTypes.Add(typeof(PlayerSynopsisListAnswer), 279);
+            knownTypes.Add(typeof(PlayerSynopsisListRequest), 280);
         }
         
         protected override void Serialize(int key, object obj, ProtoBuf.ProtoWriter writer) {
@@ -1118,6 +1123,21 @@ namespace protocol.v2
                 case 275:
                     Write((changeHeadUrlRequest)obj, writer);
                     return;
+                case 276:
+                    Write((PlayerSendMessageRequest)obj, writer);
+                    return;
+                case 277:
+                    Write((PlayerSpeakNotify)obj, writer);
+                    return;
+                case 278:
+                    Write((PlayerStartSpeakRequest)obj, writer);
+                    return;
+                case 279:
+                    Write((PlayerSynopsisListAnswer)obj, writer);
+                    return;
+                case 280:
+                    Write((PlayerSynopsisListRequest)obj, writer);
+                    return;
             }
         }
         
@@ -1675,6 +1695,16 @@ namespace protocol.v2
                     return Read((changeHeadUrlAnswer)obj, reader);
                 case 275:
                     return Read((changeHeadUrlRequest)obj, reader);
+                case 276:
+                    return Read((PlayerSendMessageRequest)obj, reader);
+                case 277:
+                    return Read((PlayerSpeakNotify)obj, reader);
+                case 278:
+                    return Read((PlayerStartSpeakRequest)obj, reader);
+                case 279:
+                    return Read((PlayerSynopsisListAnswer)obj, reader);
+                case 280:
+                    return Read((PlayerSynopsisListRequest)obj, reader);
             }
             return null;
         }
