@@ -352,6 +352,12 @@ namespace protocol.v2
             SHARE_INVITE_CODE_REQUEST = 788,
             [ProtoBuf.ProtoEnum(Name=@"SHARE_INVITE_CODE_ANSWER", Value=789)]
             SHARE_INVITE_CODE_ANSWER = 789,
+            /// <summary>
+            /// 790 is the one free number of the 0x310 block; the client handles the bag change
+            /// notify under this name.
+            /// </summary>
+            [ProtoBuf.ProtoEnum(Name=@"PACKAGE_CHANGE_NOTIFY", Value=790)]
+            PACKAGE_CHANGE_NOTIFY = 790,
             [ProtoBuf.ProtoEnum(Name=@"PAY_NOTIFY", Value=791)]
             PAY_NOTIFY = 791,
             [ProtoBuf.ProtoEnum(Name=@"APPLY_GET_ITEM_REQUEST", Value=792)]

@@ -44,7 +44,7 @@ namespace Res
                 m_BundleRequested = true;
                 AssetBundleManager.LoadBundle(m_AssetBundleName, (meta) =>
                 {
-                    m_Request = meta.Bundle.LoadAssetAsync(m_AssetName, m_Type);
+                    m_Request = meta.Bundle.LoadAssetAsync<Object>(m_AssetName);
                 });
             }
             return true;
