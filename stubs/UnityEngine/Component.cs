@@ -35,11 +35,6 @@ namespace UnityEngine
             return m_GameObject.GetComponent(type);
         }
 
-        public T[] GetComponents<T>()
-        {
-            return m_GameObject.GetComponents<T>();
-        }
-
         public T GetComponentInChildren<T>()
         {
             return m_GameObject.GetComponentInChildren<T>();
@@ -92,6 +87,11 @@ namespace UnityEngine
     {
         bool m_Enabled = true;
         internal bool m_Awoken;
+
+        internal bool isActiveAndEnabled
+        {
+            get { return m_Enabled && m_GameObject.activeInHierarchy; }
+        }
 
         public bool enabled
         {
@@ -154,11 +154,6 @@ namespace UnityEngine
             Coroutines.Stop(this, c => c.m_MethodName == methodName);
         }
 
-        public void StopAllCoroutines()
-        {
-            Coroutines.Stop(this, c => true);
-        }
-
         public void Invoke(string methodName, float time)
         {
             Invokes.Add(this, methodName, time, -1f);
@@ -177,11 +172,6 @@ namespace UnityEngine
         public void CancelInvoke(string methodName)
         {
             Invokes.Cancel(this, methodName);
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return Invokes.IsInvoking(this, methodName);
         }
 
         public static void print(object message)
