@@ -45,7 +45,7 @@ public class Bootstrap : MonoBehaviour
     {
         // NeedUpdate and NeedForceUpdate both lead to the same error, whose handler opens the
         // download page and quits. Match and any other status continue.
-        VersionUtil.Status retStatus = VersionUtil.CheckVer(DataPool.Instance.LoaclVer, GameConfig.version);
+        VersionUtil.Status retStatus = VersionUtil.CheckVer(DataPool.Instance.LoaclVer, GameConfig.version, false);
         switch (retStatus)
         {
             case VersionUtil.Status.Match:

@@ -27,6 +27,9 @@ public class LoginServerInfo
 /// </summary>
 public class GameConfig
 {
+    /// <summary>
+    /// A whole number: Bootstrap compares the shipped and the remote one as numbers.
+    /// </summary>
     public static string version = "0";
     /// <summary>
     /// Base of the remote GameConfig360.txt, without a trailing '/'.

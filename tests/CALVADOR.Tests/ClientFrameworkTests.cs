@@ -16,11 +16,11 @@ public class ClientFrameworkTests
         Assert.Equal("127.0.0.1", GameConfig.loginServerInfo.IP);
         Assert.Equal(19001, GameConfig.loginServerInfo.Port);
 
-        GameConfig.Init("{ \"version\": \"1.0.1\", \"recommendServer\": \"2\", \"loginServerList\": ["
+        GameConfig.Init("{ \"version\": \"2\", \"recommendServer\": \"2\", \"loginServerList\": ["
             + "{ \"Id\": \"1\", \"IP\": \"127.0.0.1\", \"Port\": 19001, \"Line\": \"1\", \"Name\": \"a\", \"Status\": 1 },"
             + "{ \"Id\": \"2\", \"IP\": \"127.0.0.1\", \"Port\": 19005, \"Line\": \"2\", \"Name\": \"b\", \"Status\": -1 } ] }");
 
-        Assert.Equal("1.0.1", GameConfig.version);
+        Assert.Equal("2", GameConfig.version);
         Assert.Equal("http://127.0.0.1:18080/res/", GameConfig.PlatformResURL);
         Assert.Equal(19005, GameConfig.loginServerInfo.Port);
         Assert.Same(GameConfig.loginServerList[0], GameConfig.getServerInfoById("1"));
