@@ -18,7 +18,7 @@ public class SocketCommand : ControllerCommand {
         // Every incoming message resets the heartbeat timer, not only heartbeat responses.
         NetworkLayer.Instance.mHeartBeatTickTime = 0f;
 
-        if (buffer.Key!=(int)CommandID.HEARTBEATRESPONSE)
+        if (buffer.Key!=(int)CommandID.SYSTEM_TIME_NOTIFY)
         {
             CommandID cid = (CommandID)buffer.Key;
             Debug.Log("lua recv====="+cid.ToString());
