@@ -11,11 +11,8 @@ namespace DG.Tweening
     public enum Ease
     {
         Unset,
-        Linear,
-        InQuad,
         OutQuad,
         InCubic,
-        OutCubic,
     }
 
     public abstract class Tween
@@ -33,19 +30,9 @@ namespace DG.Tweening
         // The object being tweened; once it is destroyed the tween is killed.
         internal UnityEngine.Object target;
 
-        public bool IsPlaying()
-        {
-            return isPlaying && !isComplete && !isKilled;
-        }
-
         public void Pause()
         {
             isPlaying = false;
-        }
-
-        public void Play()
-        {
-            isPlaying = true;
         }
 
         /// <summary>Goes back to the start value and plays again.</summary>
@@ -61,46 +48,18 @@ namespace DG.Tweening
             Rewind();
         }
 
-        public void Kill(bool complete = false)
-        {
-            if (isKilled)
-            {
-                return;
-            }
-            if (complete && !isComplete)
-            {
-                elapsed = duration;
-                Apply(1f);
-                isComplete = true;
-                if (onComplete != null)
-                {
-                    onComplete();
-                }
-            }
-            isKilled = true;
-        }
-
         internal abstract void Rewind();
 
         internal abstract void Apply(float position);
 
         internal static float Evaluate(Ease ease, float t)
         {
-            switch (ease)
+            if (ease == Ease.InCubic)
             {
-                case Ease.Linear:
-                    return t;
-                case Ease.InQuad:
-                    return t * t;
-                case Ease.InCubic:
-                    return t * t * t;
-                case Ease.OutCubic:
-                    t = 1f - t;
-                    return 1f - t * t * t;
-                default:
-                    t = 1f - t;
-                    return 1f - t * t;
+                return t * t * t;
             }
+            t = 1f - t;
+            return 1f - t * t;
         }
 
         /// <summary>Moves the tween on by one frame; returns false once it should be dropped.</summary>

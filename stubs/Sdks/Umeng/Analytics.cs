@@ -12,9 +12,6 @@ namespace Umeng
     {
         public enum PaySource
         {
-            AppStore = 1,
-            Alipay = 2,
-            Unionpay = 3,
             WeChat = 4,
         }
 

@@ -15,25 +15,10 @@ public class UniWebView : MonoBehaviour
 
 public struct UniWebViewMessage
 {
-    public string rawMessage;
-    public string scheme;
-    public string path;
 }
 
 public class UniWebViewEdgeInsets
 {
-    public int top;
-    public int left;
-    public int bottom;
-    public int right;
-
-    public UniWebViewEdgeInsets(int top, int left, int bottom, int right)
-    {
-        this.top = top;
-        this.left = left;
-        this.bottom = bottom;
-        this.right = right;
-    }
 }
 
 public enum UniWebViewOrientation
