@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using CALVADOR;
 
 /// <summary>
 /// Shop screen. Each category button refills the one list view with a different item list, and

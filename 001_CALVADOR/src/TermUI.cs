@@ -1,6 +1,7 @@
 using UnityEngine.Events;
 using UnityEngine;
 using UnityEngine.UI;
+using CALVADOR;
 
 public class TermUI : UIBase
 {

@@ -172,6 +172,10 @@ public static class TransformExtension
         go.transform.SetParent(trans, false);
         return go.transform;
     }
+    public static T AddChild<T>(this Transform trans) where T : Component
+    {
+        return trans.AddChild(typeof(T).Name).gameObject.AddComponent<T>();
+    }
     public static Transform AddChild(this Transform trans, GameObject prefab)
     {
         GameObject go = GameObject.Instantiate(prefab) as GameObject;
