@@ -124,6 +124,7 @@ namespace UnityEngine
 
     public class Collider : Component
     {
+        public bool enabled { get; set; } = true;
     }
 
     public class Shader : Object
@@ -140,10 +141,7 @@ namespace UnityEngine
     {
         public Material(Shader shader)
         {
-            this.shader = shader;
         }
-
-        public Shader shader { get; set; }
     }
 
     public enum TextureWrapMode
@@ -190,7 +188,7 @@ namespace UnityEngine
         {
         }
 
-        public byte[] EncodeToJPG()
+        public byte[] EncodeToJPG(int quality)
         {
             return new byte[0];
         }
@@ -248,10 +246,6 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
 
         public void Play(string stateName)
-        {
-        }
-
-        public void SetTrigger(string name)
         {
         }
     }
@@ -380,8 +374,6 @@ namespace UnityEngine
 
         public bool mute { get; set; }
 
-        public bool playOnAwake { get; set; } = true;
-
         public bool isPlaying { get; private set; }
 
         public void Play()
@@ -402,10 +394,6 @@ namespace UnityEngine
         public void Pause()
         {
             isPlaying = false;
-        }
-
-        public void PlayOneShot(AudioClip clip)
-        {
         }
     }
 }
