@@ -8,9 +8,6 @@ namespace GameServer
 {
     public static class Items
     {
-        /// <summary>
-        /// The shop: item config id, price in diamonds, and for gifts the charm it gives.
-        /// </summary>
         public class ItemConfig
         {
             public int id;
@@ -27,22 +24,37 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// The shop, by the client's item config ids (StreamingAssets/config/ItemConfigNew.json,
+        /// GiftConfig.json; the rename card is ENUM_PropID.HighRename): price in diamonds, and for
+        /// gifts the charm each gives.
+        /// </summary>
         public static readonly ItemConfig[] Shop =
         {
-            new ItemConfig(1001, 20, 0, true),
-            new ItemConfig(1002, 10),
-            new ItemConfig(2001, 1, 1),
-            new ItemConfig(2002, 5, 6),
-            new ItemConfig(2003, 20, 25),
+            new ItemConfig(101, 5, 1),
+            new ItemConfig(102, 20, 10),
+            new ItemConfig(201, 30),
+            new ItemConfig(202, 20),
+            new ItemConfig(301, 10),
+            new ItemConfig(501, 20, 0, true),
         };
+        /// <summary>
+        /// Diamonds and experience are config items too; granting them raises the attribute.
+        /// </summary>
+        const int Diamond = 800;
+        const int Experience = 900;
+        /// <summary>
+        /// A real-world item (a phone card): its holder applies for it once with name and address.
+        /// </summary>
+        const int RealItem = 502;
 
         /// <summary>
-        /// Seven days of sign-in rewards: item config id and count per day.
+        /// Seven days of sign-in rewards as QianDaoConfig.json has them: item config id and count.
         /// </summary>
         static readonly int[][] CheckInRewards =
         {
-            new[] { 2001, 1 }, new[] { 2001, 2 }, new[] { 1002, 1 }, new[] { 2002, 1 },
-            new[] { 2001, 5 }, new[] { 2002, 2 }, new[] { 1001, 1 },
+            new[] { Diamond, 10 }, new[] { Diamond, 20 }, new[] { 201, 1 }, new[] { Diamond, 30 },
+            new[] { 202, 1 }, new[] { Diamond, 40 }, new[] { 301, 1 },
         };
 
         /// <summary>
@@ -50,8 +62,8 @@ namespace GameServer
         /// </summary>
         static readonly int[][] Lottery =
         {
-            new[] { 1, 2001, 1 }, new[] { 2, 2001, 3 }, new[] { 3, 2002, 1 }, new[] { 4, 1002, 1 },
-            new[] { 5, 2003, 1 }, new[] { 6, 1001, 1 },
+            new[] { 1, 101, 1 }, new[] { 2, Diamond, 5 }, new[] { 3, 102, 1 }, new[] { 4, 201, 1 },
+            new[] { 5, 301, 1 }, new[] { 6, RealItem, 1 },
         };
         const int LotteryPrice = 10;
 
@@ -72,8 +84,8 @@ namespace GameServer
 
         public static void GiveStartItems(Player player)
         {
-            Add(player, 1001, 1, false);
-            Add(player, 2001, 5, false);
+            Add(player, 501, 1, false);
+            Add(player, 101, 5, false);
         }
 
         /// <summary>
@@ -82,6 +94,17 @@ namespace GameServer
         /// </summary>
         public static void Add(Player player, int itemId, int count, bool notify = true)
         {
+            if (itemId == Diamond)
+            {
+                AddMoney(player, count);
+                return;
+            }
+            if (itemId == Experience)
+            {
+                player.info.exp += count;
+                WorldServer.SendAttrib(player, AttribType.EXP, player.info.exp);
+                return;
+            }
             PackageItemChangeData slot = player.package.Values.FirstOrDefault(s => s.configItemId == itemId);
             if (slot == null)
             {
@@ -217,13 +240,33 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A claim for a real-world item; the stand-in has none to hand out.
+        /// A claim for the real-world item in a package slot: success once with name and phone
+        /// given; then "already applied".
         /// </summary>
         public static void OnApplyGetItem(Connection conn, ApplyGetItemRequest request)
         {
             ApplyGetItemAnswer answer = new ApplyGetItemAnswer();
             answer.packId = request.packId;
-            answer.error = ApplyGetItemError.ApplyGetItemError_Failed;
+            PackageItemChangeData slot;
+            conn.player.package.TryGetValue(request.packId, out slot);
+            if (slot == null || slot.configItemId != RealItem)
+            {
+                answer.error = ApplyGetItemError.ApplyGetItemError_Failed;
+            }
+            else if (slot.hasApplyGetItem != 0)
+            {
+                answer.error = ApplyGetItemError.ApplyGetItemError_Standout;
+            }
+            else if (string.IsNullOrEmpty(request.name) || string.IsNullOrEmpty(request.telNo))
+            {
+                answer.error = ApplyGetItemError.ApplyGetItemError_Parameter;
+            }
+            else
+            {
+                slot.hasApplyGetItem = 1;
+                Connection.Log("apply: {0} asks for item {1}: {2}, {3}, {4}", conn.player.uid, slot.configItemId, request.name, request.telNo, request.address);
+                answer.error = ApplyGetItemError.ApplyGetItemError_Success;
+            }
             conn.Send(CommandID.APPLY_GET_ITEM_ANSWER, answer);
         }
 

@@ -7,14 +7,15 @@ namespace GameServer
     public static class Tasks
     {
         /// <summary>
-        /// Task config id, how many times it must be done, reward item id and count.
+        /// Task config id, how many times it must be done, reward item id and count (800 is
+        /// diamonds).
         /// Config 1: play rounds; 2: win a round; 3: send a gift.
         /// </summary>
         static readonly int[][] Daily =
         {
-            new[] { 1, 3, 2001, 2 },
-            new[] { 2, 1, 2002, 1 },
-            new[] { 3, 1, 2001, 1 },
+            new[] { 1, 3, 800, 20 },
+            new[] { 2, 1, 800, 30 },
+            new[] { 3, 1, 101, 2 },
         };
         public const int PlayRound = 1;
         public const int WinRound = 2;
@@ -22,7 +23,7 @@ namespace GameServer
         /// <summary>
         /// The box (reward request id -1) opens once all tasks are rewarded.
         /// </summary>
-        const int BoxItem = 1002;
+        const int BoxItem = 201;
 
         public static void Init(Player player)
         {
