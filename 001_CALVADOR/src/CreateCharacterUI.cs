@@ -133,6 +133,8 @@ public class CreateCharacterUI : UIBase
             }
 
             CreateRoleRequest request = new CreateRoleRequest();
+            GameBackend.createRoleEvent += GameBackend_createRoleEvent;
+            GameBackend.RequestCreateRole(request);
         }
     }
 

@@ -9,11 +9,11 @@ public class LobbyMode : GameMode
     }
 
     /// <summary>
-    /// This empty override means the base Start never runs for the lobby.
+    /// Shows the lobby's screen, MainUI; the base Start never runs for the lobby.
     /// </summary>
     public override void Start()
     {
-
+        MainUI.ShowUI();
     }
 
     // Update is called once per frame

@@ -52,6 +52,7 @@ public class LogonMode : GameMode
         LoadingIndicator.Hide(true);
 
         LuaFramework.Util.CallMethod("CreateRoleView", "Init");
+        CreateCharacterUI.ShowUI();
     }
 
     public void ReAuthenticate()

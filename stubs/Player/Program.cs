@@ -1,0 +1,45 @@
+// The host example: stands in for the Unity player. It does the engine's part and no more: it builds the
+// boot scene's objects that the game's code expects the scene to hold, runs the engine stand-in's frame
+// loop and is the screen (the console), reading typed commands from standard input or from a script file:
+//   dotnet run --project stubs/Player [script]
+using System.IO;
+using CALVADOR;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+        BuildBootScene();
+        TextReader input = args.Length > 0 ? File.OpenText(args[0]) : System.Console.In;
+        ConsoleScreen.Run(input);
+    }
+
+    // The boot scene: what the code reads and never creates.
+    static void BuildBootScene()
+    {
+        new GameObject("Main Camera").AddComponent<Camera>();
+
+        GameObject eventSystem = new GameObject("EventSystem");
+        eventSystem.AddComponent<EventSystem>();
+        eventSystem.AddComponent<StandaloneInputModule>();
+
+        // The loading picture behind the first screens; VersionCheck takes it down.
+        GameObject background = new GameObject("Background");
+        background.AddComponent<RectTransform>();
+        background.AddComponent<Canvas>();
+        GameObject loading = new GameObject("Loading");
+        loading.AddComponent<RectTransform>().SetParent(background.transform, false);
+        loading.AddComponent<Image>();
+
+        // LuaFramework's start object first: its StartUp registers the managers before anything asks.
+        GameObject main = new GameObject("Main");
+        main.AddComponent<LuaFramework.Main>();
+        // The scene's sprite list: the art is not here, so it is empty.
+        main.AddComponent<SpriteManager>().spriteCollection = new Sprite[0];
+        main.AddComponent<ControlManger>();
+        main.AddComponent<Launcher>();
+    }
+}
