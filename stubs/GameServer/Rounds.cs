@@ -553,11 +553,7 @@ namespace GameServer
                     votes[player.uid] = target != null ? target.player.uid : 0;
                     return 0;
                 default:
-                    PlayerExecNotify other = new PlayerExecNotify();
-                    other.oper = player.uid;
-                    other.uid = request.objs;
-                    other.type = request.type;
-                    room.Broadcast(CommandID.PLAYER_EXEC_NOTIFY, other, player);
+                    Rounds.Relay(player, request);
                     return 0;
             }
         }
@@ -627,8 +623,41 @@ namespace GameServer
             answer.type = request.type;
             answer.ender = string.Empty;
             Room room = player.room;
-            answer.state = room != null && room.round != null ? room.round.Exec(player, request, answer) : 2;
+            if (room != null && room.round != null)
+            {
+                answer.state = room.round.Exec(player, request, answer);
+            }
+            else if (request.type == RoundCodes.WolfKill || request.type == RoundCodes.SeerCheck || request.type == RoundCodes.WitchSave
+                || request.type == RoundCodes.WitchPoison || request.type == RoundCodes.VoteFor)
+            {
+                answer.state = 2;
+            }
+            else
+            {
+                Relay(player, request);
+                answer.state = 0;
+            }
             conn.Send(CommandID.PLAYER_EXEC_ANSWER, answer);
+        }
+
+        /// <summary>
+        /// Actions the server only passes on (free speech, banning speech, wolf talk...) go to the
+        /// others in the player's room, or in its team in the lobby.
+        /// </summary>
+        public static void Relay(Player player, PlayerExecRequest request)
+        {
+            PlayerExecNotify notify = new PlayerExecNotify();
+            notify.oper = player.uid;
+            notify.uid = request.objs;
+            notify.type = request.type;
+            if (player.room != null)
+            {
+                player.room.Broadcast(CommandID.PLAYER_EXEC_NOTIFY, notify, player);
+            }
+            else if (player.team != null)
+            {
+                player.team.Broadcast(CommandID.PLAYER_EXEC_NOTIFY, notify, player);
+            }
         }
 
         public static void OnPlayerEndSpeak(Connection conn, PlayerEndSpeakRequest request)
