@@ -18,7 +18,7 @@ public static class Program
     }
 
     // The boot scene: what the code reads and never creates.
-    static void BuildBootScene()
+    public static void BuildBootScene()
     {
         new GameObject("Main Camera").AddComponent<Camera>();
 
