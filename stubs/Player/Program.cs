@@ -3,7 +3,6 @@
 // loop and is the screen (the console), reading typed commands from standard input or from a script file:
 //   dotnet run --project stubs/Player [script]
 using System.IO;
-using CALVADOR;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -26,7 +25,7 @@ public static class Program
         eventSystem.AddComponent<EventSystem>();
         eventSystem.AddComponent<StandaloneInputModule>();
 
-        // The loading picture behind the first screens; VersionCheck takes it down.
+        // The loading picture behind the first screens, which VersionCheck looks up to take down.
         GameObject background = new GameObject("Background");
         background.AddComponent<RectTransform>();
         background.AddComponent<Canvas>();
