@@ -46,6 +46,9 @@ namespace UnityEngine
 
         public Transform GetChild(int index)
         {
+            // Inside a placeholder the missing children are made up as the code asks for them.
+            while (index >= m_Children.Count && m_GameObject.m_Placeholder && !m_Destroyed)
+                Placeholders.CreatePath(this, m_Children.Count.ToString());
             if (index < 0 || index >= m_Children.Count)
                 throw new UnityException("Transform child out of bounds");
             return m_Children[index];
