@@ -3,6 +3,15 @@ using CALVADOR;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// These tests run frames of the one engine loop, so nothing else runs beside them.
+/// </summary>
+[CollectionDefinition("ClientFramework", DisableParallelization = true)]
+public class ClientFrameworkCollection
+{
+}
+
+[Collection("ClientFramework")]
 public class ClientFrameworkTests
 {
     /// <summary>
