@@ -52,7 +52,7 @@ public class VersionUtil
         }
     }
 
-    public static Status CheckVer(string clientVer,string serverVer,bool needForce = false)
+    public static Status CheckVer(string clientVer,string serverVer,bool needForce)
     {
         int client_ver;
         int server_ver;
