@@ -1,16 +1,6 @@
-using System;
-using System.IO;
-using System.Threading;
-using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
-[CollectionDefinition("Start", DisableParallelization = true)]
-public class StartCollection
-{
-}
-
-[Collection("Start")]
+[Collection("Client")]
 public class StartTests
 {
     /// <summary>
@@ -21,41 +11,11 @@ public class StartTests
     [Fact]
     public void AnAccountRegistersLogsInAndReachesTheLobby()
     {
-        Environment.SetEnvironmentVariable("CALVADOR_DATA", Path.Combine(Path.GetTempPath(), "calvador-start-" + Guid.NewGuid().ToString("N")));
-        Thread server = new Thread(() =>
-        {
-            try
-            {
-                GameServer.Program.Main(new string[0]);
-            }
-            catch (System.Net.Sockets.SocketException)
-            {
-                // A server stand-in already listens on the ports: the test uses that one.
-            }
-        });
-        server.IsBackground = true;
-        server.Start();
-        SceneManager.LoadScene("Boot");
-        Program.BuildBootScene();
+        string output = Client.EnterLobby();
 
-        string name = "t" + (DateTime.UtcNow.Ticks % 100000000);
-        string script = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "register-login.txt")).Replace("alice", name);
-        StringWriter screen = new StringWriter();
-        TextWriter console = Console.Out;
-        Console.SetOut(screen);
-        try
-        {
-            ConsoleScreen.Run(new StringReader(script));
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-
-        string output = screen.ToString();
         Assert.Contains("PlayerBtn  button", output);
         Assert.Contains("CreateCharacterUI", output);
         Assert.Contains("MainUINew", output);
-        Assert.Contains("TextName  text \"" + name + "\"", output);
+        Assert.Contains("TextName  text \"" + Client.Name + "\"", output);
     }
 }
