@@ -89,7 +89,7 @@ namespace UnityEngine
             return t;
         }
 
-        // Missing UI and project components are supplied; Canvas, Camera and input modules never.
+        // Missing UI and project components are supplied; Canvas, Camera, input modules and screens never.
         public static bool Supplies(Type type)
         {
             if (type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type))
@@ -97,7 +97,19 @@ namespace UnityEngine
             if (type == typeof(Canvas) || type == typeof(Camera) || typeof(EventSystems.BaseInputModule).IsAssignableFrom(type)
                 || typeof(EventSystems.EventSystem).IsAssignableFrom(type))
                 return false;
-            return type.Namespace == "UnityEngine.UI" || type.Assembly != typeof(Object).Assembly;
+            if (type.Namespace == "UnityEngine.UI")
+                return true;
+            if (type.Assembly == typeof(Object).Assembly)
+                return false;
+            // A screen (a class that opens itself by a static ShowUI) is put on by the code that loads it,
+            // so asking a node for one finds it only where it was added, as the code expects when it looks
+            // for an open screen among the children.
+            foreach (MethodInfo m in type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy))
+            {
+                if (m.Name == "ShowUI")
+                    return false;
+            }
+            return true;
         }
     }
 
