@@ -4,8 +4,9 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 /// <summary>
-/// One backpack cell of BuyDiamondUI. Tapping a filled cell opens the use dialog, or the claim
-/// form for a physical ("实物") prize; an empty cell does nothing.
+/// One backpack cell of BuyDiamondUI. Tapping a filled cell opens the use dialog, the rename
+/// dialog for the rename card, or the claim form for a physical ("实物") prize; an empty cell does
+/// nothing.
 /// </summary>
 public class Item_bag : MonoBehaviour
 {
@@ -66,6 +67,13 @@ public class Item_bag : MonoBehaviour
         {
             buyEntity.Id(item.id, prop.name);
             buyEntity.gameObject.SetActive(true);
+        }
+        else if (item.configItemId == (int)ENUM_PropID.HighRename)
+        {
+            // The rename card asks for the new name, which goes with the use request.
+            ChangeName changeName = GetComponentInParent<BuyDiamondUI>().transform.Find("ChangeName").GetOrAdd<ChangeName>();
+            changeName.gameObject.SetActive(true);
+            changeName.SetItemId(item.id);
         }
         else
         {

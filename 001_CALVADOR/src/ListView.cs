@@ -51,7 +51,7 @@ public class ListView : MonoBehaviour
     {
         this.data = data;
         this.startIndex = Mathf.Max(startIndex, 0);
-        Transform template = prefab != null ? prefab.transform : (transform.childCount > 0 ? transform.GetChild(0) : null);
+        Transform template = prefab != null ? prefab.transform : (transform.childCount > 0 || RowCount() > 0 ? transform.GetChild(0) : null);
         if (template == null)
         {
             return;
