@@ -274,7 +274,18 @@ namespace GameServer
         {
             Player player = GameState.FindPlayer(request.playerId) ?? conn.player;
             GiftInfoAnswer answer = new GiftInfoAnswer();
-            answer.getGift.AddRange(player.gifts);
+            // Every gift is listed, none received yet as 0: the client counts later gifts onto these.
+            foreach (ItemConfig item in Shop.Where(i => i.charms > 0))
+            {
+                GiftInfo gift = player.gifts.FirstOrDefault(g => g.itemIds == item.id);
+                if (gift == null)
+                {
+                    gift = new GiftInfo();
+                    gift.itemIds = item.id;
+                    player.gifts.Add(gift);
+                }
+                answer.getGift.Add(gift);
+            }
             conn.Send(CommandID.GIFT_INFO_ANSWER, answer);
         }
 
@@ -355,7 +366,10 @@ namespace GameServer
                 else
                 {
                     target.Send(CommandID.SEND_GIFT_NOTIFY, notify);
-                    player.Send(CommandID.SEND_GIFT_NOTIFY, notify);
+                    if (target != player)
+                    {
+                        player.Send(CommandID.SEND_GIFT_NOTIFY, notify);
+                    }
                 }
             }
             conn.Send(CommandID.SEND_GIFT_ANSWER, answer);
