@@ -13,9 +13,9 @@ namespace GameServer
         /// </summary>
         static readonly int[][] Daily =
         {
+            new[] { 3, 1, 101, 2 },
             new[] { 1, 3, 800, 20 },
             new[] { 2, 1, 800, 30 },
-            new[] { 3, 1, 101, 2 },
         };
         public const int PlayRound = 1;
         public const int WinRound = 2;
@@ -82,6 +82,7 @@ namespace GameServer
                         Items.Add(player, item.itemId, item.num);
                     }
                     answer.rewardItems.AddRange(task.rewardItems);
+                    Notify(player, task);
                 }
             }
             conn.Send(CommandID.PLAYER_TASK_REWARD_ANSWER, answer);
@@ -98,6 +99,14 @@ namespace GameServer
                 return;
             }
             task.curNum++;
+            Notify(player, task);
+        }
+
+        /// <summary>
+        /// Pushes a changed task (progress or reward taken) to the player, who redraws it.
+        /// </summary>
+        static void Notify(Player player, PlayerTaskItemData task)
+        {
             PlayerTaskChangeNotify notify = new PlayerTaskChangeNotify();
             notify.tasks.Add(task);
             notify.bxRewarded = player.boxRewarded;
