@@ -51,6 +51,9 @@ public class ShopTests
         script.Append("click " + Shop + "ChangeName/Btn_OK\nwait 1\ntree\n");
         script.Append("click " + Shop + "CloseBtn\nwait 1\nquit\n");
         string output = Client.Run(script.ToString());
+        // The other tests know the role by its first name: the profile's rename request sets it back.
+        GameBackend.RequestChangeName(Client.Name);
+        Client.Run("wait 1\nquit\n");
 
         Assert.Contains("text \"使用成功\"", output);
         Assert.Contains("TextName  text \"" + name + "\"", output);
