@@ -818,6 +818,10 @@ public static class GameBackend
     static void OnEnterRoomAnswer(EnterRoomAnswer Answer)
     {
         LoadingUIManager.CloseMatchLoading();
+        if (enterRoomAnswerEvent != null)
+        {
+            enterRoomAnswerEvent(Answer);
+        }
     }
 
     static void OnEnterRoomNotify(EnterRoomNotify notify)

@@ -172,13 +172,27 @@ public class RoomMode : GameMode
     public override void OnEnable()
     {
         base.OnEnable();
+        GameBackend.enterRoomAnswerEvent += OnEnterRoomAnswer;
         LuaFramework.Util.CallMethod("RoomState", "OnEnable");
     }
 
     public override void OnDisable()
     {
         base.OnDisable();
+        GameBackend.enterRoomAnswerEvent -= OnEnterRoomAnswer;
         LuaFramework.Util.CallMethod("RoomState", "OnDisable");
+    }
+
+    /// <summary>
+    /// The answer to create, enter or quick join carries the room; the room screen opens on it.
+    /// </summary>
+    void OnEnterRoomAnswer(protocol.v2.EnterRoomAnswer answer)
+    {
+        if (answer.roomInfo != null)
+        {
+            mRoomInfo = answer.roomInfo;
+            RoomUI.ShowUI();
+        }
     }
 
     protected void OnDestroy()

@@ -128,7 +128,7 @@ namespace UnityEngine
         {
             Component c = FindComponent(type);
             if (c == null && m_Placeholder && Placeholders.Supplies(type))
-                c = AddComponent(type);
+                c = Placeholders.Supply(this, type);
             return c;
         }
 
@@ -162,7 +162,7 @@ namespace UnityEngine
         {
             Component c = FindInChildren(typeof(T), includeInactive);
             if (c == null && m_Placeholder && Placeholders.Supplies(typeof(T)))
-                c = AddComponent(typeof(T));
+                c = Placeholders.Supply(this, typeof(T));
             return (T)(object)c;
         }
 

@@ -89,6 +89,16 @@ namespace UnityEngine
             return t;
         }
 
+        // A supplied component stands for the prefab's: a Text there has its (blank) font.
+        public static Component Supply(GameObject go, Type type)
+        {
+            Component c = go.AddComponent(type);
+            UI.Text text = c as UI.Text;
+            if (text != null)
+                text.font = new Font();
+            return c;
+        }
+
         // Missing UI and project components are supplied; Canvas, Camera and input modules never.
         public static bool Supplies(Type type)
         {
