@@ -2,14 +2,15 @@ using System.Linq;
 using Xunit;
 
 /// <summary>
-/// Rooms from the lobby. The client sends the room requests and switches to RoomMode; the room
-/// screen itself is opened by the Lua RoomState, which does not ship, so the seat is read from the
-/// server stand-in. Each test returns the client to LobbyMode.
+/// Rooms from the lobby. The enter answer gives RoomMode its room and opens the room screen. What the
+/// Lua RoomState did does not ship: other players' seats arriving later, and the way back to the lobby
+/// after leaving (RoomRtn), so each test returns the client to LobbyMode itself.
 /// </summary>
 [Collection("Client")]
 public class RoomTests
 {
     const string Lobby = "_GUIManager/RootCanvas/MainUINew/";
+    const string Room = "_GUIManager/RootCanvas/RoomUI/";
 
     static GameServer.Room SeatedRoom()
     {
@@ -19,6 +20,12 @@ public class RoomTests
         }
     }
 
+    static string CreateRoom()
+    {
+        Client.EnterLobby();
+        return Client.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nwait 1\nclick " + Lobby + "Create_Room/btnCreate\nwait 2\ntree\n");
+    }
+
     static void BackToLobby()
     {
         Client.Run("click " + Lobby + "Create_Room/Btn_guanbi\nwait 1\n");
@@ -26,16 +33,17 @@ public class RoomTests
         string screen = Client.Run("wait 1\ntree\n");
         Assert.Single(screen.Split('\n'), line => line.Trim() == "MainUINew");
         Assert.DoesNotContain("Create_Room", screen);
+        Assert.DoesNotContain("RoomUI", screen);
     }
 
     [Fact]
-    public void CreateRoomSeatsTheCreatorAndEntersRoomMode()
+    public void CreatingARoomShowsTheRoomScreenWithThePlayersSeat()
     {
-        Client.EnterLobby();
-        Client.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nwait 1\nclick " + Lobby + "Create_Room/btnCreate\nwait 2\n");
+        string screen = CreateRoom();
 
-        Assert.IsType<RoomMode>(GameMode.currentMode);
-        Assert.Equal(protocol.v2.CreateTeamType.NORMAL_SIX, SeatedRoom().type);
+        Assert.Contains("房:" + SeatedRoom().id, screen);
+        Assert.Contains("欢迎" + Client.Name + "进入" + SeatedRoom().id + "号房间", screen);
+        Assert.Contains("6人屠城,狼X2,民X2,预言家,猎人", screen);
         BackToLobby();
     }
 
@@ -67,13 +75,34 @@ public class RoomTests
     }
 
     [Fact]
-    public void QuickJoinSeatsThePlayerInARoomOfTheButtonsSize()
+    public void QuickJoinShowsARoomOfTheButtonsSize()
     {
         Client.EnterLobby();
-        Client.Run("click " + Lobby + "GameMoShi/Btn_Twelve\nwait 2\n");
+        string screen = Client.Run("click " + Lobby + "GameMoShi/Btn_Twelve\nwait 2\ntree\n");
 
-        Assert.IsType<RoomMode>(GameMode.currentMode);
+        Assert.Contains("12人屠边,狼X4,民X4,预言家,女巫,猎人,白痴", screen);
         Assert.Equal(protocol.v2.CreateTeamType.ARENA_TWELVE, SeatedRoom().type);
+        BackToLobby();
+    }
+
+    [Fact]
+    public void TheMasterStartsTheCountdownAndLeavingUnseats()
+    {
+        CreateRoom();
+        lock (GameServer.GameState.Lock)
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                GameServer.Rooms.Enter(GameServer.GameState.CreatePlayer(new GameServer.Account(), "seat" + i, 1, 20, null), SeatedRoom(), 0);
+            }
+        }
+        // The leave button unlocks five seconds after the room screen opened; the round begins three
+        // seconds after the start.
+        string screen = Client.Run("wait 4\nclick " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 1\ntree\n");
+        Assert.Contains("房主请在20秒内开始游戏！", screen);
+
+        Client.Run("click " + Room + "Comp_topUI/Btn_leave\nwait 1\n");
+        Assert.Null(SeatedRoom());
         BackToLobby();
     }
 }
