@@ -105,4 +105,25 @@ public class RoomTests
         Assert.Null(SeatedRoom());
         BackToLobby();
     }
+
+    [Fact]
+    public void APlayerGetsReadyInAnotherMastersRoom()
+    {
+        Client.EnterLobby();
+        GameServer.Room room;
+        lock (GameServer.GameState.Lock)
+        {
+            GameServer.Rooms.Leave(GameServer.GameState.FindPlayerByName(Client.Name));
+            room = GameServer.GameState.CreateRoom(protocol.v2.CreateTeamType.NORMAL_NINE, 0);
+            GameServer.Rooms.Enter(GameServer.GameState.CreatePlayer(new GameServer.Account(), "master", 1, 20, null), room, 0);
+        }
+        string screen = Client.Run("click " + Lobby + "GameMoShi/Btn_nine\nwait 2\nclick " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 1\ntree\n");
+
+        Assert.Contains("Btn_cancelReady  text \"取消准备\"", screen);
+        lock (GameServer.GameState.Lock)
+        {
+            Assert.Contains(DataPool.Instance.LocalUID, room.ready);
+        }
+        BackToLobby();
+    }
 }
