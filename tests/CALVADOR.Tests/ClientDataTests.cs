@@ -5,6 +5,7 @@ using protocol.v2;
 using UnityEngine;
 using Xunit;
 
+[Collection("Client")]
 public class ClientDataTests
 {
     static PlayerTaskItemData Task(int id, int cur, int total, bool reward)
@@ -64,6 +65,10 @@ public class ClientDataTests
     [Fact]
     public void SolbeTixValidationSendsTheLoginRequest()
     {
+        // As Bootstrap does: the configs before the handlers (GiveGiftUImodel reads them when made).
+        // The shared client gets its network back at the end.
+        ConfigManager.init();
+        NetworkLayer client = GameBackend.networkLayer;
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         NetworkLayer network = NetworkLayer.Create("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
@@ -88,5 +93,10 @@ public class ClientDataTests
         }
         network.Close();
         listener.Stop();
+        Object.DestroyImmediate(network.gameObject);
+        if (client != null)
+        {
+            GameBackend.RegisterAllMessage(client);
+        }
     }
 }
