@@ -54,24 +54,38 @@ public class ChangeName : MonoBehaviour
     void OnBtnOkClick()
     {
         string name = inputField.GetComponent<InputField>().text;
+        if (!IsValidName(name))
+        {
+            return;
+        }
 
+        GameBackend.OnUsePackageItemRequest(packegId, 1, name);
+        gameObject.SetActive(false);
+
+    }
+
+    /// <summary>
+    /// Checks a new role name, prompting with the reason when it is refused.
+    /// </summary>
+    public static bool IsValidName(string name)
+    {
         // Any space is rejected here, so the following check only catches an empty field.
         if (name.Contains(" "))
         {
             MessageBox.Prompt(L10N.Localize("名字不能含有空格"), 3f);
-            return;
+            return false;
         }
 
         if (string.IsNullOrEmpty(name.Replace(" ", string.Empty)))
         {
             MessageBox.Prompt(L10N.Localize("名字不能为空"), 3f);
-            return;
+            return false;
         }
 
         if (!SensitiveWordFilter.Lawful(name))
         {
             MessageBox.Prompt(L10N.Localize("角色名不合法"), 3f);
-            return;
+            return false;
         }
 
 
@@ -79,12 +93,9 @@ public class ChangeName : MonoBehaviour
         if (name.ZhLength() > 16)
         {
             MessageBox.Prompt(L10N.Localize("角色名超出了长度"), 3f);
-            return;
+            return false;
         }
-
-        GameBackend.OnUsePackageItemRequest(packegId, 1, name);
-        gameObject.SetActive(false);
-
+        return true;
     }
 
     void OnBtnCloseClick()

@@ -25,30 +25,13 @@ public class ChangeNameUI : UIBase
     }
 
     /// <summary>
-    /// The name passes the same checks as the rename card's: no spaces, not empty, no sensitive
-    /// words and at most 16 by ZhLength.
+    /// The name passes the same checks as the rename card's.
     /// </summary>
     private void OnChangeName()
     {
         string name = UserNameInputField.text;
-        if (name.Contains(" "))
+        if (!ChangeName.IsValidName(name))
         {
-            MessageBox.Prompt(L10N.Localize("名字不能含有空格"), 3f);
-            return;
-        }
-        if (string.IsNullOrEmpty(name))
-        {
-            MessageBox.Prompt(L10N.Localize("名字不能为空"), 3f);
-            return;
-        }
-        if (!SensitiveWordFilter.Lawful(name))
-        {
-            MessageBox.Prompt(L10N.Localize("角色名不合法"), 3f);
-            return;
-        }
-        if (name.ZhLength() > 16)
-        {
-            MessageBox.Prompt(L10N.Localize("角色名超出了长度"), 3f);
             return;
         }
         GameBackend.RequestChangeName(name);
