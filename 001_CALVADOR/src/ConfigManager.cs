@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Newtonsoft.Json;
 using UnityEngine;
 
@@ -53,37 +54,12 @@ public class ConfigManager
     {
         SensitiveWords = ReadText("SensitiveWords.txt");
 
-        ItemConfigNew = new Dictionary<int, ItemData>();
-        foreach (ItemData item in ReadRows<ItemData>("ItemConfigNew.json"))
-        {
-            ItemConfigNew.Add(item.id, item);
-        }
-
-        RechargeConfig = new Dictionary<int, RechargeItem_data>();
-        foreach (RechargeItem_data item in ReadRows<RechargeItem_data>("RechargeConfig.json"))
-        {
-            RechargeConfig.Add(item.id, item);
-        }
-
-        TaskConfig = new Dictionary<int, Task_data>();
-        foreach (Task_data task in ReadRows<Task_data>("TaskConfig.json"))
-        {
-            TaskConfig.Add(task.configId, task);
-        }
-
-        QianDaoConfig = new Dictionary<int, QianDao_data>();
-        foreach (QianDao_data day in ReadRows<QianDao_data>("QianDaoConfig.json"))
-        {
-            QianDaoConfig.Add(day.id, day);
-        }
-
+        ItemConfigNew = ReadRows<ItemData>("ItemConfigNew.json").ToDictionary(item => item.id);
+        RechargeConfig = ReadRows<RechargeItem_data>("RechargeConfig.json").ToDictionary(item => item.id);
+        TaskConfig = ReadRows<Task_data>("TaskConfig.json").ToDictionary(task => task.configId);
+        QianDaoConfig = ReadRows<QianDao_data>("QianDaoConfig.json").ToDictionary(day => day.id);
         TipsConfig = ReadRows<TipsData>("TipsConfig.json");
-
-        LevelConfig = new Dictionary<int, LevelData>();
-        foreach (LevelData level in ReadRows<LevelData>("LevelConfig.json"))
-        {
-            LevelConfig.Add(level.level, level);
-        }
+        LevelConfig = ReadRows<LevelData>("LevelConfig.json").ToDictionary(level => level.level);
 
         NewGuideConfig = new NewGuideConfig(ReadText("NewGuideConfig.json"));
         SystemSettingConfig = new SystemSettingConfig(ReadText("SystemSettingConfig.json"));
