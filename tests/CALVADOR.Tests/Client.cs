@@ -28,19 +28,7 @@ public static class Client
         {
             started = true;
             Environment.SetEnvironmentVariable("CALVADOR_DATA", Path.Combine(Path.GetTempPath(), "calvador-test-" + Guid.NewGuid().ToString("N")));
-            Thread server = new Thread(() =>
-            {
-                try
-                {
-                    GameServer.Program.Main(new string[0]);
-                }
-                catch (System.Net.Sockets.SocketException)
-                {
-                    // A server stand-in already listens on the ports: the tests use that one.
-                }
-            });
-            server.IsBackground = true;
-            server.Start();
+            StartServer();
             SceneManager.LoadScene("Boot");
             Program.BuildBootScene();
         }
@@ -57,6 +45,33 @@ public static class Client
         }
         return screen.ToString();
     }
+
+    /// <summary>The game server stand-in, in this process, once.</summary>
+    public static void StartServer()
+    {
+        lock (typeof(Client))
+        {
+            if (serverStarted)
+                return;
+            serverStarted = true;
+        }
+        Thread server = new Thread(() =>
+        {
+            try
+            {
+                GameServer.Program.Main(new string[0]);
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                // A server stand-in already listens on the ports: the tests use that one.
+            }
+        });
+        server.IsBackground = true;
+        server.Start();
+        Thread.Sleep(500);
+    }
+
+    static bool serverStarted;
 
     /// <summary>
     /// The shipped register-login script under a fresh name, once; the client then stays in the lobby.

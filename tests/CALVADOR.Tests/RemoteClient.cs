@@ -1,0 +1,89 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+
+/// <summary>
+/// Another player: the host example (Player.dll) in a process of its own, with its own PlayerPrefs, against
+/// the same server stand-in as <see cref="Client"/>, driven through its console screen. Dispose quits it.
+/// </summary>
+public sealed class RemoteClient : IDisposable
+{
+    // An unknown command: the console answers it with its usage line, which marks the end of a script.
+    const string Sync = "sync";
+    const string SyncAnswer = "commands: tree | click PATH";
+
+    readonly Process process;
+    readonly StringBuilder output = new StringBuilder();
+    int read;
+
+    /// <summary>Name of the account that <see cref="Register"/> made.</summary>
+    public string Name { get; private set; }
+
+    public RemoteClient()
+    {
+        Client.StartServer();
+        ProcessStartInfo start = new ProcessStartInfo("dotnet", "Player.dll");
+        start.WorkingDirectory = AppContext.BaseDirectory;
+        start.RedirectStandardInput = true;
+        start.RedirectStandardOutput = true;
+        start.StandardOutputEncoding = Encoding.UTF8;
+        start.UseShellExecute = false;
+        start.Environment["CALVADOR_DATA"] = Path.Combine(Path.GetTempPath(), "calvador-test-" + Guid.NewGuid().ToString("N"));
+        process = Process.Start(start);
+        process.OutputDataReceived += (sender, e) =>
+        {
+            lock (output)
+            {
+                output.Append(e.Data).Append('\n');
+                Monitor.PulseAll(output);
+            }
+        };
+        process.BeginOutputReadLine();
+    }
+
+    /// <summary>Runs console commands on this client and returns what its screen printed meanwhile.</summary>
+    public string Run(string script)
+    {
+        process.StandardInput.Write(script.TrimEnd('\n') + "\n" + Sync + "\n");
+        process.StandardInput.Flush();
+        lock (output)
+        {
+            DateTime end = DateTime.UtcNow.AddSeconds(120);
+            int at;
+            while ((at = output.ToString().IndexOf(SyncAnswer, read, StringComparison.Ordinal)) < 0)
+            {
+                if (process.HasExited || DateTime.UtcNow > end || !Monitor.Wait(output, end - DateTime.UtcNow))
+                    throw new InvalidOperationException("the client stopped answering:\n" + output.ToString(read, output.Length - read));
+            }
+            string screen = output.ToString(read, at - read);
+            read = output.ToString().IndexOf('\n', at) + 1;
+            return screen;
+        }
+    }
+
+    /// <summary>The shipped register-login script under a fresh name: the client ends in the lobby.</summary>
+    public string Register()
+    {
+        Name = "r" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        string script = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "register-login.txt")).Replace("alice", Name);
+        return Run(script.Replace("\nquit", "\n"));
+    }
+
+    public void Dispose()
+    {
+        try
+        {
+            process.StandardInput.Write("quit\n");
+            process.StandardInput.Close();
+            if (!process.WaitForExit(5000))
+                process.Kill();
+        }
+        catch (Exception)
+        {
+            // It has already gone.
+        }
+        process.Dispose();
+    }
+}
