@@ -1,13 +1,15 @@
 // Stands in for the Unity engine (the host): the screen. The console shows the active UI hierarchy and takes
 // typed commands that raise the same UI events a touch would:
 //   tree               prints the active UI objects with each Text's and InputField's text and each Toggle's state
-//   click PATH         pointer down, up and click on the object at PATH (root/child/...)
+//   click PATH         pointer down, up and click on the object at PATH (root/child/...; "child#2" is the second
+//                      active child of that name, as tree numbers them where names repeat)
 //   type PATH TEXT     types TEXT into the InputField at PATH, then ends the edit
 //   wait SECONDS       runs frames for SECONDS
 //   quit               stops
 // Between commands the frames keep running.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -81,7 +83,7 @@ namespace UnityEngine
                     GameObject target = Resolve(NextWord(rest, out rest));
                     if (target == null)
                         break;
-                    InputField field = target.FindComponent(typeof(InputField)) as InputField;
+                    InputField field = target.FindOrSupply(typeof(InputField)) as InputField;
                     if (field == null)
                     {
                         Console.Out.WriteLine("no InputField at " + target.name);
@@ -125,17 +127,67 @@ namespace UnityEngine
 
         static GameObject Resolve(string path)
         {
-            string[] parts = path.Trim('/').Split(new[] { '/' }, 2);
-            foreach (GameObject root in SceneRegistry.Roots())
+            string[] parts = path.Trim('/').Split('/');
+            Transform t = Step(LiveRoots(), parts[0]);
+            for (int i = 1; i < parts.Length && t != null; i++)
             {
-                if (root.name != parts[0] || !root.isLive)
-                    continue;
-                Transform t = parts.Length > 1 ? root.m_Transform.FindExisting(parts[1]) : root.m_Transform;
-                if (t != null && t.gameObject.isLive)
-                    return t.gameObject;
+                if (parts[i].Length > 0)
+                    t = Step(Active(t.m_Children), parts[i]);
             }
+            if (t != null && t.gameObject.isLive)
+                return t.gameObject;
             Console.Out.WriteLine("nothing active at " + path);
             return null;
+        }
+
+        // The first of the siblings with that name; of "Name#N", the N-th.
+        static Transform Step(List<Transform> siblings, string part)
+        {
+            string name = part;
+            int n;
+            int hash = part.LastIndexOf('#');
+            if (hash > 0 && int.TryParse(part.Substring(hash + 1), out n))
+                name = part.Substring(0, hash);
+            else
+                n = 1;
+            foreach (Transform t in siblings)
+            {
+                if (t.m_GameObject.name == name && --n == 0)
+                    return t;
+            }
+            return null;
+        }
+
+        // The name, with "#N" where other siblings have it too, so that Step finds it back.
+        static string Label(List<Transform> siblings, Transform t)
+        {
+            int count = 0, n = 0;
+            foreach (Transform s in siblings)
+            {
+                if (s.m_GameObject.name == t.m_GameObject.name)
+                {
+                    count++;
+                    if (ReferenceEquals(s, t))
+                        n = count;
+                }
+            }
+            return count > 1 ? t.m_GameObject.name + "#" + n : t.m_GameObject.name;
+        }
+
+        static List<Transform> LiveRoots()
+        {
+            List<Transform> roots = new List<Transform>();
+            foreach (GameObject root in SceneRegistry.Roots())
+            {
+                if (root.isLive)
+                    roots.Add(root.m_Transform);
+            }
+            return roots;
+        }
+
+        static List<Transform> Active(List<Transform> children)
+        {
+            return children.FindAll(c => c.m_GameObject.m_ActiveSelf);
         }
 
         // What a touch does: pointer down on the object (or the nearest parent that takes it), then up, then
@@ -166,10 +218,11 @@ namespace UnityEngine
         static string Tree()
         {
             StringBuilder sb = new StringBuilder();
-            foreach (GameObject root in SceneRegistry.Roots())
+            List<Transform> roots = LiveRoots();
+            foreach (Transform root in roots)
             {
-                if (root.isLive && HasUI(root.m_Transform))
-                    Print(sb, root.m_Transform, 0);
+                if (HasUI(root))
+                    Print(sb, root, Label(roots, root), 0);
             }
             return sb.ToString();
         }
@@ -186,10 +239,10 @@ namespace UnityEngine
             return false;
         }
 
-        static void Print(StringBuilder sb, Transform t, int depth)
+        static void Print(StringBuilder sb, Transform t, string label, int depth)
         {
             GameObject go = t.m_GameObject;
-            sb.Append(' ', depth * 2).Append(go.name);
+            sb.Append(' ', depth * 2).Append(label);
             foreach (Component c in go.m_Components)
             {
                 Behaviour b = c as Behaviour;
@@ -205,11 +258,9 @@ namespace UnityEngine
                     sb.Append("  button");
             }
             sb.Append('\n');
-            foreach (Transform child in t.m_Children)
-            {
-                if (child.m_GameObject.m_ActiveSelf)
-                    Print(sb, child, depth + 1);
-            }
+            List<Transform> children = Active(t.m_Children);
+            foreach (Transform child in children)
+                Print(sb, child, Label(children, child), depth + 1);
         }
     }
 }

@@ -80,9 +80,18 @@ namespace UnityEngine.UI
         public Rect uvRect { get; set; } = new Rect(0f, 0f, 1f, 1f);
     }
 
-    public class Selectable : UIBehaviour
+    public class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler
     {
         public bool interactable { get; set; } = true;
+
+        // A selectable takes the press from its parents, as in Unity; nothing is drawn, so nothing changes.
+        public virtual void OnPointerDown(PointerEventData eventData)
+        {
+        }
+
+        public virtual void OnPointerUp(PointerEventData eventData)
+        {
+        }
     }
 
     public class Button : Selectable, IPointerClickHandler
