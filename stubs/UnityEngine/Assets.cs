@@ -1,5 +1,7 @@
 // Stands in for the Unity engine (the host): Resources, asset bundles and asynchronous operations. There is
-// no art here: a GameObject asset is a blank placeholder prefab named after the asset; other assets are null.
+// no art here: a GameObject asset is a blank placeholder prefab named after the asset, a texture or sprite a
+// blank one; other assets are null. An untyped load takes the type of the file shipped under Resources (an
+// image is a texture), else it is a prefab.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -42,17 +44,49 @@ namespace UnityEngine
     internal static class AssetStore
     {
         static readonly Dictionary<string, GameObject> s_Prefabs = new Dictionary<string, GameObject>();
+        static readonly Dictionary<string, Object> s_Art = new Dictionary<string, Object>();
 
         public static Object Load(string path, Type type)
         {
             if (type == typeof(AssetBundleManifest))
                 return new AssetBundleManifest { name = "AssetBundleManifest" };
-            if (type != typeof(GameObject) && type != typeof(Object))
+            if (type == typeof(Object))
+                type = ShippedType(path);
+            if (type == typeof(Texture) || type == typeof(Texture2D) || type == typeof(Sprite))
+                return Blank(path, type);
+            if (type != typeof(GameObject))
                 return null;
             GameObject go;
             if (!s_Prefabs.TryGetValue(path, out go) || go == null)
                 s_Prefabs[path] = go = Placeholders.CreatePrefab(Path.GetFileName(path));
             return go;
+        }
+
+        static Object Blank(string path, Type type)
+        {
+            Object art;
+            if (!s_Art.TryGetValue(type.Name + ":" + path, out art))
+            {
+                Texture2D texture = new Texture2D(0, 0) { name = Path.GetFileName(path) };
+                art = type == typeof(Sprite) ? Sprite.Create(texture, new Rect(0f, 0f, 0f, 0f), Vector2.zero) : (Object)texture;
+                s_Art[type.Name + ":" + path] = art;
+            }
+            return art;
+        }
+
+        static Type ShippedType(string path)
+        {
+            string dir = Path.Combine(AppContext.BaseDirectory, "Resources", Path.GetDirectoryName(path));
+            if (Directory.Exists(dir))
+            {
+                foreach (string file in Directory.GetFiles(dir, Path.GetFileName(path) + ".*"))
+                {
+                    string extension = Path.GetExtension(file).ToLowerInvariant();
+                    if (extension == ".png" || extension == ".jpg")
+                        return typeof(Texture2D);
+                }
+            }
+            return typeof(GameObject);
         }
     }
 
@@ -124,7 +158,7 @@ namespace UnityEngine
         }
     }
 
-    // There is no device: calls do nothing and return defaults.
+    // There is no device: calls do nothing and return defaults; a Java object in a static field is a blank one.
     public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args)
@@ -142,6 +176,8 @@ namespace UnityEngine
 
         public T GetStatic<T>(string fieldName)
         {
+            if (typeof(T) == typeof(AndroidJavaObject))
+                return (T)(object)new AndroidJavaObject(fieldName);
             return default(T);
         }
 

@@ -33,6 +33,23 @@ public class ShopTests
     }
 
     /// <summary>
+    /// The shop's rows share one name: tree numbers them, and the second row, clicked by its number, is the
+    /// one offered.
+    /// </summary>
+    [Fact]
+    public void TheSecondRowIsReachedByTheNumberTreePrints()
+    {
+        Client.EnterLobby();
+        string rows = Client.Run("click " + Lobby + "BtnLists/Btn_Shop\nwait 1\ntree\n");
+        string output = Client.Run(
+            "click \"" + Shop + "Comp_Window/Scroll View prop/Viewport/Content/Item_prpo(Clone)#2\"\ntree\n" +
+            "click " + Shop + "Hint/Btn_Close\nclick " + Shop + "CloseBtn\nwait 1\nquit\n");
+
+        Assert.Contains("Item_prpo(Clone)#2", rows);
+        Assert.Contains("Text_TimeLimit  text \"经验保护卡(1次)\"", output);
+    }
+
+    /// <summary>
     /// Bag items are used one by one from the first cell; once the rename card comes first it asks
     /// for the new name, and using it renames the role in the lobby.
     /// </summary>
