@@ -40,5 +40,13 @@ public static class Program
         main.AddComponent<SpriteManager>().spriteCollection = new Sprite[0];
         main.AddComponent<ControlManger>();
         main.AddComponent<Launcher>();
+
+        // The WeChat SDK's answers come by message to this object; it lives through scene loads.
+        GameObject wechat = new GameObject("WechatSdk");
+        wechat.AddComponent<DontDestroyOnLoadComp>();
+        wechat.AddComponent<WechatSdk>();
+
+        // The device: the Java classes the code reaches, by their Java class names (stubs/Sdks).
+        AndroidJavaClass.Register(WechatSdk.SdkJavaClass, typeof(Sdks.Wechat.WechatActivity));
     }
 }

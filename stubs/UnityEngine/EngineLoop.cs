@@ -15,13 +15,15 @@ namespace UnityEngine
 
         internal static readonly List<MonoBehaviour> s_PendingStart = new List<MonoBehaviour>();
         static readonly List<KeyValuePair<Object, float>> s_PendingDestroy = new List<KeyValuePair<Object, float>>();
+        static readonly List<string[]> s_Messages = new List<string[]>();
 
-        // One frame: pending Starts, Updates, due invokes and coroutines, then end-of-frame work and destroys.
+        // One frame: pending Starts, messages from the Java side, Updates, due invokes and coroutines, then end-of-frame work and destroys.
         public static void RunFrame()
         {
             Time.BeginFrame();
             SceneManagement.SceneManager.RunPendingLoads();
             RunPendingStarts();
+            RunMessages();
             foreach (GameObject go in SceneRegistry.LiveObjects())
             {
                 foreach (Component c in go.m_Components.ToArray())
@@ -52,6 +54,39 @@ namespace UnityEngine
                     Thread.Sleep((int)(wait * 1000f));
             }
             while (Time.realtimeSinceStartup < end);
+        }
+
+        // UnitySendMessage from the Java side (com.unity3d.player.UnityPlayer): run on the next frame.
+        internal static void QueueMessage(string gameObjectName, string methodName, string message)
+        {
+            lock (s_Messages)
+                s_Messages.Add(new string[] { gameObjectName, methodName, message });
+        }
+
+        // Each message goes to every script of the named active object that has a method of that name.
+        static void RunMessages()
+        {
+            string[][] due;
+            lock (s_Messages)
+            {
+                due = s_Messages.ToArray();
+                s_Messages.Clear();
+            }
+            foreach (string[] m in due)
+            {
+                GameObject go = GameObject.Find(m[0]);
+                if (go == null)
+                {
+                    Debug.LogWarning("SendMessage: object " + m[0] + " not found!");
+                    continue;
+                }
+                foreach (Component c in go.m_Components.ToArray())
+                {
+                    MonoBehaviour mb = c as MonoBehaviour;
+                    if (mb != null && Messages.Has(mb, m[1]))
+                        Messages.Send(mb, m[1], m[2]);
+                }
+            }
         }
 
         static void RunPendingStarts()
