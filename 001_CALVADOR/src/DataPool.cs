@@ -164,7 +164,7 @@ public class DataPool
     /// <summary>
     /// 是否为IOS审核服务器
     /// </summary>
-    public bool isIosCheck { get; set; } = true;
+    public bool isIosCheck { get; set; }
 
     /// <summary>
     /// 游戏服务器当前时间.

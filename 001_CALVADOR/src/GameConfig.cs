@@ -77,6 +77,8 @@ public class GameConfig
         recommendServer = Read(config, "recommendServer", recommendServer);
         forceDownloadPathes = Read(config, "forceDownloadPathes", forceDownloadPathes);
         loginServerList = Read(config, "loginServerList", loginServerList);
+        // Review mode (the account and visitor sign-in, the lobby without rank, lottery and the rest).
+        DataPool.Instance.isIosCheck = Read(config, "isIosCheck", DataPool.Instance.isIosCheck);
 
         loginServerInfo = getServerInfoById(recommendServer);
         if (loginServerInfo == null && loginServerList.Count > 0)
