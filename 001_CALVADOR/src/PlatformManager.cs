@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using CALVADOR;
 
 /// <summary>
-/// The sign-in platform the player chose (WeChat, QQ, visitor or account), and which of them
+/// The sign-in platform the player chose (WeChat, QQ, visitor, account or the channel), and which of them
 /// have been initialised.
 /// </summary>
 public class PlatformManager
@@ -16,7 +16,7 @@ public class PlatformManager
     public static MultiPlatformType type;
 
     /// <summary>
-    /// The chosen platform's name: "WeiXin", "QQ", "Visitor" or "Player".
+    /// The chosen platform's name: "WeiXin", "QQ", "Visitor", "Player" or "QuickSDK".
     /// </summary>
     public static string PlatformName
     {
@@ -99,6 +99,8 @@ public class PlatformManager
                 return new SolbeTixPlatfrom();
             case MultiPlatformType.Player:
                 return new PlayerPlatform();
+            case MultiPlatformType.QuickSDK:
+                return new QuickSDKPlatform();
             default:
                 return null;
         }

@@ -2,12 +2,15 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// QQ sign-in. The QQ SDK is not part of this build: sign-in is refused and nothing is paid.
-/// GameBackend keeps mAppId and mToken of a QQ sign-in that entered the world, so the platform
-/// screen can sign in again by itself.
+/// QQ sign-in and pay through the QQ SDK, reached through AndroidJavaClass. GameBackend keeps mAppId
+/// and mToken of a QQ sign-in that entered the world, so the platform screen can sign in again by
+/// itself.
 /// </summary>
 public class QQPlatform : CALVADOR.IPlatform
 {
+    public const string SdkJavaClass = "com.tencent.tauth.Tencent";
+    private const string appId = "YOUR_QQ_APP_ID";
+
     public static string mAppId = string.Empty;
     public static string mToken = string.Empty;
 
@@ -50,13 +53,21 @@ public class QQPlatform : CALVADOR.IPlatform
     }
 
     /// <summary>
-    /// No QQ SDK: nobody signs in.
+    /// The SDK signs its user in at once; the openid and access token go to the login server.
     /// </summary>
     public void Login(Action<bool> callback)
     {
-        _isLogin = false;
+        mAppId = appId;
+        using (AndroidJavaClass sdkClass = new AndroidJavaClass(SdkJavaClass))
+        {
+            AndroidJavaObject tencent = sdkClass.CallStatic<AndroidJavaObject>("createInstance", mAppId);
+            tencent.Call("login");
+            DataPool.Instance.QQLoginOpenId = tencent.Call<string>("getOpenId");
+            mToken = tencent.Call<string>("getAccessToken");
+        }
+        _isLogin = !string.IsNullOrEmpty(DataPool.Instance.QQLoginOpenId);
         if (callback != null)
-            callback(false);
+            callback(_isLogin);
     }
 
     public void Logout(Action<bool> callback)
@@ -78,9 +89,18 @@ public class QQPlatform : CALVADOR.IPlatform
     }
 
     /// <summary>
-    /// No QQ billing: nothing is paid.
+    /// Pays for the recharge row _tableID; the SDK answers "0" when paid.
     /// </summary>
     public void Pay(int _tableID, float amount, string desc, string callbackExt, string callbackUrl)
     {
+        using (AndroidJavaClass sdkClass = new AndroidJavaClass(SdkJavaClass))
+        {
+            string result = sdkClass.CallStatic<AndroidJavaObject>("createInstance", mAppId).Call<string>("pay", _tableID.ToString());
+            if (result != "0")
+            {
+                Debug.LogWarning("QQ pay failed: " + result);
+            }
+            LoadingIndicator.Hide(result == "0");
+        }
     }
 }

@@ -48,5 +48,7 @@ public static class Program
 
         // The device: the Java classes the code reaches, by their Java class names (stubs/Sdks).
         AndroidJavaClass.Register(WechatSdk.SdkJavaClass, typeof(Sdks.Wechat.WechatActivity));
+        AndroidJavaClass.Register(QQPlatform.SdkJavaClass, typeof(Sdks.QQ.Tencent));
+        AndroidJavaClass.Register(QuickSDKPlatform.SdkJavaClass, typeof(Sdks.QuickSDK.User));
     }
 }
