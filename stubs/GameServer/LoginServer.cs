@@ -50,24 +50,26 @@ namespace GameServer
         /// <summary>
         /// State 0 is a good login with a fresh session; state 1 is a failed check (unknown user,
         /// wrong password or a bad signature). Accounts of the game's own sign-in ("OFFICE") are
-        /// registered first; a platform sign-in (QQ, WeChat...) is vouched for by its platform, and
-        /// its first login makes the account.
+        /// registered first; a platform sign-in (QQ, WeChat...) is vouched for by its platform, whatever
+        /// its token, and keeps one account per platform user, made by its first login. WeChat's
+        /// sign-in code carries its user before the dot, as WeChat would tell the game's server.
         /// </summary>
         static void OnLogin(Connection conn, LoginRequest request)
         {
             LoginAnswer answer = new LoginAnswer();
             Account account;
             string user = request.user ?? string.Empty;
-            if (!string.IsNullOrEmpty(request.ssoType) && request.ssoType != "OFFICE" && user.Length > 0)
+            bool platform = !string.IsNullOrEmpty(request.ssoType) && request.ssoType != "OFFICE" && user.Length > 0;
+            if (platform)
             {
-                user = request.ssoType + ":" + user;
+                user = request.ssoType + ":" + (request.ssoType == "WEIXIN" ? user.Split('.')[0] : user);
                 if (!GameState.accounts.ContainsKey(user) && CheckSign(request))
                 {
                     GameState.accounts[user] = new Account { user = user, password = request.password };
                 }
             }
             GameState.accounts.TryGetValue(user, out account);
-            if (account == null || account.password != request.password || !CheckSign(request))
+            if (account == null || (!platform && account.password != request.password) || !CheckSign(request))
             {
                 answer.state = 1;
             }
