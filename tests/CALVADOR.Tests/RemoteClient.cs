@@ -21,8 +21,12 @@ public sealed class RemoteClient : IDisposable
     /// <summary>Name of the account that <see cref="Register"/> made.</summary>
     public string Name { get; private set; }
 
-    public RemoteClient()
+    /// <summary>Its PlayerPrefs folder (CALVADOR_DATA): a new one unless another start of the same device is wanted.</summary>
+    public string Data { get; private set; }
+
+    public RemoteClient(string data = null)
     {
+        Data = data ?? Path.Combine(Path.GetTempPath(), "calvador-test-" + Guid.NewGuid().ToString("N"));
         Client.StartServer();
         ProcessStartInfo start = new ProcessStartInfo("dotnet", "Player.dll");
         start.WorkingDirectory = AppContext.BaseDirectory;
@@ -30,7 +34,7 @@ public sealed class RemoteClient : IDisposable
         start.RedirectStandardOutput = true;
         start.StandardOutputEncoding = Encoding.UTF8;
         start.UseShellExecute = false;
-        start.Environment["CALVADOR_DATA"] = Path.Combine(Path.GetTempPath(), "calvador-test-" + Guid.NewGuid().ToString("N"));
+        start.Environment["CALVADOR_DATA"] = Data;
         process = Process.Start(start);
         process.OutputDataReceived += (sender, e) =>
         {

@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+[Collection("Client")]
+public class PlatformTests
+{
+    const string Lobby = "_GUIManager/RootCanvas/MainUINew/";
+    const string Create = "_GUIManager/RootCanvas/CreateCharacterUI/";
+    const string MakeRole =
+        "type " + Create + "UserNameInputField p\ntype " + Create + "UserAgeInputField 20\n" +
+        "click " + Create + "OKButton\nwait 2\ntree\n";
+    const string Logout =
+        "click " + Lobby + "Head_UI/Rests/Btn_Setting\nwait 1\ntree\n" +
+        "click " + Lobby + "SystemSettingUI/Btn_Lists/Btn_LogoutAccount\nwait 2\ntree\n";
+
+    /// <summary>
+    /// With review mode switched off in the remote GameConfig, WeChat signs this device's user in, who
+    /// makes a role and reaches the lobby with rank, lottery and notices; the next start signs the same
+    /// user in by itself into the same role; logout returns to the platform screen, where QQ and the
+    /// channel each sign their own user in.
+    /// </summary>
+    [Fact]
+    public void ThePlayersModeSignsInThroughWechatQQAndTheChannel()
+    {
+        string config = Path.Combine(AppContext.BaseDirectory, "www", "GameConfig360.txt");
+        string shipped = File.ReadAllText(config);
+        try
+        {
+            File.WriteAllText(config, shipped.Replace("\"isIosCheck\": true", "\"isIosCheck\": false"));
+            string first, second;
+            string data;
+            using (RemoteClient client = new RemoteClient())
+            {
+                data = client.Data;
+                first = client.Run("wait 3\nclick UserGreenMent(Clone)/Panel/bg/Btn_Receive\nwait 1\n" +
+                    "click _GUIManager/RootCanvas/SelectionPlatformUI/Comp_btns/WeiXinBtn\nwait 2\n" + MakeRole);
+            }
+            using (RemoteClient client = new RemoteClient(data))
+            {
+                string platforms = "_GUIManager/RootCanvas/LoginByPlatformUI/Comp_btns/";
+                second = client.Run("wait 3\ntree\n" + Logout + "click " + platforms + "QQBtn\nwait 2\n" + MakeRole +
+                    Logout + "click " + platforms + "ChannelBtn\nwait 2\n" + MakeRole);
+            }
+
+            Assert.Contains("Btn_Rank  button", first);
+            Assert.Contains("Btn_dial  button", first);
+            Assert.Contains("Btn_Notice  button", first);
+            string wechat = Regex.Match(first, "TextName  text \"(wx[0-9a-f]+)\"").Groups[1].Value;
+            Assert.NotEmpty(wechat);
+            Assert.DoesNotContain("CreateCharacterUI", second.Substring(0, second.IndexOf("TextName")));
+            Assert.Contains("TextName  text \"" + wechat + "\"", second);
+            Assert.Contains("Btn_CDKey  button", second);
+            Assert.Contains("WeiXinBtn  button", second);
+            Assert.Matches("TextName  text \"qq[0-9a-f]+\"", second);
+            Assert.Matches("TextName  text \"qk[0-9a-f]+\"", second);
+        }
+        finally
+        {
+            File.WriteAllText(config, shipped);
+        }
+    }
+
+    /// <summary>
+    /// A recharge in the shop goes to WeChat pay, which answers unpaid: the indicator goes and no
+    /// diamonds come.
+    /// </summary>
+    [Fact]
+    public void ARechargeIsNotPaid()
+    {
+        Client.EnterLobby();
+        string shop = Lobby + "BuyDiamondUI/";
+        // An unknown command answers with the usage line, which parts the screen before the tap from after it.
+        string[] output = Client.Run("click " + Lobby + "BtnLists/Btn_Shop\nwait 1\ntree\nmark\n" +
+            "click \"" + shop + "Comp_Window/Scroll View/Viewport/Content/Item(Clone)/Btn_Buy\"\nwait 1\ntree\n" +
+            "click MessageBox(Clone)/OkButton\nclick " + shop + "CloseBtn\nwait 1\nquit\n").Split("commands:");
+
+        Assert.DoesNotContain("LoadingIndicator", output[1]);
+        Assert.Contains("text \"支付结果：-1\"", output[1]);
+        string diamonds = Regex.Match(output[0], "Text_jewelNum  text \"\\d+\"").Value;
+        Assert.NotEmpty(diamonds);
+        Assert.Contains(diamonds, output[1]);
+    }
+}
