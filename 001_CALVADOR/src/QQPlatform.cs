@@ -95,7 +95,8 @@ public class QQPlatform : CALVADOR.IPlatform
     {
         using (AndroidJavaClass sdkClass = new AndroidJavaClass(SdkJavaClass))
         {
-            string result = sdkClass.CallStatic<AndroidJavaObject>("createInstance", mAppId).Call<string>("pay", _tableID.ToString());
+            AndroidJavaObject tencent = sdkClass.CallStatic<AndroidJavaObject>("createInstance", mAppId);
+            string result = tencent.Call<string>("pay", _tableID.ToString());
             if (result != "0")
             {
                 Debug.LogWarning("QQ pay failed: " + result);

@@ -84,7 +84,8 @@ public class QuickSDKPlatform : CALVADOR.IPlatform
     {
         using (AndroidJavaClass sdkClass = new AndroidJavaClass(SdkJavaClass))
         {
-            string result = sdkClass.CallStatic<AndroidJavaObject>("getInstance").Call<string>("pay", _tableID.ToString());
+            AndroidJavaObject user = sdkClass.CallStatic<AndroidJavaObject>("getInstance");
+            string result = user.Call<string>("pay", _tableID.ToString());
             if (result != "0")
             {
                 Debug.LogWarning("QuickSDK pay failed: " + result);

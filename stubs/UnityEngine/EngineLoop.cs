@@ -17,7 +17,8 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, float>> s_PendingDestroy = new List<KeyValuePair<Object, float>>();
         static readonly List<string[]> s_Messages = new List<string[]>();
 
-        // One frame: pending Starts, messages from the Java side, Updates, due invokes and coroutines, then end-of-frame work and destroys.
+        // One frame: pending Starts, messages from the Java side, Updates, due invokes and coroutines, then
+        // end-of-frame work and destroys.
         public static void RunFrame()
         {
             Time.BeginFrame();
