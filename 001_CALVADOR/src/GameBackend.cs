@@ -218,8 +218,9 @@ public static class GameBackend
 
     public static void LotteryUI_Request(bool _isShow)
     {
-        // This only records the flag. No request is sent.
+        // The flag tells the answer whether the lobby asked for it, which opens the screen.
         DataPool.Instance.mIsMainRequestLottery = _isShow;
+        networkLayer.Send(CommandID.LOTTERY_UI_REQUEST, new LotteryUIRequest(), -1);
     }
 
     public static void OnLottery_draw_answer(LotteryDrawAnswer ans)
@@ -229,6 +230,14 @@ public static class GameBackend
 
     private static void OnLOTTERY_UI_ANSWER(LotteryUIAnswer _answer)
     {
+        if (DataPool.Instance.mIsMainRequestLottery)
+        {
+            GUIManager.Instance.ShowChildUIFormBundle<LotteryUI>("langrensha/homeold", "LotteryUI", (script) => Lottery_Logic_Message.Instance.SenAnswerToLotteryUI(_answer));
+        }
+        else
+        {
+            Lottery_Logic_Message.Instance.SenAnswerToLotteryUI(_answer);
+        }
     }
 
     public static void RequestShare()
@@ -1983,6 +1992,8 @@ public static class GameBackend
     public static void RequestGetTop(int type)
     {
         GetTopRequest request = new GetTopRequest();
+        request.mainType = (TopRankMainType)type;
+        request.dayType = TopRankDayType.DAY_TOTAL;
         Debug.Log(networkLayer == null);
         networkLayer.Send(CommandID.GET_TOPS_DATA_REQUEST, request);
         Debug.Log("请求");
@@ -2037,6 +2048,10 @@ public static class GameBackend
         }
         // The name is taken from the answer for failure as well as success.
         DataPool.Instance.localPlayer.name = answer.name;
+        if (UIManger.Instance.mainUI != null)
+        {
+            UIManger.Instance.mainUI.SetName();
+        }
         if (changeNameAction != null)
         {
             changeNameAction(answer);

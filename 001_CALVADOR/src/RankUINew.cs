@@ -276,6 +276,7 @@ public class RankUINew : UIBase
         atlasRawInage = GetComponent<RawImageAtlas>();
 
         onOpen += SetList;
+        GameBackend.getTopAnswerAction += OnGetTopAnswer;
     }
 
 
@@ -419,28 +420,27 @@ public class RankUINew : UIBase
         base.OnRemoveListener();
         Btn_Close.GetOrAdd<Button>().onClick.RemoveListener(OnClose);
         onOpen -= SetList;
+        GameBackend.getTopAnswerAction -= OnGetTopAnswer;
     }
 
     private void OnClose()
     {
         GUIManager.Instance.PopUI();
     }
-    private void OnGetTopAnswer(List<RankItem> items)
+    private void OnGetTopAnswer(List<RankItem> items, long cdMinute)
     {
         rankItems = items;
         SetList();
     }
 
-    /// <summary>
-    /// Fills the list from the singleton's rankItems, not from this screen's field.
-    /// </summary>
     private void SetList()
     {
-        listView.InitListView(UtilRankUI.UtilRank.rankItems, null, 0, SetPrefab);
+        listView.InitListView(rankItems, null, 0, SetPrefab);
     }
 
     public static void ShowUI(RankeType type = RankeType.Level)
     {
+        UtilRankUI.UtilRank.SenRequest();
         GUIManager.Instance.PushUI<RankUINew>("RankUINew", (script) =>
         {
             script.type = type;

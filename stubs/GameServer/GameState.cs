@@ -147,6 +147,10 @@ namespace GameServer
         public static readonly Dictionary<int, Room> rooms = new Dictionary<int, Room>();
         public static readonly Dictionary<int, Team> teams = new Dictionary<int, Team>();
         public static readonly List<MsgBody> worldMessages = new List<MsgBody>();
+        /// <summary>
+        /// The marquee lines, the latest ten (WorldServer.Lamp).
+        /// </summary>
+        public static readonly List<string> lamps = new List<string>();
 
         static int nextUid = 100001;
         static int nextRoomId = 1;

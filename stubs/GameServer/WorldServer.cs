@@ -119,6 +119,7 @@ namespace GameServer
                     name += GameState.players.Count + 1;
                 }
                 answer.uid = GameState.CreatePlayer(conn.account, name, 1, 18, string.Empty).uid;
+                Lamp("欢迎新玩家" + name + "加入游戏");
             }
             conn.Send(CommandID.CREATE_ROLE_ANSWER, answer);
         }
@@ -148,7 +149,35 @@ namespace GameServer
             notice.title = "Local server";
             notice.content = "Welcome.";
             conn.Send(CommandID.ANNOUNCEMENT_ANSWER, notice);
+            foreach (string line in GameState.lamps)
+            {
+                conn.Send(CommandID.HORSERACELAMP_NOTIFY, LampNotify(line));
+            }
             Social.NotifyOnlineChange(player);
+        }
+
+        /// <summary>
+        /// A marquee line for everyone online now; it is held for those who enter later.
+        /// </summary>
+        static void Lamp(string line)
+        {
+            GameState.lamps.Add(line);
+            if (GameState.lamps.Count > 10)
+            {
+                GameState.lamps.RemoveAt(0);
+            }
+            foreach (Player player in GameState.players.Values)
+            {
+                player.Send(CommandID.HORSERACELAMP_NOTIFY, LampNotify(line));
+            }
+        }
+
+        static HorseRaceLampNotify LampNotify(string line)
+        {
+            HorseRaceLampNotify notify = new HorseRaceLampNotify();
+            notify.content = line;
+            notify.showType.Add(HorseRaceLampShowType.HALL);
+            return notify;
         }
 
         static void OnWorldLogout(Connection conn, WorldLogoutRequest request)

@@ -30,7 +30,7 @@ public class SocialTests
 
     /// <summary>
     /// My information opens from the lobby's head picture; its rename dialog renames the player on
-    /// the server and the card shows the new name.
+    /// the server and the card and the lobby show the new name.
     /// </summary>
     [Fact]
     public void MyInformationRenamesThePlayer()
@@ -45,6 +45,7 @@ public class SocialTests
             string.Format(rename, Client.Name) + "click " + card + "Buttons/CloseBtn\nwait 1\n");
 
         Assert.Contains("Name  text \"" + Client.Name + "r\"", output);
+        Assert.Contains("TextName  text \"" + Client.Name + "r\"", output);
         Assert.Equal(Client.Name, DataPool.Instance.localPlayer.name);
     }
 }
