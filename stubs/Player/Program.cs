@@ -46,7 +46,9 @@ public static class Program
         wechat.AddComponent<DontDestroyOnLoadComp>();
         wechat.AddComponent<WechatSdk>();
 
-        // The device: the Java classes the code reaches, by their Java class names (stubs/Sdks).
+        // The device, an Android one: the Java classes the code reaches, by their Java class names (stubs/Sdks).
+        Application.platform = RuntimePlatform.Android;
         AndroidJavaClass.Register(WechatSdk.SdkJavaClass, typeof(Sdks.Wechat.WechatActivity));
+        AndroidJavaClass.Register("com.milalix.dance.WebViewActivity", typeof(Sdks.PhotoPicker.WebViewActivity));
     }
 }
