@@ -445,7 +445,6 @@ namespace GameServer
                 answer.configItems.Add(item);
             }
             answer.dailyFreeTimes = player.freeLotteryTimes;
-            answer.shareRewardTimes = player.shared ? 0 : 1;
             return answer;
         }
 

@@ -1,9 +1,90 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 [Collection("Client")]
 public class LobbyTests
 {
     const string Lobby = "_GUIManager/RootCanvas/MainUINew/";
+
+    /// <summary>
+    /// Another client in the players' mode (review mode off in the remote GameConfig), signed in through
+    /// WeChat with a new role, in the lobby; lobby is the screen up to there.
+    /// </summary>
+    static RemoteClient Player(out string lobby)
+    {
+        string config = Path.Combine(AppContext.BaseDirectory, "www", "GameConfig360.txt");
+        string shipped = File.ReadAllText(config);
+        File.WriteAllText(config, shipped.Replace("\"isIosCheck\": true", "\"isIosCheck\": false"));
+        RemoteClient client = new RemoteClient();
+        try
+        {
+            string create = "_GUIManager/RootCanvas/CreateCharacterUI/";
+            lobby = client.Run("wait 3\nclick UserGreenMent(Clone)/Panel/bg/Btn_Receive\nwait 1\n" +
+                "click _GUIManager/RootCanvas/SelectionPlatformUI/Comp_btns/WeiXinBtn\nwait 2\n" +
+                "type " + create + "UserNameInputField p\ntype " + create + "UserAgeInputField 20\nclick " + create + "OKButton\nwait 2\ntree\n");
+        }
+        finally
+        {
+            File.WriteAllText(config, shipped);
+        }
+        return client;
+    }
+
+    /// <summary>
+    /// The lobby's rank lists the server's players (this client's and the other's roles at least); a row
+    /// opens that player's card. The other client entering the world sees the marquee's lines.
+    /// </summary>
+    [Fact]
+    public void RankListsThePlayersAndARowOpensTheCard()
+    {
+        Client.EnterLobby();
+        string lobby;
+        using (RemoteClient player = Player(out lobby))
+        {
+            string rank = "_GUIManager/RootCanvas/RankUINew/";
+            string list = player.Run("click " + Lobby + "BtnLists/Btn_Rank\nwait 1.5\ntree\n");
+            string card = player.Run("click " + rank + "Comp_Scroll/ListView/0\nwait 1\ntree\n");
+
+            Assert.Contains("Text_content  text \"欢迎新玩家", lobby);
+            Assert.True(Regex.Matches(list, "NameBg").Count >= 2);
+            string first = Regex.Match(list, "NameBg\\s+Text  text \"([^\"]+)\"").Groups[1].Value;
+            Assert.Contains("RoleInformationUI", card);
+            Assert.Contains("Name  text \"" + first + "\"", card.Substring(card.IndexOf("RoleInformationUI")));
+        }
+    }
+
+    /// <summary>
+    /// The lobby's lottery button opens the lottery with its free draw; the draw answers with a prize,
+    /// which the bag (or the diamonds) then holds.
+    /// </summary>
+    [Fact]
+    public void TheLotteryOpensAndAFreeDrawReachesTheBag()
+    {
+        string lobby;
+        using (RemoteClient player = Player(out lobby))
+        {
+            string shop = "click " + Lobby + "BtnLists/Btn_Shop\nwait 1\ntree\nclick " + Lobby + "BuyDiamondUI/CloseBtn\nwait 1\n";
+            string before = player.Run(shop);
+            string draw = player.Run("click " + Lobby + "Head_UI/Rests/Btn_dial\nwait 1\ntree\n" +
+                "click " + Lobby + "LotteryUI/startOne\nwait 2\ntree\n" +
+                "click " + Lobby + "LotteryUI/tanChuang/sure\nclick " + Lobby + "LotteryUI/closeBtn\nwait 1\n");
+            string after = player.Run(shop);
+
+            Assert.Contains("freeText  text \"免费\"", draw);
+            Assert.NotEmpty(Regex.Match(draw, "tenReward[\\s\\S]*?rewardName  text \"([^\"]+)\"").Groups[1].Value);
+            Assert.True(Holdings(after) > Holdings(before));
+        }
+    }
+
+    /// <summary>The lobby's diamonds and the counts of the bag's cells on a shop screen.</summary>
+    static int Holdings(string screen)
+    {
+        return int.Parse(Regex.Match(screen, "Text_jewelNum  text \"(\\d+)\"").Groups[1].Value) +
+            Regex.Matches(screen, "\n\\s+Num  text \"(\\d+)\"").Sum(m => int.Parse(m.Groups[1].Value));
+    }
 
     /// <summary>
     /// My information's album: Album in the photo menu of the add slot takes a picture from the device's
