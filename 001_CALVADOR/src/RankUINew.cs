@@ -230,7 +230,7 @@ public class UtilRankUI
 }
 
 /// <summary>
-/// Leaderboard screen. Its rows read avatars and the list from the UtilRankUI singleton.
+/// Leaderboard screen. Its rows read avatars from the UtilRankUI singleton.
 /// </summary>
 public class RankUINew : UIBase
 {
