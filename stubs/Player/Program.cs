@@ -46,9 +46,11 @@ public static class Program
         wechat.AddComponent<DontDestroyOnLoadComp>();
         wechat.AddComponent<WechatSdk>();
 
-        // The device: the Java classes the code reaches, by their Java class names (stubs/Sdks).
+        // The device, an Android one: the Java classes the code reaches, by their Java class names (stubs/Sdks).
+        Application.platform = RuntimePlatform.Android;
         AndroidJavaClass.Register(WechatSdk.SdkJavaClass, typeof(Sdks.Wechat.WechatActivity));
         AndroidJavaClass.Register(QQPlatform.SdkJavaClass, typeof(Sdks.QQ.Tencent));
         AndroidJavaClass.Register(QuickSDKPlatform.SdkJavaClass, typeof(Sdks.QuickSDK.User));
+        AndroidJavaClass.Register("com.milalix.dance.WebViewActivity", typeof(Sdks.PhotoPicker.WebViewActivity));
     }
 }
