@@ -575,6 +575,7 @@ public static class GameBackend
                 if (DataPool.Instance.localPlayer.curRoomId > 0)
                 {
                     GameMode.ChangeGameMode<WorldMode>(); //重连，开始玩游戏
+                    BridgeFrame.MidBridge.TryEnterRoom(DataPool.Instance.localPlayer.curRoomId);
                 }
                 else
                 {
@@ -818,6 +819,16 @@ public static class GameBackend
     static void OnEnterRoomAnswer(EnterRoomAnswer Answer)
     {
         LoadingUIManager.CloseMatchLoading();
+        // Entered from outside the room (by number, the guide's skip, a reconnect): the room
+        // opens. A password room (state 3) asks for the password, once.
+        if (Answer.roomInfo != null && !(GameMode.currentMode is RoomMode))
+        {
+            BridgeFrame.MidBridge.ChangeGameMode_RoomMode();
+        }
+        else if (Answer.state == 3 && BridgeFrame.MidBridge.GetRoomPwdDlg() == null)
+        {
+            RoomPwdDlg.ShowRoomPwdDlg();
+        }
         if (enterRoomAnswerEvent != null)
         {
             enterRoomAnswerEvent(Answer);

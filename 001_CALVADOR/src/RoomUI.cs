@@ -621,6 +621,7 @@ public class RoomUI : UIBase
             AMGVoice.GetInstance().AMGLeaveChannel();
             GameBackend.RequestExitRoom();
             BridgeFrame.MidBridge.SendCmdToLua("RoomRtn", null);
+            BridgeFrame.MidBridge.ChangeGameMode_LobbyMode();
         }
     }
 
@@ -633,6 +634,8 @@ public class RoomUI : UIBase
         // matching removal in OnRemoveListener so the event stops calling into this screen once it
         // is torn down.
         GameBackend.changeReadyNotifyEvent += OnChangeReadyNotify;
+        GameBackend.enterRoomNotifyEvent += OnEnterRoomNotify;
+        GameBackend.exitRoomNotifyEvent += OnExitRoomNotify;
         GameBackend.ReadyGameCDNotifyEvent += OnReadyGameCDNotifyEvent;
         GameBackend.beginGameNotifyEvent += OnBeginGameNotifyEvent;
         GameBackend.execGameNotifyEvent += OnExecGameNotifyEvent;
@@ -692,6 +695,8 @@ public class RoomUI : UIBase
         Btn_settting.GetOrAdd<uEventListener>().PointerClicked -= OnBtn_setttingClick;
 
         GameBackend.changeReadyNotifyEvent -= OnChangeReadyNotify;
+        GameBackend.enterRoomNotifyEvent -= OnEnterRoomNotify;
+        GameBackend.exitRoomNotifyEvent -= OnExitRoomNotify;
         GameBackend.beginGameNotifyEvent -= OnBeginGameNotifyEvent;
         GameBackend.execGameNotifyEvent -= OnExecGameNotifyEvent;
         GameBackend.playerExecAnswerEvent -= OnPlayerExecAnswerEvent;
@@ -3600,6 +3605,37 @@ public class RoomUI : UIBase
     }
 
     /// <summary>
+    /// 玩家进入房间
+    /// </summary>
+    void OnEnterRoomNotify(EnterRoomNotify notify)
+    {
+        mode.mRoomInfo.players.Add(notify.player);
+        playerClickButtonList[notify.player.sitNo].SetRemotePlayerInfo(notify.player.player.uid, notify.player.hasReady, notify.player.die, notify.player.onLine);
+    }
+
+    /// <summary>
+    /// 玩家离开房间: the seat is cleared and the master set from the notify. A player kicked out
+    /// hears of its own exit and goes back to the lobby.
+    /// </summary>
+    void OnExitRoomNotify(ExitRoomNotify notify)
+    {
+        if (notify.roleId == DataPool.Instance.LocalUID)
+        {
+            BridgeFrame.MidBridge.ChangeGameMode_LobbyMode();
+            return;
+        }
+        RoomPlayerInfo info = mode.getRoomPlayerInfo(notify.roleId);
+        if (info != null)
+        {
+            playerClickButtonList[info.sitNo].CleanPlayerInfo();
+            mode.mRoomInfo.players.Remove(info);
+        }
+        ClearRoomMaster(mode.mRoomInfo.baseInfo.masterPid);
+        mode.mRoomInfo.baseInfo.masterPid = notify.masterPid;
+        SetRoomMaster(notify.masterPid);
+    }
+
+    /// <summary>
     /// 初始化房间
     /// </summary>
     public void InitData()
@@ -3908,6 +3944,7 @@ public class RoomUI : UIBase
         if (mode.mRoomInfo.baseInfo != null && mode.mRoomInfo.baseInfo.masterPid == DataPool.Instance.LocalUID && mode.mRoomInfo.baseInfo.pwd > 0) //房主权限
         {
             MasterSettingUI.SetActive(true);
+            MasterSettingUI.GetOrAdd<MasterSettingUI>().OpenMasterSetting((int)mode.mRoomInfo.baseInfo.createTeamType, mode.mRoomInfo.baseInfo.pwdEffect, mode.mRoomInfo.baseInfo.pwd);
             return;
         }
         SettingUI.SetActive(true);
@@ -3922,6 +3959,13 @@ public class RoomUI : UIBase
         inputField.onEndEdit.RemoveAllListeners();
         inputField.onEndEdit.AddListener(delegate (string currentStr)
         {
+            // A typed line goes to the room; an empty one sends nothing.
+            if (!string.IsNullOrEmpty(currentStr))
+            {
+                PlayerSendMessageRequest request = new PlayerSendMessageRequest();
+                request.message = currentStr;
+                GameBackend.networkLayer.Send(CommandID.PLAYER_SEND_MESSAGE_REQUEST, request);
+            }
         });
     }
 

@@ -111,12 +111,12 @@ namespace UnityEngine
                 return true;
             if (type.Assembly == typeof(Object).Assembly)
                 return false;
-            // A screen (a class that opens itself by a static ShowUI) is put on by the code that loads it,
+            // A screen (a class that opens itself by a static ShowUI, or Show and its own name) is put on by the code that loads it,
             // so asking a node for one finds it only where it was added, as the code expects when it looks
             // for an open screen among the children.
             foreach (MethodInfo m in type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy))
             {
-                if (m.Name == "ShowUI")
+                if (m.Name == "ShowUI" || m.Name == "Show" + type.Name)
                     return false;
             }
             return true;
