@@ -1,16 +1,56 @@
+using System;
 using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Xunit;
 
 /// <summary>
-/// Rooms from the lobby. The enter answer gives RoomMode its room and opens the room screen. What the
-/// Lua RoomState did does not ship: other players' seats arriving later, and the way back to the lobby
-/// after leaving (RoomRtn), so each test returns the client to LobbyMode itself.
+/// Rooms from the lobby. The enter answer opens the room screen; the seats follow the players who enter
+/// and leave; leaving goes back to the lobby. The other player (<see cref="MasterRoom"/>) is another
+/// client in its own process that keeps its room open for the tests of this class.
 /// </summary>
 [Collection("Client")]
-public class RoomTests
+public class RoomTests : IClassFixture<RoomTests.MasterRoom>
 {
     const string Lobby = "_GUIManager/RootCanvas/MainUINew/";
     const string Room = "_GUIManager/RootCanvas/RoomUI/";
+
+    /// <summary>
+    /// A remote player who created a room and stays its master; it registers while the first tests run.
+    /// </summary>
+    public sealed class MasterRoom : IDisposable
+    {
+        public readonly RemoteClient B = new RemoteClient();
+        readonly Task<string> room;
+
+        public MasterRoom()
+        {
+            room = Task.Run(() =>
+            {
+                B.Register();
+                string screen = B.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nwait 1\nclick " + Lobby + "Create_Room/btnCreate\nwait 2\ntree\n");
+                return Regex.Match(screen, "房:(\\d+)").Groups[1].Value;
+            });
+        }
+
+        /// <summary>The room's number, once it is open.</summary>
+        public string Id
+        {
+            get { return room.Result; }
+        }
+
+        public void Dispose()
+        {
+            B.Dispose();
+        }
+    }
+
+    readonly MasterRoom master;
+
+    public RoomTests(MasterRoom master)
+    {
+        this.master = master;
+    }
 
     static GameServer.Room SeatedRoom()
     {
@@ -28,12 +68,45 @@ public class RoomTests
 
     static void BackToLobby()
     {
-        Client.Run("click " + Lobby + "Create_Room/Btn_guanbi\nwait 1\n");
+        Client.Run("click " + Lobby + "Create_Room/Btn_guanbi\n");
+        GameBackend.RequestExitRoom();
         GameMode.ChangeGameMode<LobbyMode>();
-        string screen = Client.Run("wait 1\ntree\n");
+        AssertInLobby(Client.Run("wait 1\ntree\n"));
+    }
+
+    static void AssertInLobby(string screen)
+    {
         Assert.Single(screen.Split('\n'), line => line.Trim() == "MainUINew");
         Assert.DoesNotContain("Create_Room", screen);
         Assert.DoesNotContain("RoomUI", screen);
+    }
+
+    string EnterByNumber()
+    {
+        Client.EnterLobby();
+        return Client.Run("type " + Lobby + "Head_UI/Room/Input_Room_Number " + master.Id + "\nclick " + Lobby + "Head_UI/Room/btn_EnterInto\nwait 1\ntree\n");
+    }
+
+    // A seat's name label: names longer than four characters are cut to four and "..".
+    static string NameLabel(string name)
+    {
+        return "lblName  text \"" + (name.Length > 4 ? name.Substring(0, 4) + ".." : name) + "\"";
+    }
+
+    // The local player's seat number in the room on screen.
+    static int MySeat()
+    {
+        return ((RoomMode)GameMode.currentMode).sitNoByPlayerId(DataPool.Instance.LocalUID);
+    }
+
+    // The seat block of that number on the screen (its children from one seat to the next).
+    static string Seat(string screen, int sitNo)
+    {
+        int at = screen.IndexOf("lblSite  text \"" + sitNo + "\"", StringComparison.Ordinal);
+        Assert.True(at >= 0, "no seat " + sitNo);
+        int start = screen.LastIndexOf("Comp_item", at, StringComparison.Ordinal);
+        int end = screen.IndexOf("Comp_item", at, StringComparison.Ordinal);
+        return screen.Substring(start, (end < 0 ? screen.Length : end) - start);
     }
 
     [Fact]
@@ -62,16 +135,25 @@ public class RoomTests
     [Fact]
     public void EnterARoomByItsNumber()
     {
-        Client.EnterLobby();
-        GameServer.Room room;
-        lock (GameServer.GameState.Lock)
-        {
-            room = GameServer.GameState.CreateRoom(protocol.v2.CreateTeamType.NORMAL_NINE, 0);
-        }
-        Client.Run("type " + Lobby + "Head_UI/Room/Input_Room_Number " + room.id + "\nclick " + Lobby + "Head_UI/Room/btn_EnterInto\nwait 2\n");
+        string screen = EnterByNumber();
 
-        Assert.Same(room, SeatedRoom());
+        Assert.IsType<RoomMode>(GameMode.currentMode);
+        Assert.Contains("房:" + master.Id, screen);
+        Assert.Contains(NameLabel(master.B.Name), screen);
         BackToLobby();
+    }
+
+    [Fact]
+    public void TheMastersSeatsFollowAPlayerWhoEntersAndLeaves()
+    {
+        EnterByNumber();
+        int seat = MySeat();
+        string seen = Seat(master.B.Run("wait 1\ntree\n"), seat);
+        Assert.Contains(NameLabel(Client.Name), seen);
+        Assert.DoesNotContain("imgIdle", seen);
+
+        BackToLobby();
+        Assert.Contains("imgIdle", Seat(master.B.Run("wait 1\ntree\n"), seat));
     }
 
     [Fact]
@@ -86,44 +168,51 @@ public class RoomTests
     }
 
     [Fact]
-    public void TheMasterStartsTheCountdownAndLeavingUnseats()
+    public void TheMasterStartsTheCountdownAndLeavingGoesBackToTheLobby()
     {
         CreateRoom();
-        lock (GameServer.GameState.Lock)
-        {
-            for (int i = 0; i < 2; i++)
-            {
-                GameServer.Rooms.Enter(GameServer.GameState.CreatePlayer(new GameServer.Account(), "seat" + i, 1, 20, null), SeatedRoom(), 0);
-            }
-        }
         // The leave button unlocks five seconds after the room screen opened; the round begins three
         // seconds after the start.
         string screen = Client.Run("wait 4\nclick " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 1\ntree\n");
         Assert.Contains("房主请在20秒内开始游戏！", screen);
 
-        Client.Run("click " + Room + "Comp_topUI/Btn_leave\nwait 1\n");
+        screen = Client.Run("click " + Room + "Comp_topUI/Btn_leave\nwait 1\ntree\n");
         Assert.Null(SeatedRoom());
-        BackToLobby();
+        Assert.IsType<LobbyMode>(GameMode.currentMode);
+        AssertInLobby(screen);
     }
 
     [Fact]
     public void APlayerGetsReadyInAnotherMastersRoom()
     {
-        Client.EnterLobby();
-        GameServer.Room room;
-        lock (GameServer.GameState.Lock)
-        {
-            GameServer.Rooms.Leave(GameServer.GameState.FindPlayerByName(Client.Name));
-            room = GameServer.GameState.CreateRoom(protocol.v2.CreateTeamType.NORMAL_NINE, 0);
-            GameServer.Rooms.Enter(GameServer.GameState.CreatePlayer(new GameServer.Account(), "master", 1, 20, null), room, 0);
-        }
-        string screen = Client.Run("click " + Lobby + "GameMoShi/Btn_nine\nwait 2\nclick " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 1\ntree\n");
+        EnterByNumber();
+        string screen = Client.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 1\ntree\n");
 
         Assert.Contains("Btn_cancelReady  text \"取消准备\"", screen);
-        lock (GameServer.GameState.Lock)
-        {
-            Assert.Contains(DataPool.Instance.LocalUID, room.ready);
-        }
+        Assert.Contains("Comp_reday", Seat(master.B.Run("wait 1\ntree\n"), MySeat()));
+        BackToLobby();
+    }
+
+    [Fact]
+    public void TheMastersCardOfAPlayerKicksIt()
+    {
+        EnterByNumber();
+        string screen = master.B.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#" + MySeat() + "\nwait 1\n"
+            + "click " + Room + "NotesIdentity2UI/Comp_Window/Buttons/Btn_KickPlayer\nwait 1\ntree\n");
+
+        Assert.Contains("玩家已被踢出！", screen);
+        AssertInLobby(Client.Run("wait 1\ntree\n"));
+        Assert.IsType<LobbyMode>(GameMode.currentMode);
+    }
+
+    [Fact]
+    public void ALineTypedInTheRoomShowsInEveryonesHistory()
+    {
+        EnterByNumber();
+        string screen = Client.Run("click " + Room + "btnKeyBoard\ntype " + Room + "inputKeyBoard hello room\nwait 1\ntree\n");
+
+        Assert.Contains(Client.Name + ": hello room", screen);
+        Assert.Contains(Client.Name + ": hello room", master.B.Run("wait 1\ntree\n"));
         BackToLobby();
     }
 }
