@@ -89,6 +89,8 @@ public class MasterSettingUI : SettingUI
             // roomEffect becomes the new pwdOff. numPwd keeps the value passed to
             // OpenMasterSetting.
             pwdOff = notify.roomEffect;
+            // The room keeps it, as RoomUI opens the panel with the room's values.
+            (GameMode.currentMode as RoomMode).mRoomInfo.baseInfo.pwdEffect = pwdOff;
             pwd.GetOrAdd<Text>().text = pwdOff ? numPwd.ToString() : "无";
             btnPwd.GetOrAdd<Image>().sprite = pwdOff ? btnPwd.Find("imgOn").GetOrAdd<Image>().sprite : btnPwd.Find("imgOff").GetOrAdd<Image>().sprite;
         }
