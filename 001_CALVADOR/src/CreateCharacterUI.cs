@@ -133,6 +133,9 @@ public class CreateCharacterUI : UIBase
             }
 
             CreateRoleRequest request = new CreateRoleRequest();
+            request.name = UserNameInputField.text;
+            request.sex = gender;
+            request.age = age;
             GameBackend.createRoleEvent += GameBackend_createRoleEvent;
             GameBackend.RequestCreateRole(request);
         }

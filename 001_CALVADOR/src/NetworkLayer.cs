@@ -381,8 +381,8 @@ public class NetworkLayer : MonoBehaviour
     }
 
     /// <summary>
-    /// The error callback is read when the queued delegate runs, so a Close() before then routes
-    /// the error to the logger.
+    /// The error callback is read when the queued delegate runs, and only while the failed socket
+    /// is still the current one: the error of a socket that Close() dropped reaches nobody.
     /// </summary>
     void OnSendResult(IAsyncResult result)
     {
@@ -397,7 +397,8 @@ public class NetworkLayer : MonoBehaviour
             Close(socket);
             this.PostNotification(delegate ()
             {
-                this.networkErrorCallback(ex.Message);
+                if (socket == this.socket)
+                    this.networkErrorCallback(ex.Message);
             });
             Debugger.LogException(ex);
         }
@@ -474,7 +475,8 @@ public class NetworkLayer : MonoBehaviour
             Close(sock);
             PostNotification(delegate ()
             {
-                this.networkErrorCallback(ex.Message);
+                if (sock == this.socket)
+                    this.networkErrorCallback(ex.Message);
             });
             Debugger.LogException(ex);
         }
@@ -546,7 +548,8 @@ public class NetworkLayer : MonoBehaviour
             Close(socketState.socket);
             this.PostNotification(delegate ()
             {
-                this.networkErrorCallback(ex.Message);
+                if (socketState.socket == this.socket)
+                    this.networkErrorCallback(ex.Message);
             });
             Debugger.LogException(ex);
         }

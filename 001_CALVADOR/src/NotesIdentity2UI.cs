@@ -240,13 +240,15 @@ public class NotesIdentity2UI : UIBase
     }
 
     /// <summary>
-    /// This overload sets neither info nor sitNo, so both keep their default values.
+    /// This overload looks info up among the room's players (the screen opens under RoomUI); sitNo
+    /// keeps its default value.
     /// </summary>
     public static void ShowUI(PlayerClickButton _btn, int uid, Job startJob, bool _kickPlayer, Action<Job> NotesJobAction)
     {
         CALVADOR.GUIManager.Instance.ShowChildUIFormBundle<NotesIdentity2UI>("langrensha/room", "NotesIdentity2UI",script => {
             script.NotesJobAction = NotesJobAction;
             script.uid = uid;
+            script.info = script.transform.parent.GetComponent<RoomUI>().mode.getRemotePlayerInfo(uid);
             script.selectedJob = startJob;
             script.mKickPlayer = _kickPlayer;
         });

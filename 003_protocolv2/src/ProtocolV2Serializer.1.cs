@@ -1910,6 +1910,17 @@ namespace protocol.v2
             if (obj.GetType() != typeof(CreateRoleRequest)) {
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(CreateRoleRequest), obj.GetType());
             }
+            string name = obj.name;
+            if ((name != null)) {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+                ProtoBuf.ProtoWriter.WriteString(name, writer);
+            }
+            int sex = obj.sex;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(sex, writer);
+            int age = obj.age;
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(age, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
         
@@ -1917,6 +1928,35 @@ namespace protocol.v2
             int fieldNumber;
             for (; ((fieldNumber = reader.ReadFieldHeader()) > 0); ) {
                 switch (fieldNumber) {
+                    case 1:
+                        if ((obj == null)) {
+                            CreateRoleRequest created = new CreateRoleRequest();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            obj = created;
+                        }
+                        string name = reader.ReadString();
+                        if ((name != null)) {
+                            obj.name = name;
+                        }
+                        break;
+                    case 2:
+                        if ((obj == null)) {
+                            CreateRoleRequest created = new CreateRoleRequest();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            obj = created;
+                        }
+                        int sex = reader.ReadInt32();
+                        obj.sex = sex;
+                        break;
+                    case 3:
+                        if ((obj == null)) {
+                            CreateRoleRequest created = new CreateRoleRequest();
+                            ProtoBuf.ProtoReader.NoteObject(created, reader);
+                            obj = created;
+                        }
+                        int age = reader.ReadInt32();
+                        obj.age = age;
+                        break;
                     default:
                         if ((obj == null)) {
                             CreateRoleRequest created = new CreateRoleRequest();

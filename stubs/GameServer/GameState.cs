@@ -44,6 +44,10 @@ namespace GameServer
         public List<SendGiftLogData> giftLogs = new List<SendGiftLogData>();
         public Room room;
         public Team team;
+        /// <summary>
+        /// Until when (ms since 1970) the role may not enter the world (Social.Ban); 0 when never banned.
+        /// </summary>
+        public long bannedUntil;
 
         public int uid
         {
@@ -141,6 +145,10 @@ namespace GameServer
         public const int LoginPort = 19001;
         public const int WorldPort = 19002;
         public const int WebPort = 18080;
+        /// <summary>
+        /// How many players may be in the world at once; those past it wait (WorldServer.waiting).
+        /// </summary>
+        public static int capacity = 10000;
 
         public static readonly Dictionary<string, Account> accounts = new Dictionary<string, Account>();
         public static readonly Dictionary<int, Player> players = new Dictionary<int, Player>();
@@ -253,14 +261,15 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A dropped world connection takes the player offline; a player not in a running round
-        /// also leaves its room and team.
+        /// A dropped world connection takes the player offline or out of the queue; a player not in
+        /// a running round also leaves its room and team. A freed place goes to the queue.
         /// </summary>
         public static void OnDisconnect(Connection connection)
         {
             Player player = connection.player;
-            if (player == null || player.connection != connection)
+            if (WorldServer.waiting.Remove(connection) || player == null || player.connection != connection)
             {
+                WorldServer.AdmitWaiting();
                 return;
             }
             player.connection = null;
@@ -273,6 +282,7 @@ namespace GameServer
                 Teams.Leave(player);
             }
             Social.NotifyOnlineChange(player);
+            WorldServer.AdmitWaiting();
         }
     }
 }

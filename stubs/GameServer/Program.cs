@@ -10,14 +10,22 @@ namespace GameServer
 {
     public static class Program
     {
+        /// <summary>
+        /// "--capacity N" sets how many players the world holds at once (GameState.capacity).
+        /// </summary>
         public static int Main(string[] args)
         {
+            int at = Array.IndexOf(args, "--capacity");
+            if (at >= 0 && at + 1 < args.Length)
+            {
+                GameState.capacity = int.Parse(args[at + 1]);
+            }
             Listen(GameState.LoginPort, LoginServer.Create());
             Listen(GameState.WorldPort, WorldServer.Create());
             WebServer.Start(GameState.WebPort);
             Rounds.Start();
-            Connection.Log("login server {0}:{1}, world server {0}:{2}, web server http://{0}:{3}/",
-                GameState.Host, GameState.LoginPort, GameState.WorldPort, GameState.WebPort);
+            Connection.Log("login server {0}:{1}, world server {0}:{2} for {4} players, web server http://{0}:{3}/",
+                GameState.Host, GameState.LoginPort, GameState.WorldPort, GameState.WebPort, GameState.capacity);
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }

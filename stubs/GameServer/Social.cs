@@ -373,6 +373,37 @@ namespace GameServer
             conn.Send(CommandID.INFORM_FRIEND_ANSWER, answer);
         }
 
+        /// <summary>
+        /// How many other players' reports ban a role at its next world entry.
+        /// </summary>
+        public const int BanReports = 2;
+
+        /// <summary>
+        /// A role reported by BanReports other players is banned for a day at its next world entry,
+        /// which settles those reports. While the ban lasts this gives the BannedPlayerInfo the
+        /// client shows, else null.
+        /// </summary>
+        public static BannedPlayerInfo Ban(Player player)
+        {
+            long now = GameState.Now();
+            if (player.bannedUntil <= now && reports.Where(r => r.playerID == player.uid && r.whistleblowerID != player.uid).Select(r => r.whistleblowerID).Distinct().Count() >= BanReports)
+            {
+                player.bannedUntil = now + 24 * 3600 * 1000L;
+                reports.RemoveAll(r => r.playerID == player.uid);
+                Connection.Log("ban: {0} until {1}", player.uid, player.bannedUntil);
+            }
+            if (player.bannedUntil <= now)
+            {
+                return null;
+            }
+            BannedPlayerInfo info = new BannedPlayerInfo();
+            info.playerId = player.uid;
+            info.nickName = player.info.name;
+            info.systemTime = now.ToString();
+            info.disableLoginTime = player.bannedUntil.ToString();
+            return info;
+        }
+
         public static void OnAppeal(Connection conn, AppealRequest request)
         {
             Connection.Log("appeal: {0}", request.appealReason);

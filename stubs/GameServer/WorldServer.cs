@@ -2,6 +2,7 @@
 // clock, settings, and the table of every request it answers (the handlers live in Items, Social,
 // Rooms, Teams and Rounds).
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using protocol.v2;
 
@@ -99,8 +100,8 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The request carries nothing, so the role is named after the account (with its number
-        /// when that name is taken). The answer's uid is the new role's id, or -3 when the account
+        /// The role takes the name, sex and age the request carries. The answer's uid is the new
+        /// role's id, -1 for an empty name, -2 for a name another role has, or -3 when the account
         /// already has a role (CreateCharacterUI).
         /// </summary>
         static void OnCreateRole(Connection conn, CreateRoleRequest request)
@@ -110,19 +111,31 @@ namespace GameServer
             {
                 answer.uid = -3;
             }
+            else if (string.IsNullOrEmpty(request.name))
+            {
+                answer.uid = -1;
+            }
+            else if (GameState.FindPlayerByName(request.name) != null)
+            {
+                answer.uid = -2;
+            }
             else
             {
-                string name = conn.account.user;
-                name = name.Substring(name.IndexOf(':') + 1);
-                if (GameState.FindPlayerByName(name) != null)
-                {
-                    name += GameState.players.Count + 1;
-                }
-                answer.uid = GameState.CreatePlayer(conn.account, name, 1, 18, string.Empty).uid;
+                answer.uid = GameState.CreatePlayer(conn.account, request.name, request.sex, request.age, string.Empty).uid;
             }
             conn.Send(CommandID.CREATE_ROLE_ANSWER, answer);
         }
 
+        /// <summary>
+        /// Connections whose role waits for a place in the full world, first come first in.
+        /// </summary>
+        public static readonly List<Connection> waiting = new List<Connection>();
+
+        /// <summary>
+        /// A banned role is refused with a reason the client takes to the appeal (举报). A role not
+        /// yet online while the world holds GameState.capacity players waits: the answer says how
+        /// many wait before it, and it enters when AdmitWaiting gives it a freed place.
+        /// </summary>
         static void OnEnterWorld(Connection conn)
         {
             EnterWorldAnswer answer = new EnterWorldAnswer();
@@ -130,6 +143,24 @@ namespace GameServer
             if (player == null)
             {
                 answer.failureReason = "no role";
+                conn.Send(CommandID.ENTER_WORLD_ANSWER, answer);
+                return;
+            }
+            answer.bannedPlayer = Social.Ban(player);
+            if (answer.bannedPlayer != null)
+            {
+                answer.failureReason = "您已被多名玩家举报，暂时不能进入游戏";
+                conn.Send(CommandID.ENTER_WORLD_ANSWER, answer);
+                return;
+            }
+            if (!player.online && (waiting.Contains(conn) || GameState.players.Values.Count(p => p.online) >= GameState.capacity))
+            {
+                if (!waiting.Contains(conn))
+                {
+                    waiting.Add(conn);
+                }
+                answer.isWaiting = true;
+                answer.waitingIndex = waiting.IndexOf(conn);
                 conn.Send(CommandID.ENTER_WORLD_ANSWER, answer);
                 return;
             }
@@ -149,6 +180,27 @@ namespace GameServer
             notice.content = "Welcome.";
             conn.Send(CommandID.ANNOUNCEMENT_ANSWER, notice);
             Social.NotifyOnlineChange(player);
+        }
+
+        /// <summary>
+        /// Lets the first waiting roles in while the world has places, and tells the others how many
+        /// still wait before them.
+        /// </summary>
+        public static void AdmitWaiting()
+        {
+            while (waiting.Count > 0 && GameState.players.Values.Count(p => p.online) < GameState.capacity)
+            {
+                Connection next = waiting[0];
+                waiting.RemoveAt(0);
+                OnEnterWorld(next);
+            }
+            foreach (Connection conn in waiting)
+            {
+                EnterWorldAnswer answer = new EnterWorldAnswer();
+                answer.isWaiting = true;
+                answer.waitingIndex = waiting.IndexOf(conn);
+                conn.Send(CommandID.ENTER_WORLD_ANSWER, answer);
+            }
         }
 
         static void OnWorldLogout(Connection conn, WorldLogoutRequest request)
