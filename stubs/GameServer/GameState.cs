@@ -267,9 +267,12 @@ namespace GameServer
         public static void OnDisconnect(Connection connection)
         {
             Player player = connection.player;
-            if (WorldServer.waiting.Remove(connection) || player == null || player.connection != connection)
+            if (WorldServer.waiting.Remove(connection))
             {
                 WorldServer.AdmitWaiting();
+            }
+            if (player == null || player.connection != connection)
+            {
                 return;
             }
             player.connection = null;
