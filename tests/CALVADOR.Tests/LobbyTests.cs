@@ -24,7 +24,7 @@ public class LobbyTests
             string create = "_GUIManager/RootCanvas/CreateCharacterUI/";
             lobby = client.Run("wait 3\nclick UserGreenMent(Clone)/Panel/bg/Btn_Receive\nwait 1\n" +
                 "click _GUIManager/RootCanvas/SelectionPlatformUI/Comp_btns/WeiXinBtn\nwait 2\n" +
-                "type " + create + "UserNameInputField p\ntype " + create + "UserAgeInputField 20\nclick " + create + "OKButton\nwait 2\ntree\n");
+                "type " + create + "UserNameInputField p" + Guid.NewGuid().ToString("N").Substring(0, 8) + "\ntype " + create + "UserAgeInputField 20\nclick " + create + "OKButton\nwait 2\ntree\n");
         }
         finally
         {
@@ -95,10 +95,10 @@ public class LobbyTests
     {
         Client.EnterLobby();
         string card = Lobby + "MyInformationUI/HuaDong/View/Content/";
-        string album = "click " + Lobby + "PhotoMenuUI/VerticalLayout/Comp_Btn/Btn_AlbumAction\nwait 2\n";
+        string album = "click " + Lobby + "PhotoMenuUI/VerticalLayout/Comp_Btn/Btn_AlbumAction\nwait 3\n";
         string output = Client.Run("click " + Lobby + "Head_UI/Head\nwait 2\n" +
-            "click \"" + card + "Photo/HeadPhotos/Cmp_Item(Clone)/Comp_add\"\nwait 1\n" + album +
-            "click " + card + "ziliao/HeadImage/HeadPicShow_C\nwait 1\n" + album + "tree\n" +
+            "click \"" + card + "Photo/HeadPhotos/Cmp_Item(Clone)/Comp_add\"\nwait 2\n" + album +
+            "click " + card + "ziliao/HeadImage/HeadPicShow_C\nwait 2\n" + album + "tree\n" +
             "click " + Lobby + "MyInformationUI/Buttons/CloseBtn\nwait 1\n");
 
         Assert.Contains("Comp_photo", output);

@@ -8,9 +8,13 @@ public class PlatformTests
 {
     const string Lobby = "_GUIManager/RootCanvas/MainUINew/";
     const string Create = "_GUIManager/RootCanvas/CreateCharacterUI/";
-    const string MakeRole =
-        "type " + Create + "UserNameInputField p\ntype " + Create + "UserAgeInputField 20\n" +
-        "click " + Create + "OKButton\nwait 2\ntree\n";
+
+    static string MakeRole(string name)
+    {
+        return "type " + Create + "UserNameInputField " + name + "\ntype " + Create + "UserAgeInputField 20\n" +
+            "click " + Create + "OKButton\nwait 2\ntree\n";
+    }
+
     const string Logout =
         "click " + Lobby + "Head_UI/Rests/Btn_Setting\nwait 1\ntree\n" +
         "click " + Lobby + "SystemSettingUI/Btn_Lists/Btn_LogoutAccount\nwait 2\ntree\n";
@@ -31,30 +35,30 @@ public class PlatformTests
             File.WriteAllText(config, shipped.Replace("\"isIosCheck\": true", "\"isIosCheck\": false"));
             string first, second;
             string data;
+            string name = "p" + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (RemoteClient client = new RemoteClient())
             {
                 data = client.Data;
                 first = client.Run("wait 3\nclick UserGreenMent(Clone)/Panel/bg/Btn_Receive\nwait 1\n" +
-                    "click _GUIManager/RootCanvas/SelectionPlatformUI/Comp_btns/WeiXinBtn\nwait 2\n" + MakeRole);
+                    "click _GUIManager/RootCanvas/SelectionPlatformUI/Comp_btns/WeiXinBtn\nwait 2\n" + MakeRole(name + "w"));
             }
             using (RemoteClient client = new RemoteClient(data))
             {
                 string platforms = "_GUIManager/RootCanvas/LoginByPlatformUI/Comp_btns/";
-                second = client.Run("wait 3\ntree\n" + Logout + "click " + platforms + "QQBtn\nwait 2\n" + MakeRole +
-                    Logout + "click " + platforms + "ChannelBtn\nwait 2\n" + MakeRole);
+                second = client.Run("wait 3\ntree\n" + Logout + "click " + platforms + "QQBtn\nwait 2\n" + MakeRole(name + "q") +
+                    Logout + "click " + platforms + "ChannelBtn\nwait 2\n" + MakeRole(name + "c"));
             }
 
             Assert.Contains("Btn_Rank  button", first);
             Assert.Contains("Btn_dial  button", first);
             Assert.Contains("Btn_Notice  button", first);
-            string wechat = Regex.Match(first, "TextName  text \"(wx[0-9a-f]+)\"").Groups[1].Value;
-            Assert.NotEmpty(wechat);
+            Assert.Contains("TextName  text \"" + name + "w\"", first);
             Assert.DoesNotContain("CreateCharacterUI", second.Substring(0, second.IndexOf("TextName")));
-            Assert.Contains("TextName  text \"" + wechat + "\"", second);
+            Assert.Contains("TextName  text \"" + name + "w\"", second);
             Assert.Contains("Btn_CDKey  button", second);
             Assert.Contains("WeiXinBtn  button", second);
-            Assert.Matches("TextName  text \"qq[0-9a-f]+\"", second);
-            Assert.Matches("TextName  text \"qk[0-9a-f]+\"", second);
+            Assert.Contains("TextName  text \"" + name + "q\"", second);
+            Assert.Contains("TextName  text \"" + name + "c\"", second);
         }
         finally
         {
