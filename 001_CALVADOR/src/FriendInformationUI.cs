@@ -333,6 +333,7 @@ public class FriendInformationUI : RoleInformationUI
             BridgeFrame.MidBridge.ShowInformationUI_SendFunc.Call();
             BridgeFrame.MidBridge.ShowInformationUI_SendFunc = null;
         }
+        SocialManager.Instance.ShowTalk(friendData);
     }
 
     /// <summary>

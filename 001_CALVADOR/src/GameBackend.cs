@@ -572,6 +572,7 @@ public static class GameBackend
                 // Team and friend caches are reset after the new player is in place. Data from a
                 // previous account never survives into this session.
                 CleanLocalCacheData();
+                RequestGetFriends();
                 if (DataPool.Instance.localPlayer.curRoomId > 0)
                 {
                     GameMode.ChangeGameMode<WorldMode>(); //重连，开始玩游戏
@@ -1132,7 +1133,15 @@ public static class GameBackend
 
     static void OnHandleAddFriendNotify(HandleAddFriendNotify answer)
     {
-
+        // ender 0: the player asked agreed (see RequestHandleAddFriend) and is kept as a friend.
+        if (answer.ender == 0 && !DataPool.Instance.IsMyFriend(answer.fdata.uid))
+        {
+            DataPool.Instance.friendList.Add(answer.fdata);
+            if (UpdateFriendListEvent != null)
+            {
+                UpdateFriendListEvent();
+            }
+        }
     }
 
     public static void RequestDeleteFriend(int uid)

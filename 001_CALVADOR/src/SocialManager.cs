@@ -28,4 +28,19 @@ public class SocialManager
             script.ShowUI(type);
         });
     }
+
+    /// <summary>
+    /// The talk with a friend, opened from a card's send button. Loading the window clears the talk
+    /// partner (TalkDialogUI.HideUI), so the partner is set once the window is there.
+    /// </summary>
+    public void ShowTalk(protocol.v2.FriendData friend)
+    {
+        if (SocialUISystem.Instatnce == null)
+        {
+            CALVADOR.GUIManager.Instance.ShowChildUIFormBundle<SocialUISystem>("langrensha/homeold", "SocialUISystem", (script) => ShowTalk(friend));
+            return;
+        }
+        CacheSocialDatas.Instance.isTalking = friend;
+        SocialUISystem.Instatnce.ShowUI(SocialUIType.TalkDialogUI);
+    }
 }

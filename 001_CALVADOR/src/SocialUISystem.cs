@@ -18,6 +18,9 @@ public class SocialUISystem : MonoBehaviour
     void Awake()
     {
         Instatnce = this;
+        // The talk and add panels of the window, under the names of their SocialUIType.
+        transform.Find("TalkDialogUI").GetOrAdd<TalkDialogUI>();
+        transform.Find("TianJiaUI").GetOrAdd<TianJianUI>();
         foreach (MonoBehaviour behaviour in GetComponentsInChildren<MonoBehaviour>(true))
         {
             if (behaviour is IScocialSystem)

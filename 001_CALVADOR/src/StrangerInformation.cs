@@ -192,6 +192,7 @@ public class StrangerInformation : RoleInformationUI
             BridgeFrame.MidBridge.ShowInformationUI_SendFunc.Call();
             BridgeFrame.MidBridge.ShowInformationUI_SendFunc = null;
         }
+        SocialManager.Instance.ShowTalk(friendInfoData.friends);
     }
 
     void OnGiveGift()
