@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -5,6 +7,80 @@ using Xunit;
 public class SocialTests
 {
     const string Lobby = "_GUIManager/RootCanvas/MainUINew/";
+    const string Room = "_GUIManager/RootCanvas/RoomUI/";
+    const string Talk = Room + "SocialUISystem/TalkDialogUI/panel/SendMessage";
+
+    /// <summary>The local client creates a room, the others enter it by its number.</summary>
+    static void CreateRoomAndEnter(params RemoteClient[] others)
+    {
+        Task registered = Task.WhenAll(System.Array.ConvertAll(others, other => Task.Run(() => other.Register())));
+        Client.EnterLobby();
+        string screen = Client.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nwait 1\nclick " + Lobby + "Create_Room/btnCreate\nwait 1\ntree\n");
+        string id = Regex.Match(screen, "房:(\\d+)").Groups[1].Value;
+        registered.Wait();
+        foreach (RemoteClient other in others)
+        {
+            other.Run("type " + Lobby + "Head_UI/Room/Input_Room_Number " + id + "\nclick " + Lobby + "Head_UI/Room/btn_EnterInto\nwait 1\n");
+        }
+    }
+
+    /// <summary>The other asks the local client, seated first, from its card; the local client agrees.</summary>
+    static void AskAndAccept(RemoteClient other)
+    {
+        other.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#1\nwait 0.5\nclick " + Room + "NotesIdentity2UI/Comp_Window/Buttons/Btn_AddFriend\nwait 0.5\n");
+        Client.Run("wait 0.5\nclick MessageBox(Clone)/OkButton\nwait 0.5\n");
+    }
+
+    /// <summary>
+    /// B and C ask A from A's card in a room, A agrees to each; both sides then know the friend (B's card
+    /// of A says so), and A's information card of B deletes B.
+    /// </summary>
+    [Fact]
+    public void TwoPlayersAskFromTheRoomCardAndTheMasterAcceptsAndDeletes()
+    {
+        using (RemoteClient b = new RemoteClient())
+        using (RemoteClient c = new RemoteClient())
+        {
+            CreateRoomAndEnter(b, c);
+            AskAndAccept(b);
+            AskAndAccept(c);
+            string again = b.Run("click " + Room + "NotesIdentity2UI/Comp_Window/Buttons/Btn_AddFriend\nwait 0.5\ntree\n");
+            bool bothFriends = DataPool.Instance.friendList.Exists(f => f.name == b.Name) && DataPool.Instance.friendList.Exists(f => f.name == c.Name);
+            string deleted = Client.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#2\nwait 0.5\nclick " + Room + "NotesIdentity2UI/Ima_Head\nwait 1\n"
+                + "click " + Room + "RoleInformationUI/Buttons/DeleteFriendBtn\nwait 0.5\ntree\nclick " + Room + "Comp_topUI/Btn_leave\nwait 0.5\n");
+
+            Assert.Contains("对方已经是你好友，不需要重复添加", again);
+            Assert.True(bothFriends);
+            Assert.Contains("好友删除成功", deleted);
+            Assert.DoesNotContain(DataPool.Instance.friendList, f => f.name == b.Name);
+            Assert.Contains(DataPool.Instance.friendList, f => f.name == c.Name);
+        }
+    }
+
+    /// <summary>
+    /// A writes to C from C's card: an empty line sends nothing, "hello" shows in C's open talk; once C is
+    /// back in the lobby, the next line lights the lobby's red dot.
+    /// </summary>
+    [Fact]
+    public void AFriendsPrivateMessageShowsInTheTalkOrLightsTheLobbysRedDot()
+    {
+        using (RemoteClient c = new RemoteClient())
+        {
+            CreateRoomAndEnter(c);
+            AskAndAccept(c);
+            c.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#1\nwait 0.5\nclick " + Room + "NotesIdentity2UI/Ima_Head\nwait 1\n"
+                + "click " + Room + "RoleInformationUI/Buttons/SendMessage\nwait 1\n");
+            string sent = Client.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#2\nwait 0.5\nclick " + Room + "NotesIdentity2UI/Ima_Head\nwait 1\n"
+                + "click " + Room + "RoleInformationUI/Buttons/SendMessage\nwait 1\nclick " + Talk + "/Button\ntype " + Talk + " hello\nclick " + Talk + "/Button\nwait 0.5\ntree\n");
+            string talk = c.Run("tree\nclick " + Room + "Comp_topUI/Btn_leave\nwait 1\n");
+            Client.Run("type " + Talk + " again\nclick " + Talk + "/Button\nclick " + Room + "Comp_topUI/Btn_leave\nwait 0.5\n");
+            string lobby = c.Run("wait 0.5\ntree\n");
+
+            Assert.Single(Regex.Matches(sent, "right\\(Clone\\)"));
+            Assert.Matches("left\\(Clone\\)\n\\s+Text  text \"hello\"", talk);
+            Assert.Matches("Btn_Friend  button\n\\s+red\n", lobby);
+        }
+    }
 
     /// <summary>
     /// The lobby's settings: the music button turns the music off, which is kept in PlayerPrefs and
