@@ -35,6 +35,7 @@ public class QiangShenFenUI : UIBase
     {
         mIdCard.Clear();
         inst = this;
+        RoomUI.mRobJob = this;
         Ima_zhuanshi = transform.Find("Ima_zhuanshi");
         Comp_QiangShenFen = transform.Find("Comp_QiangShenFen");
         Lbl_zuanshiNum = transform.Find("Ima_zuanshi/Lbl_zuanshiNum");

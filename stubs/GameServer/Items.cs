@@ -124,7 +124,7 @@ namespace GameServer
         /// <summary>
         /// Takes num of the slot's item away, removing the slot when it runs out.
         /// </summary>
-        static bool Take(Player player, PackageItemChangeData slot, int num)
+        public static bool Take(Player player, PackageItemChangeData slot, int num)
         {
             if (slot == null || num <= 0 || slot.finalNum < num)
             {

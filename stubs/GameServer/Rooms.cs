@@ -259,8 +259,9 @@ namespace GameServer
         }
 
         /// <summary>
-        /// From the room, the master starts the round after a short countdown. From a team or the
-        /// lobby it is matching: the team (or the player) is seated together in an open room.
+        /// From the room, the master starts the round after a short countdown once the room is full
+        /// and ready; else nothing starts. From a team or the lobby it is matching: the team (or the
+        /// player) is seated together in an open room.
         /// </summary>
         public static void OnEnterAlgorithm(Connection conn, EnterAlgorithmRequest request)
         {
@@ -268,7 +269,9 @@ namespace GameServer
             Room room = player.room;
             if (room != null)
             {
-                if (room.masterPid != player.uid || room.round != null || room.start != 0)
+                // A round needs every seat taken and every player but the master ready.
+                if (room.masterPid != player.uid || room.round != null || room.start != 0 || room.seats.Count < room.capacity
+                    || room.seats.Values.Any(p => p.uid != room.masterPid && !room.ready.Contains(p.uid)))
                 {
                     return;
                 }

@@ -1,6 +1,10 @@
 // Stands in for the game's world server: a round of the werewolf game once a room's master starts
-// it. Jobs are dealt, then night (wolves, seer, witch) and day (deaths, speeches, vote) follow on a
-// one-second clock until one side wins; in-game actions are answered as they come.
+// it. The jobs are grabbed and dealt, then night (wolves, seer, witch) and day (deaths, the hunter's
+// shot, the sheriff's badge, the sheriff election in twelve-seat rooms, last words, speeches, the
+// exile vote with its PK) follow on a one-second clock until one side wins; in-game actions are
+// answered as they come. A step ends when its time is up or every player it waits for acted; an
+// absent (offline) player acts in none and speaks in none.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -9,29 +13,79 @@ using protocol.v2;
 namespace GameServer
 {
     /// <summary>
-    /// The client's numbers for the round (ConstValue.cs): jobs, process steps and actions.
+    /// The client's numbers for the round (ConstValue.cs): jobs (Job), process steps
+    /// (OperProcessType) and actions (PlayerExecType).
     /// </summary>
     public static class RoundCodes
     {
         public const int Werewolf = 1;
         public const int Seer = 2;
+        public const int Hunter = 3;
         public const int Sorceress = 4;
+        public const int Idiot = 9;
         public const int Civilian = 10;
 
         public const int SeerTurn = 3;
         public const int WolfTurn = 5;
         public const int WitchTurn = 6;
-        public const int Deaths = 12;
+        public const int Campaign = 7;
+        public const int CampaignSpeech = 8;
+        public const int CampaignVote = 9;
+        public const int CampaignPkSpeech = 10;
+        public const int CampaignPkVote = 11;
+        public const int Skill = 12;
+        public const int NightLastWords = 13;
         public const int Speech = 14;
         public const int Vote = 15;
-        public const int Exile = 18;
+        public const int PkSpeech = 16;
+        public const int PkVote = 17;
+        public const int SpeakOrder = 18;
+        public const int ExileLastWords = 19;
+        public const int Grab = 20;
         public const int StartGame = 23;
+        public const int PassBadge = 24;
+        public const int Dark = 25;
+        public const int ShowJob = 51;
+        public const int ExileDeaths = 53;
+        public const int NightDeaths = 54;
 
         public const int SeerCheck = 3;
         public const int WolfKill = 5;
         public const int WitchSave = 6;
         public const int WitchPoison = 7;
+        public const int Stand = 8;
+        public const int Withdraw = 9;
+        public const int SheriffVote = 10;
+        public const int GiveBadge = 11;
+        public const int Shoot = 12;
         public const int VoteFor = 13;
+        public const int SelfExplode = 14;
+        public const int Elected = 15;
+        public const int IdiotShown = 16;
+        public const int SpeakUp = 24;
+        public const int FreeSpeechStart = 25;
+        public const int FreeSpeechEnd = 26;
+        public const int SelectJob = 27;
+
+        /// <summary>
+        /// PlayerExecAnswer state for a grab the player can't pay (AlgorithmResult.NOT_ENOUGH_SCORE).
+        /// </summary>
+        public const int NotEnough = 14;
+
+        /// <summary>
+        /// Speech types of PlayerSpeakNotify (RoomUI.SpeakFormat).
+        /// </summary>
+        public const int CampaignTalk = 1;
+        public const int CampaignPkTalk = 2;
+        public const int ExileTalk = 3;
+        public const int PkTalk = 4;
+        public const int LastWordsTalk = 5;
+
+        /// <summary>
+        /// SkillTriggerData.hasSkill: the hunter's shot, the sheriff's badge.
+        /// </summary>
+        public const int HunterSkill = 1;
+        public const int SheriffSkill = 2;
 
         public const int GoodWin = 0;
         public const int WolfWin = 1;
@@ -46,54 +100,82 @@ namespace GameServer
             public int job;
             public bool dead;
             public int deadReason;
+            public bool skillUsed;
         }
+
+        /// <summary>
+        /// The jobs dealt in each room type, as the room screen names them (RoomUI's Text_jiaose):
+        /// six seats "狼X2,民X2,预言家,猎人", nine "狼X3,民X3,预言家,女巫,猎人", twelve
+        /// "狼X4,民X4,预言家,女巫,猎人,白痴".
+        /// </summary>
+        static int[] Jobs(CreateTeamType type)
+        {
+            switch (type)
+            {
+                case CreateTeamType.NORMAL_NINE:
+                    return new[] { 1, 1, 1, 10, 10, 10, 2, 4, 3 };
+                case CreateTeamType.ARENA_TWELVE:
+                    return new[] { 1, 1, 1, 1, 10, 10, 10, 10, 2, 4, 3, 9 };
+                default:
+                    return new[] { 1, 1, 10, 10, 2, 3 };
+            }
+        }
+
+        /// <summary>
+        /// The bag's grab card of a job (ItemConfigNew.json: 301 "狼人抢身份卡"); a grab without one
+        /// costs the card's price in diamonds.
+        /// </summary>
+        const int WolfGrabCard = 301;
 
         readonly Room room;
         readonly List<Seat> seats = new List<Seat>();
         public int step;
         public int countdown;
         int day;
+        Action then;
+        Func<bool> done;
+        string objs = string.Empty;
+        int drug;
+        SkillTriggerData skill;
+
+        readonly List<int> cards = new List<int>();
+        readonly Dictionary<int, Player> grabbed = new Dictionary<int, Player>();
         int wolfTarget;
         int seerTarget;
         int saved;
         int poisoned;
         bool antidote = true;
         bool poison = true;
+        readonly List<string> seerChecks = new List<string>();
         readonly Dictionary<int, int> votes = new Dictionary<int, int>();
         readonly List<int> deaths = new List<int>();
-        int speaker = -1;
+        readonly List<Seat> dying = new List<Seat>();
+        List<Seat> speakers = new List<Seat>();
+        int speaker;
+        int speechType;
+        Action afterSpeech;
+        int sheriff;
+        int idiotUid;
+        bool elected;
+        bool up;
+        readonly List<int> candidates = new List<int>();
+        readonly List<int> withdrawn = new List<int>();
+        List<int> pk = new List<int>();
 
         const int NightSeconds = 15;
         const int SpeechSeconds = 30;
         const int VoteSeconds = 15;
         const int ShowSeconds = 4;
+        const int GrabSeconds = 5;
+        const int SkillSeconds = 15;
+        const int CampaignSeconds = 10;
 
         public Round(Room room)
         {
             this.room = room;
-            List<int> jobs = new List<int>();
-            int count = room.seats.Count;
-            for (int i = 0; i < System.Math.Max(1, count / 3); i++)
-            {
-                jobs.Add(RoundCodes.Werewolf);
-            }
-            if (jobs.Count < count)
-            {
-                jobs.Add(RoundCodes.Seer);
-            }
-            if (jobs.Count < count)
-            {
-                jobs.Add(RoundCodes.Sorceress);
-            }
-            while (jobs.Count < count)
-            {
-                jobs.Add(RoundCodes.Civilian);
-            }
-            jobs = jobs.OrderBy(j => GameState.random.Next()).ToList();
-            int n = 0;
             foreach (var kv in room.seats)
             {
-                seats.Add(new Seat { player = kv.Value, sitNo = kv.Key, job = jobs[n++] });
+                seats.Add(new Seat { player = kv.Value, sitNo = kv.Key });
             }
         }
 
@@ -112,6 +194,14 @@ namespace GameServer
             return seats.Where(s => !s.dead && (job == 0 || s.job == job));
         }
 
+        /// <summary>
+        /// The living players of the job who are here to act.
+        /// </summary>
+        IEnumerable<Seat> Present(int job = 0)
+        {
+            return Alive(job).Where(s => s.player.online);
+        }
+
         public bool IsDead(Player player)
         {
             Seat seat = Find(player);
@@ -122,12 +212,14 @@ namespace GameServer
         {
             RoomGameInfo info = new RoomGameInfo();
             Seat seat = Find(viewer);
-            if (seat != null)
+            if (seat != null && seat.job != 0)
             {
                 info.userData = new UserGameData();
                 info.userData.job = seat.job;
-                info.userData.objs = JobObjs(seat);
+                info.userData.objs = seat.job == RoundCodes.Seer ? string.Join(",", seerChecks) : JobObjs(seat);
             }
+            info.standUid = sheriff;
+            info.idiotUid = idiotUid;
             info.processData = Process(viewer);
             return info;
         }
@@ -150,24 +242,31 @@ namespace GameServer
             data.operProcess = step;
             data.countdown = countdown;
             data.day = day;
-            data.dayornight = step == RoundCodes.WolfTurn || step == RoundCodes.SeerTurn || step == RoundCodes.WitchTurn ? 1 : 0;
+            data.dayornight = step == RoundCodes.Dark || step == RoundCodes.WolfTurn || step == RoundCodes.SeerTurn || step == RoundCodes.WitchTurn ? 1 : 0;
+            data.objs = objs;
+            data.drug = drug;
+            data.data = skill;
             Seat seat = Find(viewer);
             if (step == RoundCodes.WitchTurn && seat != null && seat.job == RoundCodes.Sorceress)
             {
-                data.objs = wolfTarget != 0 ? wolfTarget.ToString() : string.Empty;
+                data.objs = antidote && wolfTarget != 0 ? wolfTarget.ToString() : string.Empty;
                 data.drug = (antidote ? 1 : 0) + (poison ? 2 : 0);
-            }
-            else if (step == RoundCodes.Deaths || step == RoundCodes.Exile)
-            {
-                data.objs = string.Join(",", deaths);
             }
             return data;
         }
 
-        void Enter(int next, int seconds)
+        /// <summary>
+        /// Tells everyone the step; it ends after the seconds, or once done says so, with next.
+        /// </summary>
+        void Enter(int next, int seconds, Action after, Func<bool> until = null, string stepObjs = "", int stepDrug = 0, SkillTriggerData stepSkill = null)
         {
             step = next;
             countdown = seconds;
+            then = after;
+            done = until;
+            objs = stepObjs;
+            drug = stepDrug;
+            skill = stepSkill;
             foreach (Seat seat in seats)
             {
                 ExecGameNotify notify = new ExecGameNotify();
@@ -179,6 +278,57 @@ namespace GameServer
         public void Begin()
         {
             room.Broadcast(CommandID.BEGIN_GAME_NOTIFY, new BeginGameNotify());
+            Enter(RoundCodes.StartGame, ShowSeconds, Grab);
+        }
+
+        /// <summary>
+        /// One second of the clock.
+        /// </summary>
+        public void Tick()
+        {
+            countdown--;
+            if (then != null && (countdown <= 0 || (done != null && done())))
+            {
+                Action next = then;
+                then = null;
+                next();
+            }
+        }
+
+        /// <summary>
+        /// Each job of the room but the civilian is a card (the grab screen shows four at most), for
+        /// the grab card's price; the one who grabs a card is dealt its job.
+        /// </summary>
+        void Grab()
+        {
+            cards.AddRange(Jobs(room.type).Where(j => j != RoundCodes.Civilian).Distinct().Take(4));
+            Enter(RoundCodes.Grab, GrabSeconds, Deal);
+            InitRobJobNotify notify = new InitRobJobNotify();
+            for (int i = 0; i < cards.Count; i++)
+            {
+                InitRobJobCard card = new InitRobJobCard();
+                card.index = i;
+                card.job = cards[i];
+                card.cost = Items.Find(WolfGrabCard).price;
+                notify.jobCards.Add(card);
+            }
+            room.Broadcast(CommandID.INIT_ROB_JOB_NOTIFY, notify);
+        }
+
+        void Deal()
+        {
+            List<int> jobs = Jobs(room.type).ToList();
+            foreach (var grab in grabbed)
+            {
+                Find(grab.Value).job = cards[grab.Key];
+                jobs.Remove(cards[grab.Key]);
+            }
+            jobs = jobs.OrderBy(j => GameState.random.Next()).ToList();
+            foreach (Seat seat in seats.Where(s => s.job == 0))
+            {
+                seat.job = jobs[0];
+                jobs.RemoveAt(0);
+            }
             foreach (Seat seat in seats)
             {
                 JobDataNotify notify = new JobDataNotify();
@@ -186,78 +336,7 @@ namespace GameServer
                 notify.objs = JobObjs(seat);
                 seat.player.Send(CommandID.JOB_DATA_NOTIFY, notify);
             }
-            Enter(RoundCodes.StartGame, ShowSeconds);
-        }
-
-        /// <summary>
-        /// One second of the clock; a step ends when its time is up or everyone it waits for acted.
-        /// </summary>
-        public void Tick()
-        {
-            countdown--;
-            if (countdown <= 0 || Done())
-            {
-                Next();
-            }
-        }
-
-        bool Done()
-        {
-            switch (step)
-            {
-                case RoundCodes.WolfTurn:
-                    return wolfTarget != 0;
-                case RoundCodes.SeerTurn:
-                    return !Alive(RoundCodes.Seer).Any() || seerTarget != 0;
-                case RoundCodes.Vote:
-                    return Alive().All(s => votes.ContainsKey(s.player.uid));
-                default:
-                    return false;
-            }
-        }
-
-        void Next()
-        {
-            switch (step)
-            {
-                case RoundCodes.StartGame:
-                case RoundCodes.Exile:
-                    if (!Ended())
-                    {
-                        Night();
-                    }
-                    break;
-                case RoundCodes.WolfTurn:
-                    if (Alive(RoundCodes.Seer).Any())
-                    {
-                        Enter(RoundCodes.SeerTurn, NightSeconds);
-                        break;
-                    }
-                    goto case RoundCodes.SeerTurn;
-                case RoundCodes.SeerTurn:
-                    if (Alive(RoundCodes.Sorceress).Any() && (antidote || poison))
-                    {
-                        Enter(RoundCodes.WitchTurn, NightSeconds);
-                        break;
-                    }
-                    goto case RoundCodes.WitchTurn;
-                case RoundCodes.WitchTurn:
-                    Dawn();
-                    break;
-                case RoundCodes.Deaths:
-                    if (!Ended())
-                    {
-                        speaker = -1;
-                        NextSpeaker();
-                    }
-                    break;
-                case RoundCodes.Speech:
-                    NextSpeaker();
-                    break;
-                case RoundCodes.Vote:
-                    Count();
-                    break;
-            }
+            Enter(RoundCodes.ShowJob, ShowSeconds, Night);
         }
 
         void Night()
@@ -267,12 +346,34 @@ namespace GameServer
             seerTarget = 0;
             saved = 0;
             poisoned = 0;
-            Enter(RoundCodes.WolfTurn, NightSeconds);
+            Enter(RoundCodes.Dark, ShowSeconds, () =>
+                Enter(RoundCodes.WolfTurn, NightSeconds, SeerTurn, () => wolfTarget != 0 || !Present(RoundCodes.Werewolf).Any()));
+        }
+
+        void SeerTurn()
+        {
+            if (!Alive(RoundCodes.Seer).Any())
+            {
+                WitchTurn();
+                return;
+            }
+            Enter(RoundCodes.SeerTurn, NightSeconds, WitchTurn, () => seerTarget != 0 || !Present(RoundCodes.Seer).Any());
+        }
+
+        void WitchTurn()
+        {
+            if (!Alive(RoundCodes.Sorceress).Any() || !(antidote || poison))
+            {
+                Dawn();
+                return;
+            }
+            Enter(RoundCodes.WitchTurn, NightSeconds, Dawn, () => !Present(RoundCodes.Sorceress).Any());
         }
 
         void Dawn()
         {
             deaths.Clear();
+            dying.Clear();
             if (wolfTarget != 0 && wolfTarget != saved)
             {
                 Kill(Find(wolfTarget), RoundCodes.WolfKill);
@@ -281,7 +382,24 @@ namespace GameServer
             {
                 Kill(Find(poisoned), RoundCodes.WitchPoison);
             }
-            Enter(RoundCodes.Deaths, ShowSeconds);
+            List<Seat> night = dying.ToList();
+            Enter(RoundCodes.NightDeaths, ShowSeconds, () => Skills(() =>
+            {
+                if (room.type == CreateTeamType.ARENA_TWELVE && !elected)
+                {
+                    Election(() => LastWords(night, RoundCodes.NightLastWords, Speeches));
+                    return;
+                }
+                LastWords(night, RoundCodes.NightLastWords, Speeches);
+            }), null, "", 0, Dead(deaths, 0));
+        }
+
+        static SkillTriggerData Dead(IEnumerable<int> uids, int hasSkill)
+        {
+            SkillTriggerData data = new SkillTriggerData();
+            data.deadUser.AddRange(uids);
+            data.hasSkill = hasSkill;
+            return data;
         }
 
         void Kill(Seat seat, int reason)
@@ -291,43 +409,267 @@ namespace GameServer
                 seat.dead = true;
                 seat.deadReason = reason;
                 deaths.Add(seat.player.uid);
+                dying.Add(seat);
             }
         }
 
         /// <summary>
-        /// The living speak in seat order; after the last one the vote opens.
+        /// After deaths: a dead hunter shoots, a dead sheriff passes the badge, each in a step of its
+        /// own, until none is left; then next, unless the round ended.
         /// </summary>
-        void NextSpeaker()
+        void Skills(Action next)
         {
-            if (speaker >= 0 && speaker < seats.Count)
+            if (Ended())
             {
-                PlayerEndSpeakNotify end = new PlayerEndSpeakNotify();
-                end.uid = seats[speaker].player.uid;
-                room.Broadcast(CommandID.PLAYER_END_SPEAK_NOTIFY, end);
-            }
-            do
-            {
-                speaker++;
-            }
-            while (speaker < seats.Count && seats[speaker].dead);
-            if (speaker >= seats.Count)
-            {
-                votes.Clear();
-                Enter(RoundCodes.Vote, VoteSeconds);
                 return;
             }
-            step = RoundCodes.Speech;
+            Seat hunter = dying.FirstOrDefault(s => s.job == RoundCodes.Hunter && !s.skillUsed);
+            if (hunter != null)
+            {
+                hunter.skillUsed = true;
+                Enter(RoundCodes.Skill, SkillSeconds, () => Skills(next), () => !hunter.player.online,
+                    "", 0, Dead(new[] { hunter.player.uid }, RoundCodes.HunterSkill));
+                return;
+            }
+            Seat badge = dying.FirstOrDefault(s => s.player.uid == sheriff);
+            if (badge != null)
+            {
+                Enter(RoundCodes.PassBadge, SkillSeconds, () =>
+                {
+                    if (sheriff == badge.player.uid)
+                    {
+                        PassBadge(badge, 0);
+                    }
+                    Skills(next);
+                }, () => !badge.player.online, "", 0, Dead(new[] { sheriff }, RoundCodes.SheriffSkill));
+                return;
+            }
+            next();
+        }
+
+        /// <summary>
+        /// The badge goes to the player, or is torn up (0).
+        /// </summary>
+        void PassBadge(Seat from, int to)
+        {
+            sheriff = to;
+            Notify(RoundCodes.GiveBadge, from.player.uid, to);
+        }
+
+        void Notify(int type, int oper, int uid)
+        {
+            PlayerExecNotify notify = new PlayerExecNotify();
+            notify.oper = oper;
+            notify.uid = uid;
+            notify.type = type;
+            room.Broadcast(CommandID.PLAYER_EXEC_NOTIFY, notify);
+        }
+
+        void LastWords(List<Seat> dead, int lastWords, Action next)
+        {
+            Speak(lastWords, RoundCodes.LastWordsTalk, dead.Where(s => s.player.online).ToList(), next);
+        }
+
+        /// <summary>
+        /// The step of a round of speeches, then each speaker in turn, then next.
+        /// </summary>
+        void Speak(int speech, int type, List<Seat> list, Action next, string stepObjs = "")
+        {
+            if (list.Count == 0)
+            {
+                next();
+                return;
+            }
+            speakers = list;
+            speaker = -1;
+            speechType = type;
+            afterSpeech = next;
+            Enter(speech, SpeechSeconds, null, null, stepObjs);
+            NextSpeaker();
+        }
+
+        void NextSpeaker()
+        {
+            if (speaker >= 0 && speaker < speakers.Count)
+            {
+                PlayerEndSpeakNotify end = new PlayerEndSpeakNotify();
+                end.uid = speakers[speaker].player.uid;
+                room.Broadcast(CommandID.PLAYER_END_SPEAK_NOTIFY, end);
+            }
+            speaker++;
+            if (speaker >= speakers.Count)
+            {
+                afterSpeech();
+                return;
+            }
             countdown = SpeechSeconds;
+            then = NextSpeaker;
             PlayerSpeakNotify notify = new PlayerSpeakNotify();
-            notify.uid = seats[speaker].player.uid;
+            notify.uid = speakers[speaker].player.uid;
             notify.countdown = SpeechSeconds;
+            notify.type = speechType;
             room.Broadcast(CommandID.PLAYER_SPEAK_NOTIFY, notify);
         }
 
         /// <summary>
-        /// The votes are shown; the one with the most is exiled, a tie exiles no one.
+        /// The sheriff election of the first day: who stands, their speeches (a candidate may
+        /// withdraw), the vote of the others, a PK of the tied, the result.
         /// </summary>
-        void Count()
+        void Election(Action next)
+        {
+            elected = true;
+            Enter(RoundCodes.Campaign, CampaignSeconds, () =>
+            {
+                Stands();
+                List<Seat> standing = candidates.Select(Find).Where(s => s.player.online && !s.dead).ToList();
+                Speak(RoundCodes.CampaignSpeech, RoundCodes.CampaignTalk, standing, () => CampaignVote(next),
+                    string.Join(",", candidates.Select(uid => Find(uid).sitNo)));
+            }, () => Present().All(s => candidates.Contains(s.player.uid)));
+        }
+
+        /// <summary>
+        /// The candidates, 0 standing and 1 withdrawn.
+        /// </summary>
+        void Stands()
+        {
+            StandNotify notify = new StandNotify();
+            foreach (int uid in candidates)
+            {
+                IntIntME item = new IntIntME();
+                item.key = uid;
+                item.value = withdrawn.Contains(uid) ? 1 : 0;
+                notify.standList.Add(item);
+            }
+            room.Broadcast(CommandID.STAND_NOTIFY, notify);
+        }
+
+        void CampaignVote(Action next)
+        {
+            List<int> standing = candidates.Where(uid => !withdrawn.Contains(uid) && !Find(uid).dead).ToList();
+            if (standing.Count <= 1)
+            {
+                Elect(standing.FirstOrDefault(), next);
+                return;
+            }
+            if (withdrawn.Count > 0)
+            {
+                Stands();
+            }
+            pk = standing;
+            votes.Clear();
+            Enter(RoundCodes.CampaignVote, VoteSeconds, () => CountSheriff(next, false),
+                () => Present().Where(s => !candidates.Contains(s.player.uid)).All(s => votes.ContainsKey(s.player.uid)));
+        }
+
+        void CountSheriff(Action next, bool again)
+        {
+            List<int> top = Count(false);
+            if (top.Count == 1)
+            {
+                Elect(top[0], next);
+            }
+            else if (top.Count > 1 && !again)
+            {
+                PkList(top);
+                Speak(RoundCodes.CampaignPkSpeech, RoundCodes.CampaignPkTalk, top.Select(Find).Where(s => s.player.online).ToList(), () =>
+                {
+                    votes.Clear();
+                    Enter(RoundCodes.CampaignPkVote, VoteSeconds, () => CountSheriff(next, true),
+                        () => Present().Where(s => !pk.Contains(s.player.uid)).All(s => votes.ContainsKey(s.player.uid)), string.Join(",", pk));
+                });
+            }
+            else
+            {
+                Elect(0, next);
+            }
+        }
+
+        void Elect(int uid, Action next)
+        {
+            sheriff = uid;
+            Notify(RoundCodes.Elected, uid, uid);
+            next();
+        }
+
+        /// <summary>
+        /// The tied players of a vote.
+        /// </summary>
+        void PkList(List<int> tied)
+        {
+            pk = tied;
+            ExiledPKNotify notify = new ExiledPKNotify();
+            foreach (int uid in tied)
+            {
+                IntIntME item = new IntIntME();
+                item.key = uid;
+                notify.pkList.Add(item);
+            }
+            room.Broadcast(CommandID.EXILED_PK_NOTIFY, notify);
+        }
+
+        /// <summary>
+        /// The day's speeches: a living sheriff first picks whether they go up or down from the
+        /// sheriff's seat (the sheriff speaks last), else they go in seat order.
+        /// </summary>
+        void Speeches()
+        {
+            Seat chief = Alive().FirstOrDefault(s => s.player.uid == sheriff);
+            if (chief == null)
+            {
+                Speak(RoundCodes.Speech, RoundCodes.ExileTalk, Present().ToList(), ExileVote);
+                return;
+            }
+            up = false;
+            Enter(RoundCodes.SpeakOrder, VoteSeconds, () =>
+            {
+                SheriffJudgeSayOrderNotify notify = new SheriffJudgeSayOrderNotify();
+                notify.pid = sheriff;
+                notify.up = up;
+                notify.masterJudge = true;
+                room.Broadcast(CommandID.SHERIFF_JUDGESAYORDER_NOTIFY, notify);
+                int at = seats.IndexOf(chief);
+                List<Seat> order = Enumerable.Range(1, seats.Count).Select(i => seats[((up ? at - i : at + i) % seats.Count + seats.Count) % seats.Count]).ToList();
+                Speak(RoundCodes.Speech, RoundCodes.ExileTalk, order.Where(s => !s.dead && s.player.online).ToList(), ExileVote);
+            }, () => !chief.player.online, "", sheriff);
+        }
+
+        /// <summary>
+        /// Every living player but a shown idiot votes; the most votes is exiled, a tie goes to a
+        /// PK of the tied and their second vote, a second tie exiles no one.
+        /// </summary>
+        void ExileVote()
+        {
+            votes.Clear();
+            Enter(RoundCodes.Vote, VoteSeconds, () => CountExile(false), () => Voters().All(s => votes.ContainsKey(s.player.uid)));
+        }
+
+        IEnumerable<Seat> Voters()
+        {
+            return Present().Where(s => s.player.uid != idiotUid);
+        }
+
+        void CountExile(bool again)
+        {
+            List<int> top = Count(true);
+            if (top.Count > 1 && !again)
+            {
+                PkList(top);
+                Speak(RoundCodes.PkSpeech, RoundCodes.PkTalk, top.Select(Find).Where(s => s.player.online).ToList(), () =>
+                {
+                    votes.Clear();
+                    Enter(RoundCodes.PkVote, VoteSeconds, () => CountExile(true),
+                        () => Voters().Where(s => !pk.Contains(s.player.uid)).All(s => votes.ContainsKey(s.player.uid)));
+                });
+                return;
+            }
+            Exile(top.Count == 1 ? Find(top[0]) : null);
+        }
+
+        /// <summary>
+        /// Shows the votes (voter, target; 0 abstained) and gives the uids with the most. In the
+        /// exile vote the sheriff's vote counts one and a half.
+        /// </summary>
+        List<int> Count(bool exile)
         {
             VoteNotify notify = new VoteNotify();
             foreach (var vote in votes)
@@ -338,27 +680,59 @@ namespace GameServer
                 notify.voteList.Add(item);
             }
             room.Broadcast(CommandID.VOTE_NOTIFY, notify);
-            deaths.Clear();
-            var tally = votes.Values.Where(v => v != 0).GroupBy(v => v).OrderByDescending(g => g.Count()).ToList();
-            if (tally.Count > 0 && (tally.Count == 1 || tally[0].Count() > tally[1].Count()))
+            var tally = votes.Where(v => v.Value != 0).GroupBy(v => v.Value)
+                .Select(g => new { uid = g.Key, count = g.Sum(v => exile && v.Key == sheriff ? 3 : 2) }).ToList();
+            if (tally.Count == 0)
             {
-                Kill(Find(tally[0].Key), RoundCodes.VoteFor);
+                return new List<int>();
             }
-            Enter(RoundCodes.Exile, ShowSeconds);
+            int most = tally.Max(t => t.count);
+            return tally.Where(t => t.count == most).Select(t => t.uid).ToList();
         }
 
         /// <summary>
-        /// The good side wins when no wolf lives, the wolves when they are as many as the rest.
+        /// The exiled dies, except an idiot not yet shown: the card is turned and the idiot lives on
+        /// without a vote.
+        /// </summary>
+        void Exile(Seat seat)
+        {
+            deaths.Clear();
+            dying.Clear();
+            if (seat != null && seat.job == RoundCodes.Idiot && idiotUid == 0)
+            {
+                idiotUid = seat.player.uid;
+                Notify(RoundCodes.IdiotShown, idiotUid, idiotUid);
+            }
+            else
+            {
+                Kill(seat, RoundCodes.VoteFor);
+            }
+            List<Seat> exiled = dying.ToList();
+            Enter(RoundCodes.ExileDeaths, ShowSeconds, () => Skills(() => LastWords(exiled, RoundCodes.ExileLastWords, Night)),
+                null, "", 0, Dead(deaths, 0));
+        }
+
+        /// <summary>
+        /// The good side wins when no wolf lives. The wolves win in a six- or nine-seat room (屠城)
+        /// when no one else lives, in a twelve-seat room (屠边) when no civilian or no other good job
+        /// lives.
         /// </summary>
         bool Ended()
         {
-            int wolves = Alive(RoundCodes.Werewolf).Count();
-            int good = Alive().Count() - wolves;
-            if (wolves > 0 && wolves < good)
+            bool wolfWin;
+            if (room.type == CreateTeamType.ARENA_TWELVE)
+            {
+                wolfWin = !Alive(RoundCodes.Civilian).Any() || Alive().All(s => s.job == RoundCodes.Werewolf || s.job == RoundCodes.Civilian);
+            }
+            else
+            {
+                wolfWin = Alive().All(s => s.job == RoundCodes.Werewolf);
+            }
+            if (Alive(RoundCodes.Werewolf).Any() && !wolfWin)
             {
                 return false;
             }
-            End(wolves == 0 ? RoundCodes.GoodWin : RoundCodes.WolfWin);
+            End(wolfWin && Alive(RoundCodes.Werewolf).Any() ? RoundCodes.WolfWin : RoundCodes.GoodWin);
             return true;
         }
 
@@ -388,6 +762,7 @@ namespace GameServer
             {
                 Record(seat, notify.winPlayers.Contains(seat.player.uid));
             }
+            then = null;
             room.round = null;
             room.ready.Clear();
             foreach (Player player in room.seats.Values.ToList())
@@ -424,6 +799,12 @@ namespace GameServer
                 case RoundCodes.Sorceress:
                     if (won) info.sorceressWinTimes++; else info.sorceressFailTimes++;
                     break;
+                case RoundCodes.Hunter:
+                    if (won) info.hunterWinTimes++; else info.hunterFailTimes++;
+                    break;
+                case RoundCodes.Idiot:
+                    if (won) info.idiotWinTimes++; else info.idiotFailTimes++;
+                    break;
                 default:
                     if (won) info.civilianWinTimes++; else info.civilianFailTimes++;
                     break;
@@ -442,22 +823,49 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A player who leaves a running round counts as dead.
-        /// </summary>
-        public void OnLeave(Player player)
-        {
-            Kill(Find(player), 0);
-        }
-
-        /// <summary>
-        /// State 0 takes the action; 1: an action the step does not take; 2: not in its step; 4:
-        /// the target is dead; 5: the actor is dead; 6: already done; 7: on oneself.
+        /// State 0 takes the action; 1: an action the step does not take (a card already grabbed);
+        /// 2: not in its step; 4: the target is dead; 5: the actor is dead; 6: already done; 7: on
+        /// oneself; 10: already checked; 14: the grab can't be paid.
         /// </summary>
         public int Exec(Player player, PlayerExecRequest request, PlayerExecAnswer answer)
         {
             Seat seat = Find(player);
             Seat target = Find(request.objs);
-            if (seat == null || seat.dead)
+            if (seat == null)
+            {
+                return 5;
+            }
+            switch (request.type)
+            {
+                case RoundCodes.Shoot:
+                    if (step != RoundCodes.Skill || seat.job != RoundCodes.Hunter || !skill.deadUser.Contains(player.uid))
+                    {
+                        return 2;
+                    }
+                    if (target != null && target.dead)
+                    {
+                        return 4;
+                    }
+                    Kill(target, RoundCodes.Shoot);
+                    Notify(RoundCodes.Shoot, player.uid, target != null ? target.player.uid : 0);
+                    countdown = 0;
+                    return 0;
+                case RoundCodes.GiveBadge:
+                    if (step != RoundCodes.PassBadge || sheriff != player.uid)
+                    {
+                        return 2;
+                    }
+                    if (target != null && (target.dead || target.player.uid == idiotUid))
+                    {
+                        return 4;
+                    }
+                    PassBadge(seat, target != null ? target.player.uid : 0);
+                    countdown = 0;
+                    return 0;
+                case RoundCodes.SelectJob:
+                    return GrabCard(seat, request.objs);
+            }
+            if (seat.dead)
             {
                 return 5;
             }
@@ -499,8 +907,14 @@ namespace GameServer
                     {
                         return 7;
                     }
+                    if (seerChecks.Any(c => c.StartsWith(target.player.uid + ":")))
+                    {
+                        return 10;
+                    }
                     seerTarget = target.player.uid;
-                    answer.ender = target.job == RoundCodes.Werewolf ? "1" : "0";
+                    // "uid:camp", 1 a wolf and 0 a person, as RoomUI reads the answer.
+                    answer.ender = seerTarget + ":" + (target.job == RoundCodes.Werewolf ? 1 : 0);
+                    seerChecks.Add(answer.ender);
                     return 0;
                 case RoundCodes.WitchSave:
                 case RoundCodes.WitchPoison:
@@ -537,20 +951,47 @@ namespace GameServer
                     }
                     countdown = 0;
                     return 0;
-                case RoundCodes.VoteFor:
-                    if (step != RoundCodes.Vote)
+                case RoundCodes.Stand:
+                    if (step != RoundCodes.Campaign)
                     {
                         return 2;
                     }
-                    if (votes.ContainsKey(player.uid))
+                    if (candidates.Contains(player.uid))
                     {
                         return 6;
                     }
-                    if (target != null && target.dead)
+                    candidates.Add(player.uid);
+                    return 0;
+                case RoundCodes.Withdraw:
+                    if (step != RoundCodes.CampaignSpeech || !candidates.Contains(player.uid))
                     {
-                        return 4;
+                        return 2;
                     }
-                    votes[player.uid] = target != null ? target.player.uid : 0;
+                    if (withdrawn.Contains(player.uid))
+                    {
+                        return 6;
+                    }
+                    withdrawn.Add(player.uid);
+                    Notify(RoundCodes.Withdraw, player.uid, player.uid);
+                    return 0;
+                case RoundCodes.SpeakUp:
+                    if (step != RoundCodes.SpeakOrder || sheriff != player.uid)
+                    {
+                        return 2;
+                    }
+                    up = request.objs == 0;
+                    countdown = 0;
+                    return 0;
+                case RoundCodes.SheriffVote:
+                case RoundCodes.VoteFor:
+                    return CastVote(seat, target, request.type);
+                case RoundCodes.SelfExplode:
+                    if (seat.job != RoundCodes.Werewolf || Process(player).dayornight == 1 || step == RoundCodes.StartGame
+                        || step == RoundCodes.Grab || step == RoundCodes.ShowJob)
+                    {
+                        return 2;
+                    }
+                    SelfExplode(seat);
                     return 0;
                 default:
                     Rounds.Relay(player, request);
@@ -558,9 +999,106 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// A card of the grab step, paid with the job's grab card from the bag or in diamonds.
+        /// </summary>
+        int GrabCard(Seat seat, int index)
+        {
+            Player player = seat.player;
+            if (step != RoundCodes.Grab || index < 0 || index >= cards.Count)
+            {
+                return 2;
+            }
+            if (grabbed.ContainsKey(index))
+            {
+                return 1;
+            }
+            if (grabbed.ContainsValue(player))
+            {
+                return 6;
+            }
+            int cost = Items.Find(WolfGrabCard).price;
+            PackageItemChangeData card = cards[index] == RoundCodes.Werewolf
+                ? player.package.Values.FirstOrDefault(s => s.configItemId == WolfGrabCard) : null;
+            if (card != null)
+            {
+                Items.Take(player, card, 1);
+                Items.SendPackage(player);
+            }
+            else if (player.info.money >= cost)
+            {
+                Items.AddMoney(player, -cost);
+            }
+            else
+            {
+                return RoundCodes.NotEnough;
+            }
+            grabbed[index] = player;
+            RobJobNotify notify = new RobJobNotify();
+            notify.index = index;
+            notify.self = true;
+            player.Send(CommandID.ROB_JOB_NOTIFY, notify);
+            return 0;
+        }
+
+        /// <summary>
+        /// A sheriff vote goes from a player who doesn't stand to a standing candidate, in the PK to
+        /// a tied one from the others; an exile vote from any living player but a shown idiot, in the
+        /// PK to a tied one from the others. Target 0 abstains.
+        /// </summary>
+        int CastVote(Seat seat, Seat target, int type)
+        {
+            int uid = seat.player.uid;
+            bool sheriffVote = step == RoundCodes.CampaignVote || step == RoundCodes.CampaignPkVote;
+            bool exileVote = step == RoundCodes.Vote || step == RoundCodes.PkVote;
+            bool inPk = step == RoundCodes.CampaignPkVote || step == RoundCodes.PkVote;
+            if ((type == RoundCodes.SheriffVote ? !sheriffVote : !exileVote) || (inPk && pk.Contains(uid))
+                || (step == RoundCodes.CampaignVote && candidates.Contains(uid)) || uid == idiotUid)
+            {
+                return 2;
+            }
+            if (votes.ContainsKey(uid))
+            {
+                return 6;
+            }
+            if (target != null && target.dead)
+            {
+                return 4;
+            }
+            if (target != null && (sheriffVote || inPk) && !pk.Contains(target.player.uid))
+            {
+                return 1;
+            }
+            votes[uid] = target != null ? target.player.uid : 0;
+            return 0;
+        }
+
+        /// <summary>
+        /// A wolf who shows itself by day dies, and the day ends: night falls, unless the round
+        /// ended.
+        /// </summary>
+        void SelfExplode(Seat seat)
+        {
+            Kill(seat, RoundCodes.SelfExplode);
+            Notify(RoundCodes.SelfExplode, seat.player.uid, seat.player.uid);
+            elected = true;
+            if (!Ended())
+            {
+                Night();
+            }
+        }
+
+        /// <summary>
+        /// A player who leaves a running round counts as dead.
+        /// </summary>
+        public void OnLeave(Player player)
+        {
+            Kill(Find(player), 0);
+        }
+
         public void EndSpeak(Player player)
         {
-            if (step == RoundCodes.Speech && speaker >= 0 && seats[speaker].player == player)
+            if (speaker >= 0 && speaker < speakers.Count && speakers[speaker].player == player && then == NextSpeaker)
             {
                 countdown = 0;
             }
@@ -570,6 +1108,11 @@ namespace GameServer
     public static class Rounds
     {
         /// <summary>
+        /// Milliseconds in a second of the clock; a test may shorten it to run a round quickly.
+        /// </summary>
+        public static int SecondMs = 1000;
+
+        /// <summary>
         /// The one-second clock: counts down pending starts and moves running rounds on.
         /// </summary>
         public static void Start()
@@ -578,7 +1121,7 @@ namespace GameServer
             {
                 while (true)
                 {
-                    Thread.Sleep(1000);
+                    Thread.Sleep(SecondMs);
                     lock (GameState.Lock)
                     {
                         foreach (Room room in GameState.rooms.Values.ToList())
@@ -648,7 +1191,8 @@ namespace GameServer
         {
             PlayerExecNotify notify = new PlayerExecNotify();
             notify.oper = player.uid;
-            notify.uid = request.objs;
+            // The start and end of free speech name the speaker (RoomUI reads uid as who speaks).
+            notify.uid = request.type == RoundCodes.FreeSpeechStart || request.type == RoundCodes.FreeSpeechEnd ? player.uid : request.objs;
             notify.type = request.type;
             if (player.room != null)
             {

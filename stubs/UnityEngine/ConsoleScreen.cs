@@ -1,7 +1,8 @@
 // Stands in for the Unity engine (the host): the screen. The console shows the active UI hierarchy and takes
 // typed commands that raise the same UI events a touch would:
 //   tree               prints the active UI objects with each Text's and InputField's text and each Toggle's state
-//   click PATH         pointer down, up and click on the object at PATH (root/child/...)
+//   click PATH         pointer down, up and click on the object at PATH (root/child/...; name#N is the Nth child
+//                      of that name, as the heads of a room that share one)
 //   type PATH TEXT     types TEXT into the InputField at PATH, then ends the edit
 //   wait SECONDS       runs frames for SECONDS
 //   quit               stops
@@ -9,6 +10,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using UnityEngine.EventSystems;
@@ -130,7 +132,19 @@ namespace UnityEngine
             {
                 if (root.name != parts[0] || !root.isLive)
                     continue;
-                Transform t = parts.Length > 1 ? root.m_Transform.FindExisting(parts[1]) : root.m_Transform;
+                Transform t = root.m_Transform;
+                foreach (string part in parts.Length > 1 ? parts[1].Split('/') : new string[0])
+                {
+                    int hash = part.LastIndexOf('#');
+                    int nth;
+                    if (t == null || hash < 0 || !int.TryParse(part.Substring(hash + 1), out nth))
+                    {
+                        t = t == null ? null : t.FindExisting(part);
+                        continue;
+                    }
+                    string name = part.Substring(0, hash);
+                    t = t.m_Children.Where(c => c.m_GameObject.name == name).Skip(nth - 1).FirstOrDefault();
+                }
                 if (t != null && t.gameObject.isLive)
                     return t.gameObject;
             }

@@ -91,9 +91,12 @@ public class RoomTests
         CreateRoom();
         lock (GameServer.GameState.Lock)
         {
-            for (int i = 0; i < 2; i++)
+            // A round needs every seat taken and every player but the master ready.
+            for (int i = 0; i < 5; i++)
             {
-                GameServer.Rooms.Enter(GameServer.GameState.CreatePlayer(new GameServer.Account(), "seat" + i, 1, 20, null), SeatedRoom(), 0);
+                GameServer.Player seat = GameServer.GameState.CreatePlayer(new GameServer.Account(), "seat" + i, 1, 20, null);
+                GameServer.Rooms.Enter(seat, SeatedRoom(), 0);
+                SeatedRoom().ready.Add(seat.uid);
             }
         }
         // The leave button unlocks five seconds after the room screen opened; the round begins three

@@ -1,6 +1,6 @@
 // Stands in for the Agora voice SDK for Unity (agora_gaming_rtc): the engine AMGVoice drives. There
 // is no voice service here: every call succeeds locally and no volume is ever measured, so
-// OnVolumeIndication is never raised.
+// OnVolumeIndication is never raised. Joining and leaving a channel are logged.
 namespace agora_gaming_rtc
 {
     public struct AudioVolumeInfo
@@ -45,8 +45,21 @@ namespace agora_gaming_rtc
     {
         public override int SetChannelProfile(CHANNEL_PROFILE profile) { return 0; }
         public override int EnableAudioVolumeIndication(int interval, int smooth) { return 0; }
-        public override int JoinChannel(string channelName, string info, uint uid) { return 0; }
-        public override int LeaveChannel() { return 0; }
+        string channel;
+
+        public override int JoinChannel(string channelName, string info, uint uid)
+        {
+            channel = channelName;
+            UnityEngine.Debug.Log("voice: " + uid + " joined channel " + channelName);
+            return 0;
+        }
+
+        public override int LeaveChannel()
+        {
+            UnityEngine.Debug.Log("voice: left channel " + channel);
+            channel = null;
+            return 0;
+        }
         public override int MuteLocalAudioStream(bool mute) { return 0; }
         public override int MuteAllRemoteAudioStreams(bool mute) { return 0; }
         public override int MuteRemoteAudioStream(uint uid, bool mute) { return 0; }
