@@ -302,7 +302,7 @@ namespace GameServer
         void Grab()
         {
             cards.AddRange(Jobs(room.type).Where(j => j != RoundCodes.Civilian).Distinct().Take(4));
-            Enter(RoundCodes.Grab, GrabSeconds, Deal);
+            Enter(RoundCodes.Grab, GrabSeconds, Deal, () => Present().All(s => grabbed.ContainsValue(s.player)) || grabbed.Count == cards.Count);
             InitRobJobNotify notify = new InitRobJobNotify();
             for (int i = 0; i < cards.Count; i++)
             {
@@ -912,8 +912,9 @@ namespace GameServer
                         return 10;
                     }
                     seerTarget = target.player.uid;
-                    // "uid:camp", 1 a wolf and 0 a person, as RoomUI reads the answer.
-                    answer.ender = seerTarget + ":" + (target.job == RoundCodes.Werewolf ? 1 : 0);
+                    // "uid:camp"; RoomUI hands camp to PlayerClickButton.SetCampImage, which shows 1 as
+                    // the good side and any other value as a wolf.
+                    answer.ender = seerTarget + ":" + (target.job == RoundCodes.Werewolf ? 0 : 1);
                     seerChecks.Add(answer.ender);
                     return 0;
                 case RoundCodes.WitchSave:

@@ -114,11 +114,13 @@ public class RoomTests
     {
         Client.EnterLobby();
         GameServer.Room room;
+        GameServer.Player master;
         lock (GameServer.GameState.Lock)
         {
             GameServer.Rooms.Leave(GameServer.GameState.FindPlayerByName(Client.Name));
             room = GameServer.GameState.CreateRoom(protocol.v2.CreateTeamType.NORMAL_NINE, 0);
-            GameServer.Rooms.Enter(GameServer.GameState.CreatePlayer(new GameServer.Account(), "master", 1, 20, null), room, 0);
+            master = GameServer.GameState.CreatePlayer(new GameServer.Account(), "master", 1, 20, null);
+            GameServer.Rooms.Enter(master, room, 0);
         }
         string screen = Client.Run("click " + Lobby + "GameMoShi/Btn_nine\nwait 2\nclick " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 1\ntree\n");
 
@@ -126,6 +128,9 @@ public class RoomTests
         lock (GameServer.GameState.Lock)
         {
             Assert.Contains(DataPool.Instance.LocalUID, room.ready);
+            // The room closes when both have left, so no later quick join lands in it.
+            GameServer.Rooms.Leave(master);
+            GameServer.Rooms.Leave(GameServer.GameState.FindPlayerByName(Client.Name));
         }
         BackToLobby();
     }

@@ -1,0 +1,184 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Xunit;
+
+/// <summary>
+/// Three other players, one master for each room size, registered at once.
+/// </summary>
+public sealed class RoundMasters : IDisposable
+{
+    public readonly RemoteClient[] masters = { new RemoteClient(), new RemoteClient(), new RemoteClient() };
+
+    public RoundMasters()
+    {
+        Task.WaitAll(masters.Select(m => Task.Run(() => m.Register())).ToArray());
+    }
+
+    public void Dispose()
+    {
+        foreach (RemoteClient master in masters)
+            master.Dispose();
+    }
+}
+
+/// <summary>
+/// A round in each room size through the client. Another player (a RemoteClient) quick-joins a new
+/// room, so it is the master, and starts it; the seats between stay with absent players; the
+/// in-process client quick-joins the last seat, so its room screen knows everyone, grabs the wolf
+/// card and plays the round to its settlement: it kills, ends its speeches, stands for sheriff and
+/// votes, as its screen asks. The server's clock runs four times faster up to the grab and ten times
+/// faster after it.
+/// </summary>
+[Collection("Client")]
+public class RoundTests : IClassFixture<RoundMasters>
+{
+    const string Lobby = "_GUIManager/RootCanvas/MainUINew/";
+    const string Room = "_GUIManager/RootCanvas/RoomUI/";
+
+    readonly RoundMasters fixture;
+
+    public RoundTests(RoundMasters fixture)
+    {
+        this.fixture = fixture;
+    }
+
+    static string Head(int seat, int seats)
+    {
+        return seat <= seats / 2 ? Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#" + seat
+            : Room + "listView/Comp_gridRight/Comp_itemRight(Clone)#" + (seat - seats / 2);
+    }
+
+    /// <summary>
+    /// Plays a round in a room of the toggle's size; returns the chat of the client's room screen.
+    /// </summary>
+    string PlayRound(RemoteClient master, string button, int seats)
+    {
+        Client.EnterLobby();
+        lock (GameServer.GameState.Lock)
+        {
+            // Out of any room an earlier test left the client in, which a quick join would find.
+            GameServer.Rooms.Leave(GameServer.GameState.FindPlayerByName(Client.Name));
+        }
+        // The six-seat button shows the beginner's guide once; closed, the button quick-joins.
+        string join = "click " + Lobby + "GameMoShi/" + button + "\nwait 0.5\nclick " + Lobby + "GreenhandUI/Ima_One/But_SkipOne\n"
+            + "click " + Lobby + "GameMoShi/" + button + "\nwait 1.5\n";
+        string screen = master.Run(join + "tree\n");
+        int roomId = int.Parse(Regex.Match(screen, "房:(\\d+)").Groups[1].Value);
+        GameServer.Room room;
+        lock (GameServer.GameState.Lock)
+        {
+            room = GameServer.GameState.rooms[roomId];
+            Assert.Equal(GameServer.GameState.FindPlayerByName(master.Name).uid, room.masterPid);
+            while (room.seats.Count < seats - 1)
+            {
+                GameServer.Player absent = GameServer.GameState.CreatePlayer(new GameServer.Account(), "absent" + room.seats.Count, 1, 20, null);
+                GameServer.Rooms.Enter(absent, room, 0);
+                room.ready.Add(absent.uid);
+            }
+        }
+        Client.Run(join);
+        lock (GameServer.GameState.Lock)
+        {
+            Assert.Equal(seats, room.seats.Count);
+            Assert.Contains(GameServer.GameState.FindPlayerByName(Client.Name), room.players);
+        }
+
+        // The client is not ready yet: the master's start is refused.
+        master.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 0.5\n");
+        Assert.DoesNotContain("房主请在20秒内开始游戏！", Client.Run("tree\n"));
+
+        GameServer.Rounds.SecondMs = 250;
+        try
+        {
+            Client.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 0.5\n");
+            master.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\n");
+            bool grabbed = false;
+            bool masterLeft = false;
+            DateTime end = DateTime.UtcNow.AddSeconds(90);
+            while (!screen.Contains("恭喜") && DateTime.UtcNow < end)
+            {
+                screen = Client.Run("wait 0.1\ntree\n");
+                string tips = Regex.Matches(screen, "Lbl_chatTips  text \"([^\"]*)\"").Select(m => m.Groups[1].Value).LastOrDefault() ?? "";
+                if (!grabbed && tips == "抢身份环节")
+                {
+                    Client.Run("click " + Room + "QiangShenFenUI/Comp_QiangShenFen/Item(Clone)#1\n");
+                    grabbed = true;
+                    GameServer.Rounds.SecondMs = 100;
+                }
+                else if (!masterLeft && screen.Contains("你的职业是"))
+                {
+                    // The master leaves the round to the others: an absent player from now on.
+                    master.Dispose();
+                    masterLeft = true;
+                }
+                else if (tips == "狼人请执行动作" || tips.StartsWith("放逐") && tips.Contains("投票"))
+                {
+                    // A kill takes the last click, a vote the first.
+                    Client.Run(string.Concat(Enumerable.Range(1, seats - 1).Select(s => "click " + Head(s, seats) + "\n")) + "wait 0.2\n");
+                }
+                else if (tips == "警长点击玩家头像,选择发言顺序")
+                {
+                    // The sheriff in the last seat: the next seat speaks first, or the one before.
+                    Client.Run("click " + Head(1, seats) + "\nclick " + Head(seats - 1, seats) + "\nwait 0.2\n");
+                }
+                else if (screen.Contains("Btn_Campaign"))
+                {
+                    Client.Run("click " + Room + "Comp_inTheGameButton/Btn_Campaign\n");
+                }
+                else if (screen.Contains("Btn_EndSpeak"))
+                {
+                    Client.Run("click " + Room + "Comp_inTheGameButton/Btn_EndSpeak\n");
+                }
+            }
+        }
+        finally
+        {
+            GameServer.Rounds.SecondMs = 1000;
+        }
+        // The chat of the room screen open last.
+        string chat = Regex.Matches(screen, "MessageHistory\\n.*\\n.*\\n *Text  text \"([^\"]*)\"").Last().Groups[1].Value;
+        Assert.Contains("SettlementUI", Client.Run("wait 0.5\ntree\n"));
+        lock (GameServer.GameState.Lock)
+        {
+            // The room closes, so no later quick join lands in it.
+            GameServer.Rooms.Leave(GameServer.GameState.FindPlayerByName(Client.Name));
+        }
+        GameMode.ChangeGameMode<LobbyMode>();
+        Client.Run("wait 0.5\n");
+        return chat;
+    }
+
+    [Fact]
+    public void ASixSeatRoundRunsFromTheGrabToTheSettlement()
+    {
+        string chat = PlayRound(fixture.masters[0], "Btn_six", 6);
+
+        Assert.Contains("你的职业是<color=#F5D55F>狼人</color>", chat);
+        Assert.Matches("\\d号死亡", chat);
+        Assert.Contains("放逐投票", chat);
+        Assert.Contains("恭喜", chat);
+    }
+
+    [Fact]
+    public void ANineSeatRoundRunsFromTheGrabToTheSettlement()
+    {
+        string chat = PlayRound(fixture.masters[1], "Btn_nine", 9);
+
+        Assert.Contains("你的职业是<color=#F5D55F>狼人</color>", chat);
+        Assert.Matches("\\d号死亡", chat);
+        Assert.Contains("恭喜", chat);
+    }
+
+    [Fact]
+    public void ATwelveSeatRoundElectsTheSheriffAndRunsToTheSettlement()
+    {
+        string chat = PlayRound(fixture.masters[2], "Btn_Twelve", 12);
+
+        Assert.Contains("你的职业是<color=#F5D55F>狼人</color>", chat);
+        Assert.Contains("12号当选为警长", chat);
+        Assert.Matches("\\d号死亡", chat);
+        Assert.Contains("恭喜", chat);
+    }
+}
