@@ -29,7 +29,7 @@ public class QiangShenFenUI : UIBase
 
     /// <summary>
     /// mInitRobJobNotify must be set by ShowUI before this runs. mIdCard is cleared so its indices
-    /// match this screen's cards.
+    /// match this screen's cards; UIBase.Start builds them once (InitUI).
     /// </summary>
     void Awake()
     {
@@ -43,7 +43,6 @@ public class QiangShenFenUI : UIBase
         mItem = transform.Find("Item");
         Text_time = transform.Find("Ima_Title/Text_Time");
         StartCoroutine(CountDownTime());
-        InitUI();
     }
 
     /// <summary>

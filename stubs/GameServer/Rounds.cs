@@ -110,14 +110,17 @@ namespace GameServer
         /// </summary>
         static int[] Jobs(CreateTeamType type)
         {
+            const int wolf = RoundCodes.Werewolf;
+            const int civilian = RoundCodes.Civilian;
             switch (type)
             {
                 case CreateTeamType.NORMAL_NINE:
-                    return new[] { 1, 1, 1, 10, 10, 10, 2, 4, 3 };
+                    return new[] { wolf, wolf, wolf, civilian, civilian, civilian, RoundCodes.Seer, RoundCodes.Sorceress, RoundCodes.Hunter };
                 case CreateTeamType.ARENA_TWELVE:
-                    return new[] { 1, 1, 1, 1, 10, 10, 10, 10, 2, 4, 3, 9 };
+                    return new[] { wolf, wolf, wolf, wolf, civilian, civilian, civilian, civilian, RoundCodes.Seer, RoundCodes.Sorceress,
+                        RoundCodes.Hunter, RoundCodes.Idiot };
                 default:
-                    return new[] { 1, 1, 10, 10, 2, 3 };
+                    return new[] { wolf, wolf, civilian, civilian, RoundCodes.Seer, RoundCodes.Hunter };
             }
         }
 

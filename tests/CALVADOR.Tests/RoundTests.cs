@@ -27,8 +27,8 @@ public sealed class RoundMasters : IDisposable
 /// A round in each room size through the client. Another player (a RemoteClient) quick-joins a new
 /// room, so it is the master, and starts it; the seats between stay with absent players; the
 /// in-process client quick-joins the last seat, so its room screen knows everyone, grabs the wolf
-/// card and plays the round to its settlement: it kills, ends its speeches, stands for sheriff and
-/// votes, as its screen asks. The server's clock runs four times faster up to the grab and ten times
+/// card (or is refused it for want of diamonds) and plays the round to its settlement: it kills or
+/// checks, ends its speeches, stands for sheriff and votes, as its screen asks. The server's clock runs twice as fast up to the grab and ten times
 /// faster after it.
 /// </summary>
 [Collection("Client")]
@@ -89,33 +89,36 @@ public class RoundTests : IClassFixture<RoundMasters>
         master.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 0.5\n");
         Assert.DoesNotContain("房主请在20秒内开始游戏！", Client.Run("tree\n"));
 
-        GameServer.Rounds.SecondMs = 250;
+        // The wolf card costs ten diamonds; the client may have spent its own in the other tests.
+        bool pays = DataPool.Instance.localPlayer.money >= 10;
+        bool refused = false;
+        string chat;
+        GameServer.Rounds.SecondMs = 500;
         try
         {
             Client.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 0.5\n");
             master.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\n");
-            bool grabbed = false;
             bool masterLeft = false;
             DateTime end = DateTime.UtcNow.AddSeconds(90);
             while (!screen.Contains("恭喜") && DateTime.UtcNow < end)
             {
                 screen = Client.Run("wait 0.1\ntree\n");
+                refused |= screen.Contains("资源不足!");
                 string tips = Regex.Matches(screen, "Lbl_chatTips  text \"([^\"]*)\"").Select(m => m.Groups[1].Value).LastOrDefault() ?? "";
-                if (!grabbed && tips == "抢身份环节")
+                if (tips == "抢身份环节" && screen.Contains("QiangShenFenUI"))
                 {
-                    Client.Run("click " + Room + "QiangShenFenUI/Comp_QiangShenFen/Item(Clone)#1\n");
-                    grabbed = true;
-                    GameServer.Rounds.SecondMs = 100;
+                    Client.Run("click " + Room + "QiangShenFenUI/Comp_QiangShenFen/Item(Clone)#1\nwait 0.2\n");
                 }
                 else if (!masterLeft && screen.Contains("你的职业是"))
                 {
                     // The master leaves the round to the others: an absent player from now on.
                     master.Dispose();
                     masterLeft = true;
+                    GameServer.Rounds.SecondMs = 100;
                 }
-                else if (tips == "狼人请执行动作" || tips.StartsWith("放逐") && tips.Contains("投票"))
+                else if (tips == "狼人请执行动作" || tips == "预言家请执行动作" || tips.StartsWith("放逐") && tips.Contains("投票"))
                 {
-                    // A kill takes the last click, a vote the first.
+                    // A kill takes the last click, a check or a vote the first.
                     Client.Run(string.Concat(Enumerable.Range(1, seats - 1).Select(s => "click " + Head(s, seats) + "\n")) + "wait 0.2\n");
                 }
                 else if (tips == "警长点击玩家头像,选择发言顺序")
@@ -132,21 +135,29 @@ public class RoundTests : IClassFixture<RoundMasters>
                     Client.Run("click " + Room + "Comp_inTheGameButton/Btn_EndSpeak\n");
                 }
             }
+            // The chat of the room screen open last.
+            chat = Regex.Matches(screen, "MessageHistory\\n.*\\n.*\\n *Text  text \"([^\"]*)\"").Last().Groups[1].Value;
+            if (pays)
+            {
+                Assert.Contains("你的职业是<color=#F5D55F>狼人</color>", chat);
+            }
+            else
+            {
+                Assert.True(refused);
+            }
+            Assert.Contains("SettlementUI", Client.Run("wait 0.5\ntree\n"));
         }
         finally
         {
             GameServer.Rounds.SecondMs = 1000;
+            lock (GameServer.GameState.Lock)
+            {
+                // The room closes, so no later quick join lands in it.
+                GameServer.Rooms.Leave(GameServer.GameState.FindPlayerByName(Client.Name));
+            }
+            GameMode.ChangeGameMode<LobbyMode>();
+            Client.Run("wait 0.5\n");
         }
-        // The chat of the room screen open last.
-        string chat = Regex.Matches(screen, "MessageHistory\\n.*\\n.*\\n *Text  text \"([^\"]*)\"").Last().Groups[1].Value;
-        Assert.Contains("SettlementUI", Client.Run("wait 0.5\ntree\n"));
-        lock (GameServer.GameState.Lock)
-        {
-            // The room closes, so no later quick join lands in it.
-            GameServer.Rooms.Leave(GameServer.GameState.FindPlayerByName(Client.Name));
-        }
-        GameMode.ChangeGameMode<LobbyMode>();
-        Client.Run("wait 0.5\n");
         return chat;
     }
 
@@ -155,7 +166,6 @@ public class RoundTests : IClassFixture<RoundMasters>
     {
         string chat = PlayRound(fixture.masters[0], "Btn_six", 6);
 
-        Assert.Contains("你的职业是<color=#F5D55F>狼人</color>", chat);
         Assert.Matches("\\d号死亡", chat);
         Assert.Contains("放逐投票", chat);
         Assert.Contains("恭喜", chat);
@@ -166,7 +176,6 @@ public class RoundTests : IClassFixture<RoundMasters>
     {
         string chat = PlayRound(fixture.masters[1], "Btn_nine", 9);
 
-        Assert.Contains("你的职业是<color=#F5D55F>狼人</color>", chat);
         Assert.Matches("\\d号死亡", chat);
         Assert.Contains("恭喜", chat);
     }
@@ -176,7 +185,6 @@ public class RoundTests : IClassFixture<RoundMasters>
     {
         string chat = PlayRound(fixture.masters[2], "Btn_Twelve", 12);
 
-        Assert.Contains("你的职业是<color=#F5D55F>狼人</color>", chat);
         Assert.Contains("12号当选为警长", chat);
         Assert.Matches("\\d号死亡", chat);
         Assert.Contains("恭喜", chat);
