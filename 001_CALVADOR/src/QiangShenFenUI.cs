@@ -29,12 +29,13 @@ public class QiangShenFenUI : UIBase
 
     /// <summary>
     /// mInitRobJobNotify must be set by ShowUI before this runs. mIdCard is cleared so its indices
-    /// match this screen's cards.
+    /// match this screen's cards; UIBase.Start builds them once (InitUI).
     /// </summary>
     void Awake()
     {
         mIdCard.Clear();
         inst = this;
+        RoomUI.mRobJob = this;
         Ima_zhuanshi = transform.Find("Ima_zhuanshi");
         Comp_QiangShenFen = transform.Find("Comp_QiangShenFen");
         Lbl_zuanshiNum = transform.Find("Ima_zuanshi/Lbl_zuanshiNum");
@@ -42,7 +43,6 @@ public class QiangShenFenUI : UIBase
         mItem = transform.Find("Item");
         Text_time = transform.Find("Ima_Title/Text_Time");
         StartCoroutine(CountDownTime());
-        InitUI();
     }
 
     /// <summary>
