@@ -112,7 +112,8 @@ namespace GameServer
             room.ready.Remove(player.uid);
             player.room = null;
             player.info.curRoomId = 0;
-            if (room.seats.Count == 0)
+            // A room with nobody online left closes, absent players seated for a round too.
+            if (!room.seats.Values.Any(p => p.online))
             {
                 GameState.rooms.Remove(room.id);
                 return;
