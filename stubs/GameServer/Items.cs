@@ -65,7 +65,7 @@ namespace GameServer
             new[] { 1, 101, 1 }, new[] { 2, Diamond, 5 }, new[] { 3, 102, 1 }, new[] { 4, 201, 1 },
             new[] { 5, 301, 1 }, new[] { 6, RealItem, 1 },
         };
-        const int LotteryPrice = 10;
+        const int LotteryPrice = 5;
 
         /// <summary>
         /// CD keys and the diamonds each gives; each key once per player.
