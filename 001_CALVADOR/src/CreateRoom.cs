@@ -39,10 +39,10 @@ public class CreateRoom : UIBase
          toggle_6 = boxToggleModel.Find("toggle_6");
          toggle_9 = boxToggleModel.Find("toggle_9");
          toggle_12 = boxToggleModel.Find("toggle_12");
-         // The toggles are there to click before create is pressed.
-         toggle_6.GetOrAdd<Toggle>();
-         toggle_9.GetOrAdd<Toggle>();
-         toggle_12.GetOrAdd<Toggle>();
+         // The toggles are there to click before create is pressed, one size on at a time.
+         toggle_6.GetOrAdd<Toggle>().group = boxToggleModel.GetOrAdd<ToggleGroup>();
+         toggle_9.GetOrAdd<Toggle>().group = boxToggleModel.GetOrAdd<ToggleGroup>();
+         toggle_12.GetOrAdd<Toggle>().group = boxToggleModel.GetOrAdd<ToggleGroup>();
          btnCreate = transform.Find("btnCreate");
 
          boxKey_1 = transform.Find("boxKey_1");
