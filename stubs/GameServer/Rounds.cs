@@ -215,7 +215,7 @@ namespace GameServer
         {
             RoomGameInfo info = new RoomGameInfo();
             Seat seat = Find(viewer);
-            if (seat != null && seat.job != 0)
+            if (seat != null)
             {
                 info.userData = new UserGameData();
                 info.userData.job = seat.job;
