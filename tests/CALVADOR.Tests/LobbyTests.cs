@@ -22,9 +22,10 @@ public class LobbyTests
         try
         {
             string create = "_GUIManager/RootCanvas/CreateCharacterUI/";
-            lobby = client.Run("wait 3\nclick UserGreenMent(Clone)/Panel/bg/Btn_Receive\nwait 1\n" +
-                "click _GUIManager/RootCanvas/SelectionPlatformUI/Comp_btns/WeiXinBtn\nwait 2\n" +
-                "type " + create + "UserNameInputField p" + Guid.NewGuid().ToString("N").Substring(0, 8) + "\ntype " + create + "UserAgeInputField 20\nclick " + create + "OKButton\nwait 2\ntree\n");
+            lobby = client.Run("click UserGreenMent(Clone)/Panel/bg/Btn_Receive\n" +
+                "click _GUIManager/RootCanvas/SelectionPlatformUI/Comp_btns/WeiXinBtn\n" +
+                "type " + create + "UserNameInputField p" + Guid.NewGuid().ToString("N").Substring(0, 8) + "\ntype " + create + "UserAgeInputField 20\nclick " + create + "OKButton\n" +
+                "until Text_content  text \"欢迎新玩家\n");
         }
         finally
         {
@@ -45,12 +46,12 @@ public class LobbyTests
         using (RemoteClient player = Player(out lobby))
         {
             string rank = "_GUIManager/RootCanvas/RankUINew/";
-            string list = player.Run("click " + Lobby + "BtnLists/Btn_Rank\nwait 1.5\ntree\n");
-            string card = player.Run("click " + rank + "Comp_Scroll/ListView/0\nwait 1\ntree\n");
+            string list = player.Run("click " + Lobby + "BtnLists/Btn_Rank\nuntil NameBg\n");
+            string first = Regex.Match(list, "NameBg\\s+Text  text \"([^\"]+)\"").Groups[1].Value;
+            string card = player.Run("click " + rank + "Comp_Scroll/ListView/0\nuntil Name  text \"" + first + "\"\n");
 
             Assert.Contains("Text_content  text \"欢迎新玩家", lobby);
             Assert.True(Regex.Matches(list, "NameBg").Count >= 2);
-            string first = Regex.Match(list, "NameBg\\s+Text  text \"([^\"]+)\"").Groups[1].Value;
             Assert.Contains("RoleInformationUI", card);
             Assert.Contains("Name  text \"" + first + "\"", card.Substring(card.IndexOf("RoleInformationUI")));
         }
@@ -66,24 +67,39 @@ public class LobbyTests
         string lobby;
         using (RemoteClient player = Player(out lobby))
         {
-            string shop = "click " + Lobby + "BtnLists/Btn_Shop\nwait 1\ntree\nclick " + Lobby + "BuyDiamondUI/CloseBtn\nwait 1\n";
+            string shop = "click " + Lobby + "BtnLists/Btn_Shop\ntree\nclick " + Lobby + "BuyDiamondUI/CloseBtn\n";
             string before = player.Run(shop);
-            string draw = player.Run("click " + Lobby + "Head_UI/Rests/Btn_dial\nwait 1\ntree\n" +
-                "click " + Lobby + "LotteryUI/startOne\nwait 2\ntree\n" +
-                "click " + Lobby + "LotteryUI/tanChuang/sure\nclick " + Lobby + "LotteryUI/closeBtn\nwait 1\n");
+            string draw = player.Run("click " + Lobby + "Head_UI/Rests/Btn_dial\ntree\n" +
+                "click " + Lobby + "LotteryUI/startOne\ntree\n" +
+                "click " + Lobby + "LotteryUI/tanChuang/sure\nclick " + Lobby + "LotteryUI/closeBtn\n");
             string after = player.Run(shop);
+            // The next draw is paid: it takes the five diamonds the lottery tells of, and gives five if they are its prize.
+            string paid = player.Run("click " + Lobby + "Head_UI/Rests/Btn_dial\nclick " + Lobby + "LotteryUI/startOne\ntree\n" +
+                "click " + Lobby + "LotteryUI/tanChuang/sure\nclick " + Lobby + "LotteryUI/closeBtn\n");
+            string last = player.Run(shop);
 
             Assert.Contains("freeText  text \"免费\"", draw);
-            Assert.NotEmpty(Regex.Match(draw, "tenReward[\\s\\S]*?rewardName  text \"([^\"]+)\"").Groups[1].Value);
+            Assert.NotEmpty(Prize(draw));
             Assert.True(Holdings(after) > Holdings(before));
+            Assert.Equal(Diamonds(after) - 5 + (Prize(paid) == "钻石" ? 5 : 0), Diamonds(last));
         }
     }
 
     /// <summary>The lobby's diamonds and the counts of the bag's cells on a shop screen.</summary>
     static int Holdings(string screen)
     {
-        return int.Parse(Regex.Match(screen, "Text_jewelNum  text \"(\\d+)\"").Groups[1].Value) +
-            Regex.Matches(screen, "\n\\s+Num  text \"(\\d+)\"").Sum(m => int.Parse(m.Groups[1].Value));
+        return Diamonds(screen) + Regex.Matches(screen, "\n\\s+Num  text \"(\\d+)\"").Sum(m => int.Parse(m.Groups[1].Value));
+    }
+
+    static int Diamonds(string screen)
+    {
+        return int.Parse(Regex.Match(screen, "Text_jewelNum  text \"(\\d+)\"").Groups[1].Value);
+    }
+
+    /// <summary>The name of the first prize on a lottery screen.</summary>
+    static string Prize(string screen)
+    {
+        return Regex.Match(screen, "tenReward[\\s\\S]*?rewardName  text \"([^\"]+)\"").Groups[1].Value;
     }
 
     /// <summary>
@@ -95,11 +111,12 @@ public class LobbyTests
     {
         Client.EnterLobby();
         string card = Lobby + "MyInformationUI/HuaDong/View/Content/";
-        string album = "click " + Lobby + "PhotoMenuUI/VerticalLayout/Comp_Btn/Btn_AlbumAction\nwait 3\n";
-        string output = Client.Run("click " + Lobby + "Head_UI/Head\nwait 2\n" +
-            "click \"" + card + "Photo/HeadPhotos/Cmp_Item(Clone)/Comp_add\"\nwait 2\n" + album +
-            "click " + card + "ziliao/HeadImage/HeadPicShow_C\nwait 2\n" + album + "tree\n" +
-            "click " + Lobby + "MyInformationUI/Buttons/CloseBtn\nwait 1\n");
+        string album = "click " + Lobby + "PhotoMenuUI/VerticalLayout/Comp_Btn/Btn_AlbumAction\n";
+        string output = Client.Run("click " + Lobby + "Head_UI/Head\n" +
+            "click \"" + card + "Photo/HeadPhotos/Cmp_Item(Clone)/Comp_add\"\n" + album + "until Comp_photo\n" +
+            "click " + card + "ziliao/HeadImage/HeadPicShow_C\n" + album);
+        Client.Until(() => !string.IsNullOrEmpty(DataPool.Instance.localPlayer.portrait));
+        Client.Run("click " + Lobby + "MyInformationUI/Buttons/CloseBtn\n");
 
         Assert.Contains("Comp_photo", output);
         Assert.NotEmpty(DataPool.Instance.myPhotos[0].URL);

@@ -10,8 +10,8 @@ using Xunit;
 public class LoginTests
 {
     const string Root = "_GUIManager/RootCanvas/";
-    const string Start = "wait 3\nclick UserGreenMent(Clone)/Panel/bg/Btn_Receive\nwait 1\n" +
-        "click " + Root + "SelectionPlatformUI/Comp_btns/PlayerBtn\nwait 2\n";
+    const string Start = "click UserGreenMent(Clone)/Panel/bg/Btn_Receive\n" +
+        "click " + Root + "SelectionPlatformUI/Comp_btns/PlayerBtn\n";
 
     /// <summary>
     /// Going back from the account login to the visitor replaces the login connection; the closed
@@ -22,8 +22,8 @@ public class LoginTests
     {
         using (RemoteClient player = new RemoteClient())
         {
-            string screen = player.Run(Start + "click " + Root + "PlayerLoginUI/BGImage/Ima_Guanbi\nwait 1\n" +
-                "click " + Root + "SelectionPlatformUI/Comp_btns/VisitorBtn\nwait 1\ntree\n");
+            string screen = player.Run(Start + "click " + Root + "PlayerLoginUI/BGImage/Ima_Guanbi\n" +
+                "click " + Root + "SelectionPlatformUI/Comp_btns/VisitorBtn\nuntil CreateCharacterUI\n");
 
             Assert.Contains("CreateCharacterUI", screen);
             Assert.DoesNotContain("服务器连接失败，请重试", screen);
@@ -36,13 +36,13 @@ public class LoginTests
         using (RemoteClient player = new RemoteClient())
         {
             string role = "Role" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
-            player.Run(Start + "click " + Root + "PlayerLoginUI/RegisterButton\nwait 1\n" +
+            player.Run(Start + "click " + Root + "PlayerLoginUI/RegisterButton\n" +
                 "type " + Root + "PlayerRegisterUI/UserNameInputField a" + role + "\n" +
                 "type " + Root + "PlayerRegisterUI/PasswordInputField secret\n" +
-                "click " + Root + "PlayerRegisterUI/RegisterButton\nwait 3\n");
+                "click " + Root + "PlayerRegisterUI/RegisterButton\n");
             string screen = player.Run("type " + Root + "CreateCharacterUI/UserNameInputField " + role + "\n" +
                 "click " + Root + "CreateCharacterUI/genderGroup/Girl\n" +
-                "click " + Root + "CreateCharacterUI/OKButton\nwait 3\ntree\n");
+                "click " + Root + "CreateCharacterUI/OKButton\nuntil TextName  text \"" + role + "\"\n");
 
             Assert.Contains("TextName  text \"" + role + "\"", screen);
             lock (GameServer.GameState.Lock)
@@ -66,8 +66,8 @@ public class LoginTests
         {
             twelveOpen = GameServer.GameState.rooms.Values.Any(r => r.type == protocol.v2.CreateTeamType.ARENA_TWELVE && r.round == null);
         }
-        string join = twelveOpen ? "click " + Root + "MainUINew/GameMoShi/Btn_six\nwait 1\nclick " + Root + "MainUINew/GameMoShi/Btn_six\nwait 2\n"
-            : "click " + Root + "MainUINew/GameMoShi/Btn_Twelve\nwait 2\n";
+        string join = (twelveOpen ? "click " + Root + "MainUINew/GameMoShi/Btn_six\nclick " + Root + "MainUINew/GameMoShi/Btn_six\n"
+            : "click " + Root + "MainUINew/GameMoShi/Btn_Twelve\n") + "until 房:\n";
         string name;
         using (RemoteClient reported = new RemoteClient())
         using (RemoteClient first = new RemoteClient())
@@ -75,10 +75,10 @@ public class LoginTests
         {
             Task.WaitAll(Task.Run(() => reported.Register()), Task.Run(() => first.Register()), Task.Run(() => second.Register()));
             reported.Run(join);
-            string report = join + "click " + Root + "RoomUI/listView/Comp_gridLeft/Comp_itemLeft(Clone)\nwait 1\n" +
-                "click " + Root + "RoomUI/NotesIdentity2UI/But_Lists/But_Inform\nwait 1\n" +
+            string report = join + "click " + Root + "RoomUI/listView/Comp_gridLeft/Comp_itemLeft(Clone)\n" +
+                "click " + Root + "RoomUI/NotesIdentity2UI/But_Lists/But_Inform\n" +
                 "click " + Root + "RoomUI/InformFriendUI/InformFriend/Tog_reason1\n" +
-                "click " + Root + "RoomUI/InformFriendUI/Btn_Lists/But_OK\nwait 1\n";
+                "click " + Root + "RoomUI/InformFriendUI/Btn_Lists/But_OK\nuntil 您已举报玩家\n";
             Task.WaitAll(Task.Run(() => first.Run(report)), Task.Run(() => second.Run(report)));
             name = reported.Name;
         }
@@ -86,10 +86,10 @@ public class LoginTests
         {
             string screen = again.Run(Start + "type " + Root + "PlayerLoginUI/UserNameInputField " + name + "\n" +
                 "type " + Root + "PlayerLoginUI/PasswordInputField secret\n" +
-                "click " + Root + "PlayerLoginUI/LoginBtn\nwait 3\ntree\n" +
-                "click MessageBox(Clone)/OkButton\nwait 1\n" +
+                "click " + Root + "PlayerLoginUI/LoginBtn\ntree\n" +
+                "click MessageBox(Clone)/OkButton\n" +
                 "type " + Root + "LoginByPlatformUI/ComPlainUI/CauseInputField NotMe\n" +
-                "click " + Root + "LoginByPlatformUI/ComPlainUI/OkButton\nwait 1\ntree\n");
+                "click " + Root + "LoginByPlatformUI/ComPlainUI/OkButton\nuntil Text  text \"申诉已提交\"\n");
 
             Assert.Contains("举报", screen);
             Assert.Contains("Text  text \"申诉已提交\"", screen);

@@ -12,12 +12,12 @@ public class PlatformTests
     static string MakeRole(string name)
     {
         return "type " + Create + "UserNameInputField " + name + "\ntype " + Create + "UserAgeInputField 20\n" +
-            "click " + Create + "OKButton\nwait 2\ntree\n";
+            "click " + Create + "OKButton\nuntil TextName  text \"" + name + "\"\n";
     }
 
     const string Logout =
-        "click " + Lobby + "Head_UI/Rests/Btn_Setting\nwait 1\ntree\n" +
-        "click " + Lobby + "SystemSettingUI/Btn_Lists/Btn_LogoutAccount\nwait 2\ntree\n";
+        "click " + Lobby + "Head_UI/Rests/Btn_Setting\ntree\n" +
+        "click " + Lobby + "SystemSettingUI/Btn_Lists/Btn_LogoutAccount\ntree\n";
 
     /// <summary>
     /// With review mode switched off in the remote GameConfig, WeChat signs this device's user in, who
@@ -39,14 +39,14 @@ public class PlatformTests
             using (RemoteClient client = new RemoteClient())
             {
                 data = client.Data;
-                first = client.Run("wait 3\nclick UserGreenMent(Clone)/Panel/bg/Btn_Receive\nwait 1\n" +
-                    "click _GUIManager/RootCanvas/SelectionPlatformUI/Comp_btns/WeiXinBtn\nwait 2\n" + MakeRole(name + "w"));
+                first = client.Run("click UserGreenMent(Clone)/Panel/bg/Btn_Receive\n" +
+                    "click _GUIManager/RootCanvas/SelectionPlatformUI/Comp_btns/WeiXinBtn\n" + MakeRole(name + "w"));
             }
             using (RemoteClient client = new RemoteClient(data))
             {
                 string platforms = "_GUIManager/RootCanvas/LoginByPlatformUI/Comp_btns/";
-                second = client.Run("wait 3\ntree\n" + Logout + "click " + platforms + "QQBtn\nwait 2\n" + MakeRole(name + "q") +
-                    Logout + "click " + platforms + "ChannelBtn\nwait 2\n" + MakeRole(name + "c"));
+                second = client.Run("until TextName  text \"" + name + "w\"\n" + Logout + "click " + platforms + "QQBtn\n" + MakeRole(name + "q") +
+                    Logout + "click " + platforms + "ChannelBtn\n" + MakeRole(name + "c"));
             }
 
             Assert.Contains("Btn_Rank  button", first);
@@ -76,9 +76,9 @@ public class PlatformTests
         Client.EnterLobby();
         string shop = Lobby + "BuyDiamondUI/";
         // An unknown command answers with the usage line, which parts the screen before the tap from after it.
-        string[] output = Client.Run("click " + Lobby + "BtnLists/Btn_Shop\nwait 1\ntree\nmark\n" +
-            "click \"" + shop + "Comp_Window/Scroll View/Viewport/Content/Item(Clone)/Btn_Buy\"\nwait 1\ntree\n" +
-            "click MessageBox(Clone)/OkButton\nclick " + shop + "CloseBtn\nwait 1\nquit\n").Split("commands:");
+        string[] output = Client.Run("click " + Lobby + "BtnLists/Btn_Shop\ntree\nmark\n" +
+            "click \"" + shop + "Comp_Window/Scroll View/Viewport/Content/Item(Clone)/Btn_Buy\"\ntree\n" +
+            "click MessageBox(Clone)/OkButton\nclick " + shop + "CloseBtn\n").Split("commands:");
 
         Assert.DoesNotContain("LoadingIndicator", output[1]);
         Assert.Contains("text \"支付结果：-1\"", output[1]);

@@ -32,6 +32,7 @@ public sealed class RemoteClient : IDisposable
         start.WorkingDirectory = AppContext.BaseDirectory;
         start.RedirectStandardInput = true;
         start.RedirectStandardOutput = true;
+        start.RedirectStandardError = true;
         start.StandardOutputEncoding = Encoding.UTF8;
         start.UseShellExecute = false;
         start.Environment["CALVADOR_DATA"] = Data;
@@ -44,11 +45,44 @@ public sealed class RemoteClient : IDisposable
                 Monitor.PulseAll(output);
             }
         };
+        process.ErrorDataReceived += (sender, e) =>
+        {
+            lock (errors)
+                errors.Append(e.Data).Append('\n');
+        };
         process.BeginOutputReadLine();
+        process.BeginErrorReadLine();
     }
 
-    /// <summary>Runs console commands on this client and returns what its screen printed meanwhile.</summary>
+    readonly StringBuilder errors = new StringBuilder();
+
+    /// <summary>What it logged as warnings, errors and exceptions so far.</summary>
+    public string Errors
+    {
+        get
+        {
+            lock (errors)
+                return errors.ToString();
+        }
+    }
+
+    /// <summary>
+    /// Runs console commands on this client, each step waiting for what it needs (<see cref="Client.Steps"/>),
+    /// and returns what its screen printed meanwhile.
+    /// </summary>
     public string Run(string script)
+    {
+        return Client.Steps(script, RunAsIs);
+    }
+
+    /// <summary>Runs the console line until done holds of what it printed, up to a minute (<see cref="Client.Await"/>).</summary>
+    public string Await(string line, Func<string, bool> done)
+    {
+        return Client.Await(RunAsIs, line, done);
+    }
+
+    /// <summary>Runs console commands on this client as they are and returns what its screen printed meanwhile.</summary>
+    public string RunAsIs(string script)
     {
         process.StandardInput.Write(script.TrimEnd('\n') + "\n" + Sync + "\n");
         process.StandardInput.Flush();
@@ -71,8 +105,7 @@ public sealed class RemoteClient : IDisposable
     public string Register()
     {
         Name = "r" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        string script = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "register-login.txt")).Replace("alice", Name);
-        return Run(script.Replace("\nquit", "\n"));
+        return Run(Client.RegisterLogin(Name));
     }
 
     public void Dispose()

@@ -28,7 +28,7 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
             room = Task.Run(() =>
             {
                 B.Register();
-                string screen = B.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nwait 1\nclick " + Lobby + "Create_Room/btnCreate\nwait 2\ntree\n");
+                string screen = B.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nclick " + Lobby + "Create_Room/btnCreate\nuntil 房:\n");
                 return Regex.Match(screen, "房:(\\d+)").Groups[1].Value;
             });
         }
@@ -63,15 +63,16 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
     static string CreateRoom()
     {
         Client.EnterLobby();
-        return Client.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nwait 1\nclick " + Lobby + "Create_Room/btnCreate\nwait 2\ntree\n");
+        return Client.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nclick " + Lobby + "Create_Room/btnCreate\nuntil 号房间\n");
     }
 
     static void BackToLobby()
     {
-        Client.Run("click " + Lobby + "Create_Room/Btn_guanbi\n");
+        // The create dialog, where a test left it open.
+        Client.RunAsIs("click " + Lobby + "Create_Room/Btn_guanbi\n");
         GameBackend.RequestExitRoom();
         GameMode.ChangeGameMode<LobbyMode>();
-        AssertInLobby(Client.Run("wait 1\ntree\n"));
+        AssertInLobby(Client.Run("until MainUINew\n"));
     }
 
     static void AssertInLobby(string screen)
@@ -84,7 +85,7 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
     string EnterByNumber()
     {
         Client.EnterLobby();
-        return Client.Run("type " + Lobby + "Head_UI/Room/Input_Room_Number " + master.Id + "\nclick " + Lobby + "Head_UI/Room/btn_EnterInto\nwait 1\ntree\n");
+        return Client.Run("type " + Lobby + "Head_UI/Room/Input_Room_Number " + master.Id + "\nclick " + Lobby + "Head_UI/Room/btn_EnterInto\nuntil " + NameLabel(master.B.Name) + "\n");
     }
 
     // A seat's name label: names longer than four characters are cut to four and "..".
@@ -124,8 +125,8 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
     public void APasswordShorterThanFourDigitsIsRefused()
     {
         Client.EnterLobby();
-        string screen = Client.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nwait 1\nclick " + Lobby + "Create_Room/btnSwitch\n"
-            + "type " + Lobby + "Create_Room/inputVirtual 12\nclick " + Lobby + "Create_Room/btnCreate\nwait 1\ntree\n");
+        string screen = Client.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nclick " + Lobby + "Create_Room/btnSwitch\n"
+            + "type " + Lobby + "Create_Room/inputVirtual 12\nclick " + Lobby + "Create_Room/btnCreate\nuntil 房间密码必须为4个数字!\n");
 
         Assert.Contains("房间密码必须为4个数字!", screen);
         Assert.IsNotType<RoomMode>(GameMode.currentMode);
@@ -148,19 +149,19 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
     {
         EnterByNumber();
         int seat = MySeat();
-        string seen = Seat(master.B.Run("wait 1\ntree\n"), seat);
+        string seen = Seat(master.B.Await("tree", screen => Seat(screen, seat).Contains(NameLabel(Client.Name))), seat);
         Assert.Contains(NameLabel(Client.Name), seen);
         Assert.DoesNotContain("imgIdle", seen);
 
         BackToLobby();
-        Assert.Contains("imgIdle", Seat(master.B.Run("wait 1\ntree\n"), seat));
+        Assert.Contains("imgIdle", Seat(master.B.Await("tree", screen => Seat(screen, seat).Contains("imgIdle")), seat));
     }
 
     [Fact]
     public void QuickJoinShowsARoomOfTheButtonsSize()
     {
         Client.EnterLobby();
-        string screen = Client.Run("click " + Lobby + "GameMoShi/Btn_Twelve\nwait 2\ntree\n");
+        string screen = Client.Run("click " + Lobby + "GameMoShi/Btn_Twelve\nuntil 12人屠边\n");
 
         Assert.Contains("12人屠边,狼X4,民X4,预言家,女巫,猎人,白痴", screen);
         Assert.Equal(protocol.v2.CreateTeamType.ARENA_TWELVE, SeatedRoom().type);
@@ -171,12 +172,12 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
     public void TheMasterStartsTheCountdownAndLeavingGoesBackToTheLobby()
     {
         CreateRoom();
-        // The leave button unlocks five seconds after the room screen opened; the round begins three
-        // seconds after the start.
-        string screen = Client.Run("wait 4\nclick " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 1\ntree\n");
+        // The leave button unlocks five seconds after the room screen opened (its countdown then ends);
+        // the round begins three seconds after the start.
+        string screen = Client.Run("until Btn_leave  button  text \"\"\nclick " + Room + "Comp_waitingbuttonUI/Btn_ready\nuntil 房主请在20秒内开始游戏！\n");
         Assert.Contains("房主请在20秒内开始游戏！", screen);
 
-        screen = Client.Run("click " + Room + "Comp_topUI/Btn_leave\nwait 1\ntree\n");
+        screen = Client.Run("click " + Room + "Comp_topUI/Btn_leave\nuntil MainUINew\n");
         Assert.Null(SeatedRoom());
         Assert.IsType<LobbyMode>(GameMode.currentMode);
         AssertInLobby(screen);
@@ -186,10 +187,10 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
     public void APlayerGetsReadyInAnotherMastersRoom()
     {
         EnterByNumber();
-        string screen = Client.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 1\ntree\n");
+        string screen = Client.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\nuntil Btn_cancelReady  text \"取消准备\"\n");
 
         Assert.Contains("Btn_cancelReady  text \"取消准备\"", screen);
-        Assert.Contains("Comp_reday", Seat(master.B.Run("wait 1\ntree\n"), MySeat()));
+        Assert.Contains("Comp_reday", Seat(master.B.Await("tree", screen => Seat(screen, MySeat()).Contains("Comp_reday")), MySeat()));
         BackToLobby();
     }
 
@@ -197,11 +198,11 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
     public void TheMastersCardOfAPlayerKicksIt()
     {
         EnterByNumber();
-        string screen = master.B.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#" + MySeat() + "\nwait 1\n"
-            + "click " + Room + "NotesIdentity2UI/Comp_Window/Buttons/Btn_KickPlayer\nwait 1\ntree\n");
+        string screen = master.B.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#" + MySeat() + "\n"
+            + "click " + Room + "NotesIdentity2UI/Comp_Window/Buttons/Btn_KickPlayer\nuntil 玩家已被踢出！\n");
 
         Assert.Contains("玩家已被踢出！", screen);
-        AssertInLobby(Client.Run("wait 1\ntree\n"));
+        AssertInLobby(Client.Run("until MainUINew\n"));
         Assert.IsType<LobbyMode>(GameMode.currentMode);
     }
 
@@ -209,10 +210,10 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
     public void ALineTypedInTheRoomShowsInEveryonesHistory()
     {
         EnterByNumber();
-        string screen = Client.Run("click " + Room + "btnKeyBoard\ntype " + Room + "inputKeyBoard hello room\nwait 1\ntree\n");
+        string screen = Client.Run("click " + Room + "btnKeyBoard\ntype " + Room + "inputKeyBoard hello room\nuntil " + Client.Name + ": hello room\n");
 
         Assert.Contains(Client.Name + ": hello room", screen);
-        Assert.Contains(Client.Name + ": hello room", master.B.Run("wait 1\ntree\n"));
+        Assert.Contains(Client.Name + ": hello room", master.B.Run("until " + Client.Name + ": hello room\n"));
         BackToLobby();
     }
 }

@@ -51,17 +51,18 @@ public class RoundTests : IClassFixture<RoundMasters>
     }
 
     /// <summary>
-    /// Plays a round in a room of the toggle's size; returns the chat of the client's room screen.
+    /// Plays a round in a room of the toggle's size; returns the chat of the client's room screen. With
+    /// restart, the master restarts during the grab, before the jobs are dealt, and logs in again on the
+    /// same device into the running room.
     /// </summary>
-    string PlayRound(RemoteClient master, string button, int seats)
+    string PlayRound(RemoteClient master, string button, int seats, bool restart = false)
     {
         Client.EnterLobby();
         // The six-seat button shows the beginner's guide once; closed, the button quick-joins.
-        string join = "click " + Lobby + "GameMoShi/" + button + "\nwait 0.5\nclick " + Lobby + "GreenhandUI/Ima_One/But_SkipOne\n"
-            + "click " + Lobby + "GameMoShi/" + button + "\nwait 1.5\n";
-        string screen = master.Run(join + "tree\n");
+        string join = button == "Btn_six" ? "click " + Lobby + "GameMoShi/" + button + "\nclick " + Lobby + "GreenhandUI/Ima_One/But_SkipOne\n" : "";
+        string screen = master.Run(join + "click " + Lobby + "GameMoShi/" + button + "\nuntil 房:\n");
         int roomId = int.Parse(Regex.Match(screen, "房:(\\d+)").Groups[1].Value);
-        Client.Run("type " + Lobby + "Head_UI/Room/Input_Room_Number " + roomId + "\nclick " + Lobby + "Head_UI/Room/btn_EnterInto\nwait 1\n");
+        Client.Run("type " + Lobby + "Head_UI/Room/Input_Room_Number " + roomId + "\nclick " + Lobby + "Head_UI/Room/btn_EnterInto\nuntil 房:" + roomId + "\n");
         lock (GameServer.GameState.Lock)
         {
             GameServer.Room room = GameServer.GameState.rooms[roomId];
@@ -82,21 +83,39 @@ public class RoundTests : IClassFixture<RoundMasters>
         GameServer.Rounds.SecondMs = 500;
         try
         {
-            Client.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\nwait 0.5\n");
+            // The master starts once its screen shows the client ready.
+            Client.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\n");
+            master.Await("tree", seen => seen.Contains("Comp_reday"));
             master.Run("click " + Room + "Comp_waitingbuttonUI/Btn_ready\n");
-            bool masterLeft = false;
-            DateTime end = DateTime.UtcNow.AddSeconds(90);
+            bool masterLeft = false, restarted = false;
+            DateTime end = DateTime.UtcNow.AddSeconds(180);
             while (!screen.Contains("恭喜") && DateTime.UtcNow < end)
             {
-                screen = Client.Run("wait 0.1\ntree\n");
+                screen = Client.RunAsIs("wait 0.1\ntree\n");
                 refused |= screen.Contains("资源不足!");
                 string tips = Regex.Matches(screen, "Lbl_chatTips  text \"([^\"]*)\"").Select(m => m.Groups[1].Value).LastOrDefault() ?? "";
                 if (tips == "抢身份环节" && screen.Contains("QiangShenFenUI"))
                 {
-                    Client.Run("click " + Room + "QiangShenFenUI/Comp_QiangShenFen/Item(Clone)#1\nwait 0.2\n");
+                    if (restart && !restarted)
+                    {
+                        // The grab's seconds are long while the master is away and back.
+                        restarted = true;
+                        GameServer.Rounds.SecondMs = 10000;
+                        string name = master.Name;
+                        master.Dispose();
+                        master = new RemoteClient(master.Data);
+                        master.Run("click _GUIManager/RootCanvas/SelectionPlatformUI/Comp_btns/PlayerBtn\n" +
+                            "type _GUIManager/RootCanvas/PlayerLoginUI/UserNameInputField " + name + "\n" +
+                            "type _GUIManager/RootCanvas/PlayerLoginUI/PasswordInputField secret\n" +
+                            "click _GUIManager/RootCanvas/PlayerLoginUI/LoginBtn\nuntil 房:" + roomId + "\n");
+                        GameServer.Rounds.SecondMs = 500;
+                    }
+                    Client.RunAsIs("click " + Room + "QiangShenFenUI/Comp_QiangShenFen/Item(Clone)#1\nwait 0.2\n");
                 }
                 else if (!masterLeft && screen.Contains("你的职业是"))
                 {
+                    if (restarted)
+                        Assert.DoesNotContain("NullReferenceException", master.Errors);
                     // The master leaves the round to the others: an absent player from now on.
                     master.Dispose();
                     masterLeft = true;
@@ -105,20 +124,20 @@ public class RoundTests : IClassFixture<RoundMasters>
                 else if (tips == "狼人请执行动作" || tips == "预言家请执行动作" || tips.StartsWith("放逐") && tips.Contains("投票"))
                 {
                     // A kill takes the last click, a check or a vote the first.
-                    Client.Run(string.Concat(Enumerable.Range(1, seats).Where(s => s != mySeat).Select(s => "click " + Head(s, seats) + "\n")) + "wait 0.2\n");
+                    Client.RunAsIs(string.Concat(Enumerable.Range(1, seats).Where(s => s != mySeat).Select(s => "click " + Head(s, seats) + "\n")) + "wait 0.2\n");
                 }
                 else if (tips == "警长点击玩家头像,选择发言顺序")
                 {
                     // The sheriff: the next seat speaks first, or the one before.
-                    Client.Run("click " + Head(mySeat % seats + 1, seats) + "\nclick " + Head((mySeat + seats - 2) % seats + 1, seats) + "\nwait 0.2\n");
+                    Client.RunAsIs("click " + Head(mySeat % seats + 1, seats) + "\nclick " + Head((mySeat + seats - 2) % seats + 1, seats) + "\nwait 0.2\n");
                 }
                 else if (screen.Contains("Btn_Campaign"))
                 {
-                    Client.Run("click " + Room + "Comp_inTheGameButton/Btn_Campaign\n");
+                    Client.RunAsIs("click " + Room + "Comp_inTheGameButton/Btn_Campaign\n");
                 }
                 else if (screen.Contains("Btn_EndSpeak"))
                 {
-                    Client.Run("click " + Room + "Comp_inTheGameButton/Btn_EndSpeak\n");
+                    Client.RunAsIs("click " + Room + "Comp_inTheGameButton/Btn_EndSpeak\n");
                 }
             }
             // The chat of the room screen open last.
@@ -131,7 +150,7 @@ public class RoundTests : IClassFixture<RoundMasters>
             {
                 Assert.True(refused);
             }
-            Assert.Contains("SettlementUI", Client.Run("wait 0.5\ntree\n"));
+            Assert.Contains("SettlementUI", Client.Run("until SettlementUI\n"));
         }
         finally
         {
@@ -139,15 +158,16 @@ public class RoundTests : IClassFixture<RoundMasters>
             // The room closes once the client leaves it, so no later quick join lands in it.
             GameBackend.RequestExitRoom();
             GameMode.ChangeGameMode<LobbyMode>();
-            Client.Run("wait 0.5\n");
+            Client.Run("until MainUINew\n");
         }
         return chat;
     }
 
+    /// <summary>The master restarts during the grab and is back in the room.</summary>
     [Fact]
     public void ASixSeatRoundRunsFromTheGrabToTheSettlement()
     {
-        string chat = PlayRound(fixture.masters[0], "Btn_six", 6);
+        string chat = PlayRound(fixture.masters[0], "Btn_six", 6, true);
 
         Assert.Matches("\\d号死亡", chat);
         Assert.Contains("放逐投票", chat);

@@ -1,4 +1,4 @@
-using System.Text;
+using System.Linq;
 using Xunit;
 
 [Collection("Client")]
@@ -10,9 +10,9 @@ public class ShopTests
 
     /// <summary>Sends a flower to oneself from the own profile, as the gift button there does.</summary>
     const string SendFlower =
-        "click " + Lobby + "BtnLists/Btn_MyInformationUI\nwait 1\n" +
-        "click " + Gift + "BtnGiveGift\nwait 1\n" +
-        "click " + Lobby + "GiveGift/BG/Gift/ListView/grid/gift0\nwait 1\n" +
+        "click " + Lobby + "BtnLists/Btn_MyInformationUI\n" +
+        "click " + Gift + "BtnGiveGift\n" +
+        "click " + Lobby + "GiveGift/BG/Gift/ListView/grid/gift0\n" +
         "click " + Lobby + "GiveGift/ImageBG\n";
 
     /// <summary>
@@ -23,10 +23,10 @@ public class ShopTests
     {
         Client.EnterLobby();
         string output = Client.Run(
-            "click " + Lobby + "BtnLists/Btn_Shop\nwait 1\n" +
+            "click " + Lobby + "BtnLists/Btn_Shop\n" +
             "click \"" + Shop + "Comp_Window/Scroll View prop/Viewport/Content/Item_prpo(Clone)\"\n" +
-            "click " + Shop + "Hint/Btn_OK\nwait 1\ntree\n" +
-            "click " + Shop + "CloseBtn\nwait 1\nquit\n");
+            "click " + Shop + "Hint/Btn_OK\nuntil text \"购买成功\"\n" +
+            "click " + Shop + "CloseBtn\n");
 
         Assert.Contains("Text_Name  text \"双倍经验卡(1天)\"", output);
         Assert.Contains("text \"购买成功\"", output);
@@ -40,10 +40,10 @@ public class ShopTests
     public void TheSecondRowIsReachedByTheNumberTreePrints()
     {
         Client.EnterLobby();
-        string rows = Client.Run("click " + Lobby + "BtnLists/Btn_Shop\nwait 1\ntree\n");
+        string rows = Client.Run("click " + Lobby + "BtnLists/Btn_Shop\nuntil Item_prpo(Clone)#2\n");
         string output = Client.Run(
             "click \"" + Shop + "Comp_Window/Scroll View prop/Viewport/Content/Item_prpo(Clone)#2\"\ntree\n" +
-            "click " + Shop + "Hint/Btn_Close\nclick " + Shop + "CloseBtn\nwait 1\nquit\n");
+            "click " + Shop + "Hint/Btn_Close\nclick " + Shop + "CloseBtn\n");
 
         Assert.Contains("Item_prpo(Clone)#2", rows);
         Assert.Contains("Text_TimeLimit  text \"经验保护卡(1次)\"", output);
@@ -58,22 +58,29 @@ public class ShopTests
     {
         Client.EnterLobby();
         string name = "r" + Client.Name;
-        StringBuilder script = new StringBuilder("click " + Lobby + "BtnLists/Btn_Shop\nwait 1\n");
-        for (int i = 0; i < 8; i++)
+        string cell = "click \"" + Shop + "Comp_Window/Scroll View bag/Viewport/Content/Item_Bag(Clone)\"\n";
+        Client.Run("click " + Lobby + "BtnLists/Btn_Shop\n");
+        for (int i = 0; i < 8 && BagDataManager.Instance.mBagData[0].configItemId != (int)ENUM_PropID.HighRename; i++)
         {
-            script.Append("click \"" + Shop + "Comp_Window/Scroll View bag/Viewport/Content/Item_Bag(Clone)\"\n");
-            script.Append("click " + Shop + "Hint/Btn_OK\nwait 0.5\n");
+            string held = Bag();
+            Client.Run(cell + "click " + Shop + "Hint/Btn_OK\n");
+            Client.Until(() => Bag() != held);
         }
-        script.Append("type " + Shop + "ChangeName/newName/InputField " + name + "\n");
-        script.Append("click " + Shop + "ChangeName/Btn_OK\nwait 1\ntree\n");
-        script.Append("click " + Shop + "CloseBtn\nwait 1\nquit\n");
-        string output = Client.Run(script.ToString());
+        string output = Client.Run(cell + "type " + Shop + "ChangeName/newName/InputField " + name + "\n" +
+            "click " + Shop + "ChangeName/Btn_OK\nuntil TextName  text \"" + name + "\"\n" +
+            "click " + Shop + "CloseBtn\n");
         // The other tests know the role by its first name: the profile's rename request sets it back.
         GameBackend.RequestChangeName(Client.Name);
-        Client.Run("wait 1\nquit\n");
+        Client.Until(() => DataPool.Instance.localPlayer.name == Client.Name);
 
         Assert.Contains("text \"使用成功\"", output);
         Assert.Contains("TextName  text \"" + name + "\"", output);
+    }
+
+    /// <summary>The bag's entries and their counts.</summary>
+    static string Bag()
+    {
+        return string.Join(",", BagDataManager.Instance.mBagData.Select(item => item.id + "x" + item.changeNum));
     }
 
     /// <summary>
@@ -84,9 +91,9 @@ public class ShopTests
     {
         Client.EnterLobby();
         string output = Client.Run(SendFlower +
-            "click " + Gift + "BtnGiftDetails\nwait 1\ntree\n" +
+            "click " + Gift + "BtnGiftDetails\nuntil giftName  text \"鲜花x1\"\n" +
             "click " + Lobby + "GiftDetailView/CloseBtn\n" +
-            "click " + Lobby + "MyInformationUI/Buttons/CloseBtn\nwait 1\nquit\n");
+            "click " + Lobby + "MyInformationUI/Buttons/CloseBtn\n");
 
         Assert.Contains("giftName  text \"鲜花x1\"", output);
         Assert.DoesNotContain("Charm  text \"0\"", output);
@@ -100,11 +107,11 @@ public class ShopTests
     {
         Client.EnterLobby();
         string output = Client.Run(
-            "click " + Lobby + "Head_UI/Rests/Btn_Setting\nwait 1\n" +
-            "click " + Lobby + "SystemSettingUI/Btn_Lists/But_QianDao\nwait 1\n" +
-            "click \"" + Lobby + "QianDaoUI/Ima_tianshu/Item(Clone)/zhuangtai/Btn_qiandao\"\nwait 0.7\ntree\n" +
+            "click " + Lobby + "Head_UI/Rests/Btn_Setting\n" +
+            "click " + Lobby + "SystemSettingUI/Btn_Lists/But_QianDao\n" +
+            "click \"" + Lobby + "QianDaoUI/Ima_tianshu/Item(Clone)/zhuangtai/Btn_qiandao\"\nuntil text \"钻石X10\"\n" +
             "click " + Lobby + "QianDaoUI/Ima_Guanbi\n" +
-            "click " + Lobby + "SystemSettingUI/Btn_Close\nwait 1\nquit\n");
+            "click " + Lobby + "SystemSettingUI/Btn_Close\n");
 
         Assert.Contains("text \"钻石X10\"", output);
     }
@@ -117,11 +124,11 @@ public class ShopTests
     {
         Client.EnterLobby();
         string output = Client.Run(SendFlower +
-            "click " + Lobby + "MyInformationUI/Buttons/CloseBtn\nwait 1\n" +
-            "click " + Lobby + "BtnLists/Btn_Talk\nwait 1\n" +
-            "click _GUIManager/RootCanvas/TaskUI/taskWindow/everydayTaskWindow/Content/0/getBtn\nwait 1\ntree\n" +
+            "click " + Lobby + "MyInformationUI/Buttons/CloseBtn\n" +
+            "click " + Lobby + "BtnLists/Btn_Talk\n" +
+            "click _GUIManager/RootCanvas/TaskUI/taskWindow/everydayTaskWindow/Content/0/getBtn\nuntil text \"+2\\n鲜花\"\n" +
             "click _GUIManager/RootCanvas/TaskUI/ReceiveProp/confirm\n" +
-            "click _GUIManager/RootCanvas/TaskUI/bg/close\nwait 1\nquit\n");
+            "click _GUIManager/RootCanvas/TaskUI/bg/close\n");
 
         Assert.Contains("taskName  text \"赠送礼物\"", output);
         Assert.Contains("text \"+2\\n鲜花\"", output);

@@ -9,26 +9,29 @@ public class SocialTests
     const string Lobby = "_GUIManager/RootCanvas/MainUINew/";
     const string Room = "_GUIManager/RootCanvas/RoomUI/";
     const string Talk = Room + "SocialUISystem/TalkDialogUI/panel/SendMessage";
+    // Leaving once the leave button's countdown has ended, back to the lobby.
+    const string Leave = "until Btn_leave  button  text \"\"\nclick " + Room + "Comp_topUI/Btn_leave\nuntil MainUINew\n";
 
     /// <summary>The local client creates a room, the others enter it by its number.</summary>
     static void CreateRoomAndEnter(params RemoteClient[] others)
     {
         Task registered = Task.WhenAll(System.Array.ConvertAll(others, other => Task.Run(() => other.Register())));
         Client.EnterLobby();
-        string screen = Client.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nwait 1\nclick " + Lobby + "Create_Room/btnCreate\nwait 1\ntree\n");
+        string screen = Client.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nclick " + Lobby + "Create_Room/btnCreate\nuntil 房:\n");
         string id = Regex.Match(screen, "房:(\\d+)").Groups[1].Value;
         registered.Wait();
         foreach (RemoteClient other in others)
         {
-            other.Run("type " + Lobby + "Head_UI/Room/Input_Room_Number " + id + "\nclick " + Lobby + "Head_UI/Room/btn_EnterInto\nwait 1\n");
+            other.Run("type " + Lobby + "Head_UI/Room/Input_Room_Number " + id + "\nclick " + Lobby + "Head_UI/Room/btn_EnterInto\nuntil 房:\n");
         }
     }
 
     /// <summary>The other asks the local client, seated first, from its card; the local client agrees.</summary>
     static void AskAndAccept(RemoteClient other)
     {
-        other.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#1\nwait 0.5\nclick " + Room + "NotesIdentity2UI/Comp_Window/Buttons/Btn_AddFriend\nwait 0.5\n");
-        Client.Run("wait 0.5\nclick MessageBox(Clone)/OkButton\nwait 0.5\n");
+        other.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#1\nclick " + Room + "NotesIdentity2UI/Comp_Window/Buttons/Btn_AddFriend\n");
+        Client.Run("click MessageBox(Clone)/OkButton\n");
+        Client.Until(() => DataPool.Instance.friendList.Exists(f => f.name == other.Name));
     }
 
     /// <summary>
@@ -44,10 +47,10 @@ public class SocialTests
             CreateRoomAndEnter(b, c);
             AskAndAccept(b);
             AskAndAccept(c);
-            string again = b.Run("click " + Room + "NotesIdentity2UI/Comp_Window/Buttons/Btn_AddFriend\nwait 0.5\ntree\n");
+            string again = b.Run("click " + Room + "NotesIdentity2UI/Comp_Window/Buttons/Btn_AddFriend\nuntil 对方已经是你好友，不需要重复添加\n");
             bool bothFriends = DataPool.Instance.friendList.Exists(f => f.name == b.Name) && DataPool.Instance.friendList.Exists(f => f.name == c.Name);
-            string deleted = Client.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#2\nwait 0.5\nclick " + Room + "NotesIdentity2UI/Ima_Head\nwait 1\n"
-                + "click " + Room + "RoleInformationUI/Buttons/DeleteFriendBtn\nwait 0.5\ntree\nclick " + Room + "Comp_topUI/Btn_leave\nwait 0.5\n");
+            string deleted = Client.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#2\nclick " + Room + "NotesIdentity2UI/Ima_Head\n"
+                + "click " + Room + "RoleInformationUI/Buttons/DeleteFriendBtn\nuntil 好友删除成功\n" + Leave);
 
             Assert.Contains("对方已经是你好友，不需要重复添加", again);
             Assert.True(bothFriends);
@@ -68,13 +71,13 @@ public class SocialTests
         {
             CreateRoomAndEnter(c);
             AskAndAccept(c);
-            c.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#1\nwait 0.5\nclick " + Room + "NotesIdentity2UI/Ima_Head\nwait 1\n"
-                + "click " + Room + "RoleInformationUI/Buttons/SendMessage\nwait 1\n");
-            string sent = Client.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#2\nwait 0.5\nclick " + Room + "NotesIdentity2UI/Ima_Head\nwait 1\n"
-                + "click " + Room + "RoleInformationUI/Buttons/SendMessage\nwait 1\nclick " + Talk + "/Button\ntype " + Talk + " hello\nclick " + Talk + "/Button\nwait 0.5\ntree\n");
-            string talk = c.Run("tree\nclick " + Room + "Comp_topUI/Btn_leave\nwait 1\n");
-            Client.Run("type " + Talk + " again\nclick " + Talk + "/Button\nclick " + Room + "Comp_topUI/Btn_leave\nwait 0.5\n");
-            string lobby = c.Run("wait 0.5\ntree\n");
+            c.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#1\nclick " + Room + "NotesIdentity2UI/Ima_Head\n"
+                + "click " + Room + "RoleInformationUI/Buttons/SendMessage\nuntil TalkDialogUI\n");
+            string sent = Client.Run("click " + Room + "listView/Comp_gridLeft/Comp_itemLeft(Clone)#2\nclick " + Room + "NotesIdentity2UI/Ima_Head\n"
+                + "click " + Room + "RoleInformationUI/Buttons/SendMessage\nclick " + Talk + "/Button\ntype " + Talk + " hello\nclick " + Talk + "/Button\nuntil right(Clone)\n");
+            string talk = c.Run("until text \"hello\"\n" + Leave);
+            Client.Run("type " + Talk + " again\nclick " + Talk + "/Button\n" + Leave);
+            string lobby = c.Await("tree", screen => Regex.IsMatch(screen, "Btn_Friend  button\n\\s+red\n"));
 
             Assert.Single(Regex.Matches(sent, "right\\(Clone\\)"));
             Assert.Matches("left\\(Clone\\)\n\\s+Text  text \"hello\"", talk);
@@ -91,14 +94,14 @@ public class SocialTests
     {
         Client.EnterLobby();
         string output = Client.Run(
-            "click " + Lobby + "Head_UI/Rests/Btn_Setting\nwait 1\n" +
+            "click " + Lobby + "Head_UI/Rests/Btn_Setting\n" +
             "click " + Lobby + "SystemSettingUI/Toggles/Comp_Music/Btn_Music_On\n" +
-            "click " + Lobby + "SystemSettingUI/Btn_Close\nwait 1\n" +
-            "click " + Lobby + "Head_UI/Rests/Btn_Setting\nwait 1\ntree\n");
+            "click " + Lobby + "SystemSettingUI/Btn_Close\n" +
+            "click " + Lobby + "Head_UI/Rests/Btn_Setting\nuntil Btn_Music_Off  button\n");
         int stored = PlayerPrefs.GetInt("BGSoundOnOff");
         Client.Run(
             "click " + Lobby + "SystemSettingUI/Toggles/Comp_Music/Btn_Music_Off\n" +
-            "click " + Lobby + "SystemSettingUI/Btn_Close\nwait 1\n");
+            "click " + Lobby + "SystemSettingUI/Btn_Close\n");
 
         Assert.Contains("Btn_Music_Off  button", output);
         Assert.Equal(1, stored);
@@ -113,12 +116,12 @@ public class SocialTests
     {
         Client.EnterLobby();
         string card = Lobby + "MyInformationUI/";
-        string rename = "click " + card + "HuaDong/View/Content/ziliao/Btn_ChangeName\nwait 1\n" +
+        string rename = "click " + card + "HuaDong/View/Content/ziliao/Btn_ChangeName\n" +
             "type " + Lobby + "ChangeNameUI/UserNameInputField {0}\n" +
-            "click " + Lobby + "ChangeNameUI/ChangeNameBtn\nwait 2\n";
+            "click " + Lobby + "ChangeNameUI/ChangeNameBtn\nuntil TextName  text \"{0}\"\n";
         string output = Client.Run(
-            "click " + Lobby + "Head_UI/Head\nwait 2\n" + string.Format(rename, Client.Name + "r") + "tree\n" +
-            string.Format(rename, Client.Name) + "click " + card + "Buttons/CloseBtn\nwait 1\n");
+            "click " + Lobby + "Head_UI/Head\n" + string.Format(rename, Client.Name + "r") +
+            string.Format(rename, Client.Name) + "click " + card + "Buttons/CloseBtn\n");
 
         Assert.Contains("Name  text \"" + Client.Name + "r\"", output);
         Assert.Contains("TextName  text \"" + Client.Name + "r\"", output);
