@@ -58,9 +58,9 @@ public class RoundTests : IClassFixture<RoundMasters>
     string PlayRound(RemoteClient master, string button, int seats, bool restart = false)
     {
         Client.EnterLobby();
-        // The six-seat button shows the beginner's guide once; closed, the button quick-joins.
-        string join = button == "Btn_six" ? "click " + Lobby + "GameMoShi/" + button + "\nclick " + Lobby + "GreenhandUI/Ima_One/But_SkipOne\n" : "";
-        string screen = master.Run(join + "click " + Lobby + "GameMoShi/" + button + "\nuntil 房:\n");
+        // The six-seat button shows the beginner's guide once, whose skip quick-joins.
+        string join = "click " + Lobby + "GameMoShi/" + button + "\n" + (button == "Btn_six" ? "click " + Lobby + "GreenhandUI/Ima_One/But_SkipOne\n" : "");
+        string screen = master.Run(join + "until 房:\n");
         int roomId = int.Parse(Regex.Match(screen, "房:(\\d+)").Groups[1].Value);
         Client.Run("type " + Lobby + "Head_UI/Room/Input_Room_Number " + roomId + "\nclick " + Lobby + "Head_UI/Room/btn_EnterInto\nuntil 房:" + roomId + "\n");
         lock (GameServer.GameState.Lock)
