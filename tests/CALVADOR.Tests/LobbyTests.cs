@@ -112,9 +112,9 @@ public class LobbyTests
         Client.EnterLobby();
         string card = Lobby + "MyInformationUI/HuaDong/View/Content/";
         string album = "click " + Lobby + "PhotoMenuUI/VerticalLayout/Comp_Btn/Btn_AlbumAction\n";
-        string output = Client.Run("click " + Lobby + "Head_UI/Head\nwait 2\n" +
-            "click \"" + card + "Photo/HeadPhotos/Cmp_Item(Clone)/Comp_add\"\nwait 2\n" + album + "until Comp_photo\n" +
-            "click " + card + "ziliao/HeadImage/HeadPicShow_C\nwait 2\n" + album);
+        string output = Client.Run("click " + Lobby + "Head_UI/Head\n" +
+            "click \"" + card + "Photo/HeadPhotos/Cmp_Item(Clone)/Comp_add\"\n" + album + "until Comp_photo\n" +
+            "click " + card + "ziliao/HeadImage/HeadPicShow_C\n" + album);
         Client.Until(() => !string.IsNullOrEmpty(DataPool.Instance.localPlayer.portrait));
         Client.Run("click " + Lobby + "MyInformationUI/Buttons/CloseBtn\n");
 

@@ -124,6 +124,8 @@ namespace CALVADOR
         {
             StreamingSceneManager.SceneLoading += OnSceneLoading;
             StreamingSceneManager.SceneLoaded += OnSceneLoaded;
+            // A scene loaded straight through SceneManager (LogonMode's "Empty") needs the receiver too.
+            UnityEngine.SceneManagement.SceneManager.sceneLoaded += (scene, mode) => RegisterPhotoReciver();
 
             RegisterPhotoReciver();
         }
