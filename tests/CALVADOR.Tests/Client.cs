@@ -134,7 +134,7 @@ public static class Client
 
     /// <summary>
     /// Runs a console script a line at a time through run, each step waiting, up to a minute, for what it
-    /// needs rather than for a fixed time: a click or a type waits until its object shows, and a frame more; a tree
+    /// needs rather than for a fixed time: a click or a type waits until its object shows, and three frames more; a tree
     /// before a click or a type waits until that object shows; "until TEXT" runs frames until the tree
     /// shows TEXT and prints that tree. Returns what the screen printed.
     /// </summary>
