@@ -80,6 +80,15 @@ public class AnnouncementUI : UIBase
         CALVADOR.GUIManager.Instance.PopUI();
     }
 
+    // The web view is a root object of its own, so it goes with the panel however the panel is closed.
+    void OnDestroy()
+    {
+        if (webViewObject != null)
+        {
+            Destroy(webViewObject.gameObject);
+        }
+    }
+
     public static void ShowUI()
     {
         CALVADOR.GUIManager.Instance.PushUI<AnnouncementUI>("AnnouncementUI", null);
