@@ -132,6 +132,7 @@ public class AssetBundleManager
             else
             {
                 bundle.ReleaseAll();
+                loadedCallback(false);
             }
 
         };
@@ -223,7 +224,7 @@ public class AssetBundleManager
     {
         // If another coroutine is already fetching this meta, skip the fetch and just wait below
         // until it finishes.
-        if (!loadingSet.Contains(bundleMeta))
+        if (!loadingSet.Contains(bundleMeta) && !bundleMeta.IsLoaded)
         {
             string relativePath = bundleMeta.DownloadRelativePath;
 
