@@ -139,7 +139,7 @@ public class AudioManager : MonoBehaviour
         //Create the source 
         var source = obj.AddComponent<AudioSource>();
         source.clip = clip;
-        source.volume = mAdioVolume;
+        source.volume = volume;
         source.spatialBlend = 0f;
         source.pitch = pitch;
         source.Play();
