@@ -136,7 +136,7 @@ public class BagDataManager
 
         if (type.Equals("双倍经验卡") || type.Equals("经验保护卡"))
         {
-            usedItem.Add(id, item.CdTime);
+            usedItem[id] = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalMilliseconds;
         }
         if (type.Equals("负分清零卡"))
         {
@@ -194,7 +194,7 @@ public class BagDataManager
     {
         foreach (ItemUseInf item in _data.itemUseInf)
         {
-            usedItem.Add(item.item_id, item.use_time);
+            usedItem[item.item_id] = item.use_time;
         }
         paixu();
     }
