@@ -214,6 +214,10 @@ public class BuyDiamondUI : UIBase
     void OnPayCountAnswer(List<PayTimesAnswerItem> _List)
     {
         mPayTimesItemList = _List;
+        foreach (Transform child in Content)
+        {
+            Destroy(child.gameObject);
+        }
         foreach (KeyValuePair<int, RechargeItem_data> item in ConfigManager.RechargeConfig)
         {
             CreatItem(item.Value);
