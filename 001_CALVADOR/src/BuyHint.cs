@@ -79,7 +79,7 @@ public class BuyHint : UIBase {
         {
             GameBackend.OnUsePackageItemRequest(mUseItemId, 1, string.Empty);
         }
-        gameObject.SetActive(false);
+        OnClose();
     }
 
     /// <summary>

@@ -51,7 +51,8 @@ public class ShopTests
 
     /// <summary>
     /// Bag items are used one by one from the first cell; once the rename card comes first it asks
-    /// for the new name, and using it renames the role in the lobby.
+    /// for the new name, and using it renames the role in the lobby. The shop's offer next shows
+    /// only the text rows of its own item, not the introduction of the flowers used before.
     /// </summary>
     [Fact]
     public void BagItemsAreUsedAndTheRenameCardRenames()
@@ -67,14 +68,18 @@ public class ShopTests
             Client.Until(() => Bag() != held);
         }
         string output = Client.Run(cell + "type " + Shop + "ChangeName/newName/InputField " + name + "\n" +
-            "click " + Shop + "ChangeName/Btn_OK\nuntil TextName  text \"" + name + "\"\n" +
-            "click " + Shop + "CloseBtn\n");
+            "click " + Shop + "ChangeName/Btn_OK\nuntil TextName  text \"" + name + "\"\n");
+        string offer = Client.Run(
+            "click \"" + Shop + "Comp_Window/Scroll View prop/Viewport/Content/Item_prpo(Clone)\"\ntree\n" +
+            "click " + Shop + "Hint/Btn_Close\nclick " + Shop + "CloseBtn\n");
         // The other tests know the role by its first name: the profile's rename request sets it back.
         GameBackend.RequestChangeName(Client.Name);
         Client.Until(() => DataPool.Instance.localPlayer.name == Client.Name);
 
         Assert.Contains("text \"使用成功\"", output);
         Assert.Contains("TextName  text \"" + name + "\"", output);
+        Assert.Contains("Text  text \"双倍经验卡(1天)\"", offer);
+        Assert.DoesNotContain("Text_Introduce", offer);
     }
 
     /// <summary>The bag's entries and their counts.</summary>
