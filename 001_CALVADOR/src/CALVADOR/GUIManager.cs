@@ -308,10 +308,10 @@ namespace CALVADOR
             var resMgr = LuaHelper.GetResManager();
             resMgr.LoadPrefab(bundle, prefabName, delegate (UnityEngine.Object[] objs)
             {
+                LoadingUIManager.closeLoading(true);
                 if (objs.Length > 0)
                 {
                     var go = objs[0] as GameObject;
-                    LoadingUIManager.closeLoading(true);
                     // Only the most recent request is shown: if another screen was requested
                     // meanwhile, this result is dropped, though the loading indicator is still
                     // closed.
@@ -496,17 +496,17 @@ namespace CALVADOR
             var resMgr = LuaHelper.GetResManager();
             resMgr.LoadPrefab(bundle, prefabName, delegate (UnityEngine.Object[] objs)
             {
+                LoadingUIManager.closeLoading(true);
                 if (objs.Length > 0)
                 {
                     var go = objs[0] as GameObject;
-                    LoadingUIManager.closeLoading(true);
                     if (go)
                     {
                         var instance = CreateUIFromPrefab(go);
 
                         if (instance)
                         {
-                            GameObject target = uiStack.Peek() ?? gameObject;
+                            GameObject target = (uiStack.Count > 0 ? uiStack.Peek() : null) ?? gameObject;
                             instance.transform.SetParent(target.transform, false);
 
                             T script = instance.AddComponent<T>();
@@ -525,7 +525,7 @@ namespace CALVADOR
             T instance = TryLoadUIFromCache<T>(prefabName);
             if (instance)
             {
-                GameObject target = uiStack.Peek() ?? gameObject;
+                GameObject target = (uiStack.Count > 0 ? uiStack.Peek() : null) ?? gameObject;
                 instance.transform.SetParent(target.transform, false);
 
                 if (loadFinishCallback != null)
@@ -545,7 +545,7 @@ namespace CALVADOR
 
                     if (p)
                     {
-                        GameObject target = uiStack.Peek() ?? gameObject;
+                        GameObject target = (uiStack.Count > 0 ? uiStack.Peek() : null) ?? gameObject;
                         p.transform.SetParent(target.transform, false);
 
                         T script = p.AddComponent<T>();
