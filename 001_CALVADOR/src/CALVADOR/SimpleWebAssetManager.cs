@@ -121,7 +121,6 @@ namespace CALVADOR
             while (pendingList.Count>0)
             {
                 WebAssetRequest request = pendingList[0];
-                pendingList.RemoveAt(0);
                 WebAsset asset;
                 // References start at zero and each delivery is wrapped in AddRef and Release.
                 // Once the callback returns, the asset is therefore freed unless the callback took
@@ -129,6 +128,7 @@ namespace CALVADOR
                 // time.
                 if (cache.TryGetValue(request.url, out asset) && asset.Asset!=null)
                 {
+                    pendingList.RemoveAt(0);
                     asset.AddRef();
                     try
                     {
@@ -152,7 +152,10 @@ namespace CALVADOR
                     }
                     // StartCoroutine runs the worker up to its first yield, so the worker is
                     // already in downloadingList before this loop counts again.
-                    StartCoroutine(WorkerCoroutine(request));
+                    if (pendingList.Remove(request))
+                    {
+                        StartCoroutine(WorkerCoroutine(request));
+                    }
                 }
                 yield return null;
             }
@@ -179,25 +182,30 @@ namespace CALVADOR
             using (WWW www = new WWW(wwwpath))
             {
                 downloadingList.Add(request);
-                if (request.onProgress != null)
+                try
                 {
-                    while (!www.isDone)
+                    if (request.onProgress != null)
                     {
-                        // Checked again each frame because CancelRequest can remove the handlers
-                        // mid-download.
-                        if (request.onProgress != null)
+                        while (!www.isDone)
                         {
-                            request.onProgress(www.progress);
+                            // Checked again each frame because CancelRequest can remove the handlers
+                            // mid-download.
+                            if (request.onProgress != null)
+                            {
+                                request.onProgress(www.progress);
+                            }
+                            yield return null;
                         }
-                        yield return null;
+                    }
+                    else
+                    {
+                        yield return www;
                     }
                 }
-                else
+                finally
                 {
-                    yield return www;
+                    downloadingList.Remove(request);
                 }
-                
-                downloadingList.Remove(request);
                 if (www.error != null)
                 {
                     Debug.LogWarning("cannot open url: " + www.url + "       "+www.error);
