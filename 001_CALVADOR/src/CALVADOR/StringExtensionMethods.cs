@@ -8,7 +8,9 @@ namespace CALVADOR
         {
             // Null or empty input gives an empty string, never null.
             if (string.IsNullOrEmpty(value)) return string.Empty;
-            return value.Length <= (length + startIndex) ? value : value.Substring(startIndex, length);
+            if (value.Length <= (length + startIndex))
+                return startIndex <= 0 ? value : startIndex < value.Length ? value.Substring(startIndex) : string.Empty;
+            return value.Substring(startIndex, length);
         }
     }
 }
