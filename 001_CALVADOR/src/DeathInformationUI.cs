@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -165,6 +166,7 @@ public class DeathInformationUI : RoomTipUI
             atlas.ChangeSprite(ImageState, "img_room_m_wurensiwang");
 
             prefab = StaticFuntion.CreatePrefabSetZero(SilentNigh.gameObject, Parent);
+            prefab.SetActive(true);
         }
         else if (Info == PlayerState.竞选结果)
         {
@@ -172,6 +174,7 @@ public class DeathInformationUI : RoomTipUI
             atlas.ChangeSprite(ImageState, "img_room_m_wurendangxuan");
 
             prefab = StaticFuntion.CreatePrefabSetZero(Sheriff.gameObject, Parent);
+            prefab.SetActive(true);
         }
         ImageState.GetComponent<Image>().SetNativeSize();
     }
@@ -188,11 +191,11 @@ public class DeathInformationUI : RoomTipUI
         }
 
         List<Transform> pos = new List<Transform>();
-        // numbers is sorted ascending, while pos follows playerInfos order. The two are paired by
+        // numbers is sorted ascending, and pos follows the same seat order. The two are paired by
         // index below.
         numbers.Sort();//排序
         base.InitUI();
-        foreach (var item in playerInfos)
+        foreach (var item in playerInfos.OrderBy(p => p.sitNo))
         {
             var obj = prefabItem(item);
             pos.Add(obj.transform);
