@@ -816,12 +816,17 @@ public static class GameBackend
         }
         else
         {
-            var serverInfo = DataPool.Instance.ServerList.Find(it => it.serverId == serVerId);
+            var serverInfo = DataPool.Instance.ServerList == null ? null : DataPool.Instance.ServerList.Find(it => it.serverId == serVerId);
             if (serverInfo != null)
             {
                 DataPool.Instance.GameServerInfo = serverInfo;
                 RequestLogoutWorld();
                 LoadingIndicator.Hide(true);
+            }
+            else
+            {
+                LoadingIndicator.Hide(true);
+                MessageBox.Prompt(L10N.Localize("房间号不存在"), 3f);
             }
         }
     }
