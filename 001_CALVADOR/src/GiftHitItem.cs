@@ -74,10 +74,11 @@ public class GiftHitItem : MonoBehaviour {
 	protected void OnCompleteCallback(){
 		// Freeing the slot also clears its stored notice, so isDoubleHit stops matching it before
 		// the next queued notice is pulled.
-		transform.GetComponentInParent<GiftHitPanel> ().SetItemState (transform, false);
-		transform.GetComponentInParent<GiftHitPanel> ().ShowHitText ();
+		GiftHitPanel panel = transform.GetComponentInParent<GiftHitPanel> ();
 		giftNum = 0;
 		gameObject.SetActive (false);
+		panel.SetItemState (transform, false);
+		panel.ShowHitText ();
 	}
 	//设置赠礼的显示信息
 	public void SetGiftHitContent(protocol.v2.SendGiftNotify info){
