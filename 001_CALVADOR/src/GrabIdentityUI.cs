@@ -26,7 +26,7 @@ public class GrabIdentityUI : UIBase
         foreach (var item in jobs)
         {
             // Clones the "Identity" template once per job.
-            Transform go = Instantiate(Identity);
+            Transform go = Instantiate(Identity, List_Identitys);
             atlas.ChangeSprite(go.GetOrAdd<Image>(), GameData.Instance.GetSmallJobSprite(item));
             go.GetOrAdd<uEventListener>().PointerClicked += GrabIdentityUI_PointerClicked;
             go.GetOrAdd<uEventListener>().parameter = item;

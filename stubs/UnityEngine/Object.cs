@@ -106,6 +106,15 @@ namespace UnityEngine
         {
             return (T)Cloner.Clone(original);
         }
+
+        // The copy keeps its local position, rotation and scale under the new parent.
+        public static T Instantiate<T>(T original, Transform parent) where T : Object
+        {
+            T clone = Instantiate(original);
+            Transform transform = clone is GameObject go ? go.transform : ((Component)(Object)clone).transform;
+            transform.SetParent(parent, false);
+            return clone;
+        }
     }
 }
 
