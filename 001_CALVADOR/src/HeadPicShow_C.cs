@@ -190,6 +190,11 @@ public class HeadPicShow_C : MonoBehaviour
 
     private void OnDestroy()
     {
+        if (localWebTexture != null)
+        {
+            localWebTexture.Release();
+            localWebTexture = null;
+        }
         if (webTexture != null)
         {
             webTexture.Release();
@@ -217,15 +222,17 @@ public class HeadPicShow_C : MonoBehaviour
     {
         var www = new WWW(url);
         yield return www;
+        var tex = string.IsNullOrEmpty(www.error) ? www.texture : null;
+        www.Dispose();
 
-        if (string.IsNullOrEmpty(www.error) && www.texture != null)
+        if (tex != null)
         {
             // The callback runs before the texture is assigned, so it still sees the previous
             // picture.
             if (onfinsh != null)
                 onfinsh(true);
 
-            uiImage.texture = www.texture;
+            uiImage.texture = tex;
 
         }
         else
@@ -289,7 +296,9 @@ public class HeadPicShow_C : MonoBehaviour
         ShowHeadPic(_roleID, _portrait, (isFinsh) => {
             if (isFinsh)
                 CropTexture(157.65f, 105.1f);
-        });
+            if (onFinish != null)
+                onFinish(isFinsh);
+        }, changbaphoto);
     }
 
     public void ShowHeadPic(int _roleID, string _portrait, Action<bool> onFinish = null, string changbaphoto = "")
@@ -332,7 +341,6 @@ public class HeadPicShow_C : MonoBehaviour
                 if (success)
                 {
                     WebTexture = webitem;
-                    webitem.AddRef();
                 }
                 else
                 {
@@ -358,7 +366,6 @@ public class HeadPicShow_C : MonoBehaviour
                 if (success)
                 {
                     LocalWebTexture = webitem;
-                    webitem.AddRef();
                 }
                 else
                 {
@@ -436,12 +443,14 @@ public class HeadPicShow_C : MonoBehaviour
     {
         WWW ww = new WWW(new Uri(localUrl).AbsoluteUri);
         yield return ww;
-        ScaleTextur(ww.textureNonReadable);
-        uiImage.texture = ww.textureNonReadable;
+        var tex = ww.textureNonReadable;
+        ScaleTextur(tex);
+        uiImage.texture = tex;
         // The texture is assigned even when loading failed. The callback reports true only when
         // there was no error.
         if (onFinish != null)
             onFinish(ww.error == null); //true: error is null
+        ww.Dispose();
     }
 
     private void ScaleTextur(Texture cur)
