@@ -426,7 +426,8 @@ public class ItemIconView : MonoBehaviour
             if (item.Asset)
             {
                 RemoveImage();
-                iconImage.texture = (item.Asset as AssetBundle).LoadAsset<Texture>(iconName);
+                var bundle = item.Asset as AssetBundle;
+                iconImage.texture = bundle != null ? bundle.LoadAsset<Texture>(iconName) : item.Asset as Texture;
                 if (iconImage.texture != null)
                 {
                     // Clamp stops the texture edges from wrapping and bleeding at the border of
