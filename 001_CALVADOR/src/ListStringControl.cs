@@ -238,7 +238,11 @@ public class ListStringControl : MonoBehaviour {
                 }
             }
 
-            midTrans.localPosition = midPos;
+            // Rows drift freely between frames, and the nearest row settles on mid on the last frame.
+            if (i == step - 1)
+            {
+                midTrans.localPosition = midPos;
+            }
             midTrans.GetComponentInChildren<Text>().text = "<color=#59C2FF>" + midTrans.GetComponentInChildren<Text>().text + "</color>";
             midTrans.GetComponentInChildren<Text>().fontSize = 26;
             ResetLayout(midTrans);
