@@ -14,6 +14,8 @@ public class LogonMode : GameMode
 {
     static private bool IsReAuthenticating = false;
     static private bool isInit = false;
+    private bool isRetryingConnect = false;
+    private Coroutine hideLoadingRoutine = null;
 
     void Awake()
     {
@@ -159,7 +161,11 @@ public class LogonMode : GameMode
         NetworkLayer.Instance.networkErrorCallback = OnRegionServerError;
 
         LoadingIndicator.Show(L10N.Localize("正在登录..."));
-        StartCoroutine(HideLoadingDelay(30f));
+        if (hideLoadingRoutine != null)
+        {
+            StopCoroutine(hideLoadingRoutine);
+        }
+        hideLoadingRoutine = StartCoroutine(HideLoadingDelay(30f));
 
         Debug.Log(string.Format("-- logon server ip:port - [{0} : {1}] conecting....",
             GameConfig.loginServerInfo.IP, GameConfig.loginServerInfo.Port
@@ -185,17 +191,20 @@ public class LogonMode : GameMode
     {
         if (result == false)
         {
-            if (PlatformManager.PlatformName == "Visitor" || PlatformManager.PlatformName == "Player")
+            if ((PlatformManager.PlatformName == "Visitor" || PlatformManager.PlatformName == "Player") && !isRetryingConnect)
             {
+                isRetryingConnect = true;
                 StartCoroutine(DelayConnect());
             }
             else
             {
+                isRetryingConnect = false;
                 MessageBox.Prompt(L10N.Localize("连接登录服错误"), 3f);
             }
         }
         else
         {
+            isRetryingConnect = false;
             if (PlatformManager.PlatformName == "Player")
             {
 
