@@ -76,6 +76,7 @@ public class MainUI : UIBase
         Btn_Right = transform.Find("H5/LeftAndRight/Btn_Right");
 
         red = transform.Find("BtnLists/Btn_Friend/red");
+        red_Guild = transform.Find("BtnLists/Btn_GongHui/red");
         Ima_Lock = transform.Find("Ima_Lock");
         AD = transform.Find("H5/AD");
         Btn_MyInformationUI = transform.Find("BtnLists/Btn_MyInformationUI");
