@@ -556,6 +556,11 @@ public class NetworkLayer : MonoBehaviour
         catch (Exception ex)
         {
             Debugger.LogException(ex);
+            // A fully received frame that failed while being handled still arms the next header read.
+            if (socketState.currBytes >= socketState.buffer.Length)
+            {
+                this.RecievePacket(socketState.socket);
+            }
         }
     }
 
