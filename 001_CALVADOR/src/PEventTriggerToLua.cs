@@ -168,7 +168,7 @@ public class PEventTriggerToLua : MonoBehaviour {
         {
             return;
         }
-        PointerEventData data = (PointerEventData)(object)arg;
+        BaseEventData data = arg;
         Util.CallMethod(luaModel, onMoveToLua, data);
     }
 
@@ -178,7 +178,7 @@ public class PEventTriggerToLua : MonoBehaviour {
         {
             return;
         }
-        PointerEventData data = (PointerEventData)(object)arg;
+        BaseEventData data = arg;
         Util.CallMethod(luaModel, onSubmitToLua, data);
     }
 
@@ -188,7 +188,7 @@ public class PEventTriggerToLua : MonoBehaviour {
         {
             return;
         }
-        PointerEventData data = (PointerEventData)(object)arg;
+        BaseEventData data = arg;
         Util.CallMethod(luaModel, onCancelToLua, data);
     }
 }
