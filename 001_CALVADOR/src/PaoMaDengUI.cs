@@ -39,10 +39,10 @@ public class PaoMaDengUI : UIBase
     void OnEnable()
     {
         Parent = transform.parent;
-        mColor.r = 255;
-        mColor.b = 232;
-        mColor.g = 77;
-        mColor.a = 255;
+        mColor.r = 255 / 255f;
+        mColor.b = 232 / 255f;
+        mColor.g = 77 / 255f;
+        mColor.a = 255 / 255f;
         // Assumes ShowUI already queued a message; an empty queue would throw here.
         TextContent(mHorseRaceLamp[0]);
     }
@@ -142,6 +142,7 @@ public class PaoMaDengUI : UIBase
         if (mHorseRaceLamp.Count == 0)
         {
             Text_content.localPosition = mVector3;
+            Instance = null;
             Destroy(this.gameObject);
         }
         else
@@ -168,6 +169,12 @@ public class PaoMaDengUI : UIBase
     }
     protected void OnDestroy()
     {
+        // Only a banner torn down with its screen drops the queue; one that ran it empty leaves
+        // alone a line that ShowUI queued for the next banner meanwhile.
+        if (Instance == this)
+        {
+            mHorseRaceLamp.Clear();
+        }
         LuaFramework.ResourceManager resMgr = LuaFramework.LuaHelper.GetResManager();
         resMgr.UnloadAssetBundle("langrensha/homeold");
     }
