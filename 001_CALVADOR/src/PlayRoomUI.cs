@@ -18,6 +18,11 @@ public class PlayRoomUI : UIBase
         GameBackend.JobDataNotifyEvent += OnJobDataNotifyEvent;
     }
 
+    void OnDestroy()
+    {
+        GameBackend.JobDataNotifyEvent -= OnJobDataNotifyEvent;
+    }
+
     //离开房间
     void OnExitRoomNotifyEvent(protocol.v2.ExitRoomNotify obj)
     {
