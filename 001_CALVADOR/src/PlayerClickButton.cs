@@ -384,6 +384,10 @@ public class PlayerClickButton : MonoBehaviour
         // are applied.
         CleanPlayerInfo();
         SetOnline(online);
+        if (die)
+        {
+            SetDeathState(1);
+        }
         // sex and name are read without a null check, so player must exist.
         protocol.v2.RemotePlayerInfo player = mode.getRemotePlayerInfo(tempUid);
         uid = tempUid;
