@@ -21,6 +21,7 @@ public class PopMessage : MonoBehaviour {
     float createTime = 0.5f;                                      // delay to create new children text
     float moveTime = 0.2f;                                         // move the Group from A to B
     public float DestroyTime = 0.5f;                                   // delay to destroy popMessage
+    Coroutine destroyRoutine;                                          // pending destroy, if any
 
     /// <summary>
     /// 单例模式 。如果message为空，会执行ShowMessage
@@ -79,6 +80,10 @@ public class PopMessage : MonoBehaviour {
         // after it is shown, so the queue stays non-empty while the loop runs and a second
         // coroutine never starts.
         if (messageList.Count == 0) {
+            if (destroyRoutine != null) {
+                StopCoroutine(destroyRoutine);
+                destroyRoutine = null;
+            }
             messageList.Add(text);
             StartCoroutine(CreateItem());
         }
@@ -103,7 +108,7 @@ public class PopMessage : MonoBehaviour {
             messageList.RemoveAt(0);
         }
         // messageList 遍历结束
-        StartCoroutine(waitforDestroy());
+        destroyRoutine = StartCoroutine(waitforDestroy());
     }
 
 
