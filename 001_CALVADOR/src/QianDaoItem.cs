@@ -76,7 +76,7 @@ public class QianDaoItem : MonoBehaviour
         {
             if (SignInData.Instance.isChenck)
             {
-                Ima_yiqiandao.SetActive(false);
+                Ima_yiqiandao.SetActive(true);
             }
             else
             {
