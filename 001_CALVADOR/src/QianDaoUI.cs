@@ -63,6 +63,7 @@ public class QianDaoUI : UIBase
         mAtals.ChangeSprite(obj.transform.Find("Ima_tianshu/Num/Ima_Day"), "1" + _item.day);
         QianDaoItem _script = obj.GetOrAdd<QianDaoItem>();
         _script.UpdateUI(_item);
+        mTianShu.Add(obj);
     }
 
     protected override void OnAddListener()
@@ -84,7 +85,7 @@ public class QianDaoUI : UIBase
     }
 
     /// <summary>
-    /// mTianShu is filled only here, in QianDaoConfig enumeration order. QianDao_chenggong indexes
+    /// mTianShu is filled here, in QianDaoConfig enumeration order, and by InitUI in checkConfig order. QianDao_chenggong indexes
     /// it by day, so that order must follow the days.
     /// </summary>
     void CreatQianDao(QianDao_data _data) {
