@@ -139,10 +139,11 @@ public class QiangShenFenUI : UIBase
     /// </summary>
     IEnumerator CountDownTime()
     {
-        while (mCountDownTime>0)
+        int _time = mCountDownTime;
+        while (_time>0)
         {
             yield return new WaitForSeconds(1f);
-            int i = mCountDownTime--;
+            int i = _time--;
             Text_time.SetText(i.ToString() + "S");
         }
     }
