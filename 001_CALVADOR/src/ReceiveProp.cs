@@ -76,7 +76,7 @@ public class ReceiveProp : UIBase
 
     /// <summary>
     /// Height grows in steps of one cell height per extra row of three. With 7 entries, propList
-    /// gains 2 cells ((7-1)/3+1 = 3 rows), and bg and confirm move by 7/3 = 2 cells.
+    /// gains 2 cells ((7-1)/3+1 = 3 rows), and bg and confirm move by the same 2 cells.
     /// </summary>
     private void SetUIState()
     {
@@ -84,10 +84,10 @@ public class ReceiveProp : UIBase
         float orginSize = propList.GetComponent<UnityEngine.UI.GridLayoutGroup>().cellSize.y;
         int lineNum = count <= 1 ? 1 : (count - 1) / 3 + 1;
         propList.sizeDelta = new Vector2(propList.sizeDelta.x, propList.sizeDelta.y + orginSize * (lineNum - 1));
-        bg.sizeDelta = new Vector2(bg.sizeDelta.x, bg.sizeDelta.y + orginSize * (count / 3));
+        bg.sizeDelta = new Vector2(bg.sizeDelta.x, bg.sizeDelta.y + orginSize * (lineNum - 1));
         confirm.localPosition = new Vector3(
            confirm.localPosition.x,
-           confirm.localPosition.y - orginSize * (count / 3),
+           confirm.localPosition.y - orginSize * (lineNum - 1),
            0
             );
     }
