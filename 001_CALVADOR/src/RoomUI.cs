@@ -3654,7 +3654,7 @@ public class RoomUI : UIBase
                 text = "9人局为屠城模式\n没有警长，自由插麦\n女巫首夜可自救";
                 break;
         }
-        AddMessage(string.Format("欢迎" + L10N.Localize(DataPool.Instance.localPlayer.name) + "进入" + mode.mRoomInfo.baseInfo.roomId.ToString() + "号房间\n" + L10N.Localize(text)));
+        AddMessage("欢迎" + L10N.Localize(DataPool.Instance.localPlayer.name) + "进入" + mode.mRoomInfo.baseInfo.roomId.ToString() + "号房间\n" + L10N.Localize(text));
         CreatePlayerUI();
         SetPlayerInfo();
     }

@@ -101,10 +101,10 @@ public sealed class RemoteClient : IDisposable
         }
     }
 
-    /// <summary>The shipped register-login script under a fresh name: the client ends in the lobby.</summary>
-    public string Register()
+    /// <summary>The shipped register-login script under the given or a fresh name: the client ends in the lobby.</summary>
+    public string Register(string name = null)
     {
-        Name = "r" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        Name = name ?? "r" + Guid.NewGuid().ToString("N").Substring(0, 8);
         return Run(Client.RegisterLogin(Name));
     }
 

@@ -17,6 +17,7 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
 
     /// <summary>
     /// A remote player who created a room and stays its master; it registers while the first tests run.
+    /// Its name has braces, which its room screen shows as they are.
     /// </summary>
     public sealed class MasterRoom : IDisposable
     {
@@ -27,7 +28,7 @@ public class RoomTests : IClassFixture<RoomTests.MasterRoom>
         {
             room = Task.Run(() =>
             {
-                B.Register();
+                B.Register("r{" + Guid.NewGuid().ToString("N").Substring(0, 6) + "}");
                 string screen = B.Run("click " + Lobby + "Head_UI/Room/btn_CreatRoom\nclick " + Lobby + "Create_Room/btnCreate\nuntil 房:\n");
                 return Regex.Match(screen, "房:(\\d+)").Groups[1].Value;
             });
