@@ -33,6 +33,7 @@ public class SmallGiftAnimation : MonoBehaviour {
             }
         }
         // The object is destroyed after the length of layer 0's current state.
+        ani.Update(0f);
         float len = ani.GetCurrentAnimatorStateInfo(0).length;
         Destroy(gameObject, len);
     }

@@ -245,6 +245,11 @@ namespace UnityEngine
 
         public float speed { get; set; } = 1f;
 
+        // No clips are loaded, so there is nothing to evaluate.
+        public void Update(float deltaTime)
+        {
+        }
+
         public void Play(string stateName)
         {
         }
