@@ -254,6 +254,7 @@ public class SystemSettingUI : UIBase {
             } else {
                 PlayerPrefs.SetInt("BGSoundOnOff", 1);
             }
+            this.UpdateAudioAndMusic();
         }
     }
 
@@ -269,6 +270,7 @@ public class SystemSettingUI : UIBase {
             } else {
                 PlayerPrefs.SetInt("SoundOnOff", 1);
             }
+            this.UpdateAudioAndMusic();
         }
     }
     #endregion

@@ -86,16 +86,17 @@ public class SocialTests
     }
 
     /// <summary>
-    /// The lobby's settings: the music button turns the music off, which is kept in PlayerPrefs and
-    /// shown when the settings open again.
+    /// The lobby's settings: the music button turns the music off and swaps to the button that
+    /// turns it on again; the choice is kept in PlayerPrefs and shown when the settings open again.
     /// </summary>
     [Fact]
     public void SettingsTurnTheMusicOffAndKeepIt()
     {
         Client.EnterLobby();
-        string output = Client.Run(
+        string switched = Client.Run(
             "click " + Lobby + "Head_UI/Rests/Btn_Setting\n" +
-            "click " + Lobby + "SystemSettingUI/Toggles/Comp_Music/Btn_Music_On\n" +
+            "click " + Lobby + "SystemSettingUI/Toggles/Comp_Music/Btn_Music_On\ntree\n");
+        string output = Client.Run(
             "click " + Lobby + "SystemSettingUI/Btn_Close\n" +
             "click " + Lobby + "Head_UI/Rests/Btn_Setting\nuntil Btn_Music_Off  button\n");
         int stored = PlayerPrefs.GetInt("BGSoundOnOff");
@@ -103,6 +104,8 @@ public class SocialTests
             "click " + Lobby + "SystemSettingUI/Toggles/Comp_Music/Btn_Music_Off\n" +
             "click " + Lobby + "SystemSettingUI/Btn_Close\n");
 
+        Assert.Contains("Btn_Music_Off  button", switched);
+        Assert.DoesNotContain("Btn_Music_On  button", switched);
         Assert.Contains("Btn_Music_Off  button", output);
         Assert.Equal(1, stored);
     }
