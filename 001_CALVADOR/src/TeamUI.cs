@@ -172,7 +172,7 @@ public class TeamUI : UIBase
         {
             SynopsisPlayerInfo info = ((Transform)item).GetOrAdd<uEventListener>().parameter as SynopsisPlayerInfo;
 
-            if (obj.uid == info.uid)
+            if (info != null && obj.uid == info.uid)
             {
                 if (obj.type == (int)PlayerExecType.FreeSpeechStart)
                 {
@@ -197,7 +197,7 @@ public class TeamUI : UIBase
         {
             SynopsisPlayerInfo info = ((Transform)item).GetOrAdd<uEventListener>().parameter as SynopsisPlayerInfo;
 
-            if (obj.uid == info.uid)
+            if (info != null && obj.uid == info.uid)
             {
                 OnSpeakState(((Transform)item), false);
                 break;
