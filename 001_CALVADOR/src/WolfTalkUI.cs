@@ -201,19 +201,19 @@ public class WolfTalkUI : RoomTipUI {
         switch ((PlayerExecType)obj.type)
         {
             case PlayerExecType.WolfTalkAgree:
-                string.Format(L10N.Localize("{0}号同意{1}号的意见"), obj.oper, obj.uid);
+                MessageHistory.AddHistory(string.Format(L10N.Localize("{0}号同意{1}号的意见"), obj.oper, obj.uid));
                 break;
             case PlayerExecType.WolfTalkDisAgree:
-                string.Format(L10N.Localize("{0}号不同意{1}号的意见"), obj.oper, obj.uid);
+                MessageHistory.AddHistory(string.Format(L10N.Localize("{0}号不同意{1}号的意见"), obj.oper, obj.uid));
                 break;
             case PlayerExecType.WolfTalkKnife:
-                string.Format(L10N.Localize("{0}号建议指刀{1}号"), obj.oper, obj.uid);
+                MessageHistory.AddHistory(string.Format(L10N.Localize("{0}号建议指刀{1}号"), obj.oper, obj.uid));
                 break;
             case PlayerExecType.WolfTalkShangJing:
-                string.Format(L10N.Localize("{0}号建议{1}号上警"), obj.oper, obj.uid);
+                MessageHistory.AddHistory(string.Format(L10N.Localize("{0}号建议{1}号上警"), obj.oper, obj.uid));
                 break;
             case PlayerExecType.WolfTalkShengTui:
-                string.Format(L10N.Localize("{0}号建议生推{1}号"), obj.oper, obj.uid);
+                MessageHistory.AddHistory(string.Format(L10N.Localize("{0}号建议生推{1}号"), obj.oper, obj.uid));
                 break;
             default:
                 break;
