@@ -95,6 +95,7 @@ public class PlayCartoonUI : UIBase
         }
         // After the state's length in seconds the image goes transparent rather than the object
         // being destroyed.
+        ani.Update(0f);
         float delayTime = ani.GetCurrentAnimatorStateInfo(0).length;
 
         Invoke("HideImage", delayTime);

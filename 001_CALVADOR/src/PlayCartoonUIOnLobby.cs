@@ -39,6 +39,7 @@ public class PlayCartoonUIOnLobby : UIBase
             }
         }
 
+        ani.Update(0f);
         aniLength = ani.GetCurrentAnimatorStateInfo(0).length;
 
         StartCoroutine(destroyObj());
@@ -86,6 +87,7 @@ public class PlayCartoonUIOnLobby : UIBase
         // Turning the object off and on restarts the Animator with the newly chosen controller.
         PlayCartoonImage.SetActive(false);
         PlayCartoonImage.SetActive(true);
+        ani.Update(0f);
         aniLength = ani.GetCurrentAnimatorStateInfo(0).length;
     }
 
