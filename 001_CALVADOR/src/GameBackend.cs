@@ -1266,7 +1266,7 @@ public static class GameBackend
         // logout.
         if (serverId != DataPool.Instance.GameServerInfo.serverId)
         {
-            var serverInfo = DataPool.Instance.ServerList.Find(it => it.serverId == serverId);
+            var serverInfo = DataPool.Instance.ServerList == null ? null : DataPool.Instance.ServerList.Find(it => it.serverId == serverId);
             if (serverInfo != null)
             {
                 DataPool.Instance.GameServerInfo = serverInfo;
