@@ -293,9 +293,10 @@ public class RankUINew : UIBase
         using (WWW www = new WWW(url))
         {
             yield return www;
-            if (string.IsNullOrEmpty(www.error) && www.texture != null)
+            var tex = string.IsNullOrEmpty(www.error) ? www.texture : null;
+            if (tex != null)
             {
-                image.texture = www.texture;
+                image.texture = tex;
                 if (onFinsh != null)
                     onFinsh(true);
             }
