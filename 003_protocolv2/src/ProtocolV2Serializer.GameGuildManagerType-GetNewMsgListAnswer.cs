@@ -10,10 +10,10 @@ namespace protocol.v2
 		/// The argument a only selects this overload. The caller has already consumed the field
 		/// header, and this reads the bare varint.
 		/// </summary>
-		private static GameGuildManagerType Read(GameGuildManagerType a, ProtoReader b)
+		private static GameGuildManagerType Read(GameGuildManagerType obj, ProtoReader reader)
 		{
 			GameGuildManagerType result = default(GameGuildManagerType);
-			int num = b.ReadInt32();
+			int num = reader.ReadInt32();
 			// Wire values 1–7 map to the enum. A 0 or anything above 7 is rejected by
 			// ThrowEnumException, which throws, so the default held in result is never returned.
 			if (num == 1)
@@ -46,112 +46,112 @@ namespace protocol.v2
 			}
 			else
 			{
-				b.ThrowEnumException(typeof(GameGuildManagerType), num);
+				reader.ThrowEnumException(typeof(GameGuildManagerType), num);
 			}
 			return result;
 		}
 
-		private static void Write(GameGuildMember a, ProtoWriter b)
+		private static void Write(GameGuildMember obj, ProtoWriter writer)
 		{
 			// Only the exact type is accepted. A subclass would be written without its own extra
 			// members, so it is rejected instead.
-			if (a.GetType() != typeof(GameGuildMember))
+			if (obj.GetType() != typeof(GameGuildMember))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GameGuildMember), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GameGuildMember), obj.GetType());
 			}
-			SynopsisPlayerInfo playerInfo = a.playerInfo;
+			SynopsisPlayerInfo playerInfo = obj.playerInfo;
 			if (playerInfo != null)
 			{
 				// The field is omitted when null, and the reader then leaves playerInfo as it was.
-				ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-				SubItemToken token = ProtoWriter.StartSubItem(playerInfo, b);
-				Write(playerInfo, b);
-				ProtoWriter.EndSubItem(token, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+				SubItemToken token = ProtoWriter.StartSubItem(playerInfo, writer);
+				Write(playerInfo, writer);
+				ProtoWriter.EndSubItem(token, writer);
 			}
-			GameGuildMemberType memberType = a.memberType;
+			GameGuildMemberType memberType = obj.memberType;
 			// memberType is always written, even when never set. GMT_VICE_PRESIDENT goes out as 3,
 			// for example, and any value outside the four mapped members throws.
-			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			GameGuildMemberType gameGuildMemberType = memberType;
 			if (gameGuildMemberType == GameGuildMemberType.PRESIDENT)
 			{
-				ProtoWriter.WriteInt32(1, b);
+				ProtoWriter.WriteInt32(1, writer);
 			}
 			else if (gameGuildMemberType == GameGuildMemberType.VICE_PRESIDENT)
 			{
-				ProtoWriter.WriteInt32(2, b);
+				ProtoWriter.WriteInt32(2, writer);
 			}
 			else if (gameGuildMemberType == GameGuildMemberType.ELITE)
 			{
-				ProtoWriter.WriteInt32(3, b);
+				ProtoWriter.WriteInt32(3, writer);
 			}
 			else if (gameGuildMemberType == GameGuildMemberType.NORMAL)
 			{
-				ProtoWriter.WriteInt32(4, b);
+				ProtoWriter.WriteInt32(4, writer);
 			}
 			else
 			{
-				ProtoWriter.ThrowEnumException(b, memberType);
+				ProtoWriter.ThrowEnumException(writer, memberType);
 			}
-			int num = a.activity;
-			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-			ProtoWriter.WriteInt32(num, b);
-			long num2 = a.lastLogin;
-			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-			ProtoWriter.WriteInt64(num2, b);
-			int num3 = a.dayAct;
+			int num = obj.activity;
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+			long num2 = obj.lastLogin;
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+			ProtoWriter.WriteInt64(num2, writer);
+			int num3 = obj.dayAct;
 			// dayAct is skipped when 0, so a reader sees no field 5 and keeps whatever a new
 			// instance holds. activity and lastLogin above are written even when 0.
 			if (num3 != 0)
 			{
-				ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-				ProtoWriter.WriteInt32(num3, b);
+				ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+				ProtoWriter.WriteInt32(num3, writer);
 			}
 			// Unknown fields captured on read are written back after the known ones, so they
 			// survive a read/write pass.
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 
-		private static GameGuildMember Read(GameGuildMember a, ProtoReader b)
+		private static GameGuildMember Read(GameGuildMember obj, ProtoReader reader)
 		{
 			GameGuildMemberType result = default(GameGuildMemberType);
 			int num;
 			// ReadFieldHeader returns 0 at the end of the message or sub-item, which ends the
 			// loop.
-			while ((num = b.ReadFieldHeader()) > 0)
+			while ((num = reader.ReadFieldHeader()) > 0)
 			{
 				if (num == 1)
 				{
 					// The instance is created only when the first field arrives and is registered
 					// with the reader through NoteObject before its fields are filled in.
-					if (a == null)
+					if (obj == null)
 					{
 						GameGuildMember gameGuildMember = new GameGuildMember();
-						ProtoReader.NoteObject(gameGuildMember, b);
-						a = gameGuildMember;
+						ProtoReader.NoteObject(gameGuildMember, reader);
+						obj = gameGuildMember;
 					}
-					SynopsisPlayerInfo simpleInfo = a.playerInfo;
-					SubItemToken token = ProtoReader.StartSubItem(b);
+					SynopsisPlayerInfo simpleInfo = obj.playerInfo;
+					SubItemToken token = ProtoReader.StartSubItem(reader);
 					// The existing playerInfo is passed in, so a repeated field-1 record merges
 					// into the same object instead of replacing it. A null result leaves the
 					// current value in place.
-					SynopsisPlayerInfo simpleInfo2 = ProtocolV2Serializer.Read(simpleInfo, b);
-					ProtoReader.EndSubItem(token, b);
+					SynopsisPlayerInfo simpleInfo2 = ProtocolV2Serializer.Read(simpleInfo, reader);
+					ProtoReader.EndSubItem(token, reader);
 					SynopsisPlayerInfo simpleInfo3 = simpleInfo2;
 					if (simpleInfo3 != null)
 					{
-						a.playerInfo = simpleInfo3;
+						obj.playerInfo = simpleInfo3;
 					}
 				}
 				else if (num == 2)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GameGuildMember gameGuildMember2 = new GameGuildMember();
-						ProtoReader.NoteObject(gameGuildMember2, b);
-						a = gameGuildMember2;
+						ProtoReader.NoteObject(gameGuildMember2, reader);
+						obj = gameGuildMember2;
 					}
-					int num2 = b.ReadInt32();
+					int num2 = reader.ReadInt32();
 					GameGuildMemberType memberType;
 					if (num2 == 1)
 					{
@@ -171,147 +171,147 @@ namespace protocol.v2
 					}
 					else
 					{
-						b.ThrowEnumException(typeof(GameGuildMemberType), num2);
+						reader.ThrowEnumException(typeof(GameGuildMemberType), num2);
 						// ThrowEnumException throws, so this assignment only keeps memberType
 						// definitely assigned. No value outside 1–4 ever reaches the setter below.
 						memberType = result;
 					}
 					result = memberType;
-					a.memberType = result;
+					obj.memberType = result;
 				}
 				else if (num == 3)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GameGuildMember gameGuildMember3 = new GameGuildMember();
-						ProtoReader.NoteObject(gameGuildMember3, b);
-						a = gameGuildMember3;
+						ProtoReader.NoteObject(gameGuildMember3, reader);
+						obj = gameGuildMember3;
 					}
-					int activity = b.ReadInt32();
-					a.activity = activity;
+					int activity = reader.ReadInt32();
+					obj.activity = activity;
 				}
 				else if (num == 4)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GameGuildMember gameGuildMember4 = new GameGuildMember();
-						ProtoReader.NoteObject(gameGuildMember4, b);
-						a = gameGuildMember4;
+						ProtoReader.NoteObject(gameGuildMember4, reader);
+						obj = gameGuildMember4;
 					}
-					long lastLogin = b.ReadInt64();
-					a.lastLogin = lastLogin;
+					long lastLogin = reader.ReadInt64();
+					obj.lastLogin = lastLogin;
 				}
 				else if (num == 5)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GameGuildMember gameGuildMember5 = new GameGuildMember();
-						ProtoReader.NoteObject(gameGuildMember5, b);
-						a = gameGuildMember5;
+						ProtoReader.NoteObject(gameGuildMember5, reader);
+						obj = gameGuildMember5;
 					}
-					int num2 = b.ReadInt32();
-					a.dayAct = num2;
+					int num2 = reader.ReadInt32();
+					obj.dayAct = num2;
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						// Field numbers not listed above are kept as extension data instead of
 						// being dropped.
 						GameGuildMember gameGuildMember6 = new GameGuildMember();
-						ProtoReader.NoteObject(gameGuildMember6, b);
-						a = gameGuildMember6;
+						ProtoReader.NoteObject(gameGuildMember6, reader);
+						obj = gameGuildMember6;
 					}
-					b.AppendExtensionData(a);
+					reader.AppendExtensionData(obj);
 				}
 			}
 			// An empty message still yields a new, registered instance, so this method never
 			// returns null.
-			if (a == null)
+			if (obj == null)
 			{
 				GameGuildMember gameGuildMember7 = new GameGuildMember();
-				ProtoReader.NoteObject(gameGuildMember7, b);
-				a = gameGuildMember7;
+				ProtoReader.NoteObject(gameGuildMember7, reader);
+				obj = gameGuildMember7;
 			}
-			return a;
+			return obj;
 		}
 
-		private static void Write(GameGuildMemberActivityNotify a, ProtoWriter b)
+		private static void Write(GameGuildMemberActivityNotify obj, ProtoWriter writer)
 		{
-			if (a.GetType() != typeof(GameGuildMemberActivityNotify))
+			if (obj.GetType() != typeof(GameGuildMemberActivityNotify))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GameGuildMemberActivityNotify), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GameGuildMemberActivityNotify), obj.GetType());
 			}
-			int num = a.activity;
+			int num = obj.activity;
 			// activity is always written, so a 0 is sent explicitly.
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt32(num, b);
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 
-		private static GameGuildMemberActivityNotify Read(GameGuildMemberActivityNotify a, ProtoReader b)
+		private static GameGuildMemberActivityNotify Read(GameGuildMemberActivityNotify obj, ProtoReader reader)
 		{
 			int num;
-			while ((num = b.ReadFieldHeader()) > 0)
+			while ((num = reader.ReadFieldHeader()) > 0)
 			{
 				if (num == 1)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GameGuildMemberActivityNotify gameGuildMemberActivityNotify = new GameGuildMemberActivityNotify();
-						ProtoReader.NoteObject(gameGuildMemberActivityNotify, b);
-						a = gameGuildMemberActivityNotify;
+						ProtoReader.NoteObject(gameGuildMemberActivityNotify, reader);
+						obj = gameGuildMemberActivityNotify;
 					}
-					int activity = b.ReadInt32();
-					a.activity = activity;
+					int activity = reader.ReadInt32();
+					obj.activity = activity;
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GameGuildMemberActivityNotify gameGuildMemberActivityNotify2 = new GameGuildMemberActivityNotify();
-						ProtoReader.NoteObject(gameGuildMemberActivityNotify2, b);
-						a = gameGuildMemberActivityNotify2;
+						ProtoReader.NoteObject(gameGuildMemberActivityNotify2, reader);
+						obj = gameGuildMemberActivityNotify2;
 					}
-					b.AppendExtensionData(a);
+					reader.AppendExtensionData(obj);
 				}
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				GameGuildMemberActivityNotify gameGuildMemberActivityNotify3 = new GameGuildMemberActivityNotify();
-				ProtoReader.NoteObject(gameGuildMemberActivityNotify3, b);
-				a = gameGuildMemberActivityNotify3;
+				ProtoReader.NoteObject(gameGuildMemberActivityNotify3, reader);
+				obj = gameGuildMemberActivityNotify3;
 			}
-			return a;
+			return obj;
 		}
 
 		/// <summary>
 		/// The value is wrapped as field 1. GMT_MEMBER, for example, becomes tag byte 0x08 followed
 		/// by 0x04.
 		/// </summary>
-		private static void Write(GameGuildMemberType a, ProtoWriter b)
+		private static void Write(GameGuildMemberType obj, ProtoWriter writer)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			GameGuildMemberType gameGuildMemberType = a;
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			GameGuildMemberType gameGuildMemberType = obj;
 			if (gameGuildMemberType == GameGuildMemberType.PRESIDENT)
 			{
-				ProtoWriter.WriteInt32(1, b);
+				ProtoWriter.WriteInt32(1, writer);
 			}
 			else if (gameGuildMemberType == GameGuildMemberType.VICE_PRESIDENT)
 			{
-				ProtoWriter.WriteInt32(2, b);
+				ProtoWriter.WriteInt32(2, writer);
 			}
 			else if (gameGuildMemberType == GameGuildMemberType.ELITE)
 			{
-				ProtoWriter.WriteInt32(3, b);
+				ProtoWriter.WriteInt32(3, writer);
 			}
 			else if (gameGuildMemberType == GameGuildMemberType.NORMAL)
 			{
-				ProtoWriter.WriteInt32(4, b);
+				ProtoWriter.WriteInt32(4, writer);
 			}
 			else
 			{
-				ProtoWriter.ThrowEnumException(b, a);
+				ProtoWriter.ThrowEnumException(writer, obj);
 			}
 		}
 
@@ -319,10 +319,10 @@ namespace protocol.v2
 		/// This follows the same rules as the member-type field inside GameGuildMember: 1–4 are
 		/// accepted and anything else throws.
 		/// </summary>
-		private static GameGuildMemberType Read(GameGuildMemberType a, ProtoReader b)
+		private static GameGuildMemberType Read(GameGuildMemberType obj, ProtoReader reader)
 		{
 			GameGuildMemberType result = default(GameGuildMemberType);
-			int num = b.ReadInt32();
+			int num = reader.ReadInt32();
 			if (num == 1)
 			{
 				result = GameGuildMemberType.PRESIDENT;
@@ -341,187 +341,187 @@ namespace protocol.v2
 			}
 			else
 			{
-				b.ThrowEnumException(typeof(GameGuildMemberType), num);
+				reader.ThrowEnumException(typeof(GameGuildMemberType), num);
 			}
 			return result;
 		}
 
-		private static void Write(GamePlayer a, ProtoWriter b)
+		private static void Write(GamePlayer obj, ProtoWriter writer)
 		{
-			if (a.GetType() != typeof(GamePlayer))
+			if (obj.GetType() != typeof(GamePlayer))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GamePlayer), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GamePlayer), obj.GetType());
 			}
 			// uid, isDead, deadReason and job are always written, even when 0 or false. sitNo and
 			// sex further down are omitted at 0.
-			int num = a.uid;
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt32(num, b);
-			bool isDead = a.isDead;
-			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-			ProtoWriter.WriteBoolean(isDead, b);
-			int num2 = a.deadReason;
-			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
-			ProtoWriter.WriteInt32(num2, b);
-			int num3 = a.job;
-			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-			ProtoWriter.WriteInt32(num3, b);
-			string name = a.name;
+			int num = obj.uid;
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+			bool isDead = obj.isDead;
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteBoolean(isDead, writer);
+			int num2 = obj.deadReason;
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num2, writer);
+			int num3 = obj.job;
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num3, writer);
+			string name = obj.name;
 			// Null and "" are both omitted, so an empty name does not come back as "". The reader
 			// leaves name as a new instance has it.
 			if (name != null && name != "")
 			{
-				ProtoWriter.WriteFieldHeader(5, WireType.String, b);
-				ProtoWriter.WriteString(name, b);
+				ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+				ProtoWriter.WriteString(name, writer);
 			}
-			string pic = a.pic;
+			string pic = obj.pic;
 			// Same rule as name: null and "" both write nothing.
 			if (pic != null && pic != "")
 			{
-				ProtoWriter.WriteFieldHeader(6, WireType.String, b);
-				ProtoWriter.WriteString(pic, b);
+				ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+				ProtoWriter.WriteString(pic, writer);
 			}
-			int num4 = a.sitNo;
+			int num4 = obj.sitNo;
 			if (num4 != 0)
 			{
-				ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
-				ProtoWriter.WriteInt32(num4, b);
+				ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
+				ProtoWriter.WriteInt32(num4, writer);
 			}
-			int num5 = a.sex;
+			int num5 = obj.sex;
 			if (num5 != 0)
 			{
-				ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
-				ProtoWriter.WriteInt32(num5, b);
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
+				ProtoWriter.WriteInt32(num5, writer);
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 
-		private static GamePlayer Read(GamePlayer a, ProtoReader b)
+		private static GamePlayer Read(GamePlayer obj, ProtoReader reader)
 		{
 			int num;
-			while ((num = b.ReadFieldHeader()) > 0)
+			while ((num = reader.ReadFieldHeader()) > 0)
 			{
 				if (num == 1)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GamePlayer gamePlayer = new GamePlayer();
-						ProtoReader.NoteObject(gamePlayer, b);
-						a = gamePlayer;
+						ProtoReader.NoteObject(gamePlayer, reader);
+						obj = gamePlayer;
 					}
-					int uid = b.ReadInt32();
-					a.uid = uid;
+					int uid = reader.ReadInt32();
+					obj.uid = uid;
 				}
 				else if (num == 2)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GamePlayer gamePlayer2 = new GamePlayer();
-						ProtoReader.NoteObject(gamePlayer2, b);
-						a = gamePlayer2;
+						ProtoReader.NoteObject(gamePlayer2, reader);
+						obj = gamePlayer2;
 					}
-					bool isDead = b.ReadBoolean();
-					a.isDead = isDead;
+					bool isDead = reader.ReadBoolean();
+					obj.isDead = isDead;
 				}
 				else if (num == 3)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GamePlayer gamePlayer3 = new GamePlayer();
-						ProtoReader.NoteObject(gamePlayer3, b);
-						a = gamePlayer3;
+						ProtoReader.NoteObject(gamePlayer3, reader);
+						obj = gamePlayer3;
 					}
-					int deadReason = b.ReadInt32();
-					a.deadReason = deadReason;
+					int deadReason = reader.ReadInt32();
+					obj.deadReason = deadReason;
 				}
 				else if (num == 4)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GamePlayer gamePlayer4 = new GamePlayer();
-						ProtoReader.NoteObject(gamePlayer4, b);
-						a = gamePlayer4;
+						ProtoReader.NoteObject(gamePlayer4, reader);
+						obj = gamePlayer4;
 					}
-					int job = b.ReadInt32();
-					a.job = job;
+					int job = reader.ReadInt32();
+					obj.job = job;
 				}
 				else if (num == 5)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GamePlayer gamePlayer5 = new GamePlayer();
-						ProtoReader.NoteObject(gamePlayer5, b);
-						a = gamePlayer5;
+						ProtoReader.NoteObject(gamePlayer5, reader);
+						obj = gamePlayer5;
 					}
-					string text = b.ReadString();
+					string text = reader.ReadString();
 					if (text != null)
 					{
-						a.name = text;
+						obj.name = text;
 					}
 				}
 				else if (num == 6)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GamePlayer gamePlayer6 = new GamePlayer();
-						ProtoReader.NoteObject(gamePlayer6, b);
-						a = gamePlayer6;
+						ProtoReader.NoteObject(gamePlayer6, reader);
+						obj = gamePlayer6;
 					}
-					string text2 = b.ReadString();
+					string text2 = reader.ReadString();
 					if (text2 != null)
 					{
-						a.pic = text2;
+						obj.pic = text2;
 					}
 				}
 				else if (num == 7)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GamePlayer gamePlayer7 = new GamePlayer();
-						ProtoReader.NoteObject(gamePlayer7, b);
-						a = gamePlayer7;
+						ProtoReader.NoteObject(gamePlayer7, reader);
+						obj = gamePlayer7;
 					}
-					int sitNo = b.ReadInt32();
-					a.sitNo = sitNo;
+					int sitNo = reader.ReadInt32();
+					obj.sitNo = sitNo;
 				}
 				else if (num == 8)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GamePlayer gamePlayer8 = new GamePlayer();
-						ProtoReader.NoteObject(gamePlayer8, b);
-						a = gamePlayer8;
+						ProtoReader.NoteObject(gamePlayer8, reader);
+						obj = gamePlayer8;
 					}
-					int sex = b.ReadInt32();
-					a.sex = sex;
+					int sex = reader.ReadInt32();
+					obj.sex = sex;
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GamePlayer gamePlayer9 = new GamePlayer();
-						ProtoReader.NoteObject(gamePlayer9, b);
-						a = gamePlayer9;
+						ProtoReader.NoteObject(gamePlayer9, reader);
+						obj = gamePlayer9;
 					}
-					b.AppendExtensionData(a);
+					reader.AppendExtensionData(obj);
 				}
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				GamePlayer gamePlayer10 = new GamePlayer();
-				ProtoReader.NoteObject(gamePlayer10, b);
-				a = gamePlayer10;
+				ProtoReader.NoteObject(gamePlayer10, reader);
+				obj = gamePlayer10;
 			}
-			return a;
+			return obj;
 		}
 
-		private static void Write(GetApplyFriendsAnswer a, ProtoWriter b)
+		private static void Write(GetApplyFriendsAnswer obj, ProtoWriter writer)
 		{
-			if (a.GetType() != typeof(GetApplyFriendsAnswer))
+			if (obj.GetType() != typeof(GetApplyFriendsAnswer))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GetApplyFriendsAnswer), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GetApplyFriendsAnswer), obj.GetType());
 			}
-			List<FriendData> friends = a.friends;
+			List<FriendData> friends = obj.friends;
 			if (friends != null)
 			{
 				// Each friend becomes its own length-delimited field-1 record, tag byte 0x0A. An
@@ -531,34 +531,34 @@ namespace protocol.v2
 				while (enumerator.MoveNext())
 				{
 					FriendData item = enumerator.Current;
-					ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-					SubItemToken token = ProtoWriter.StartSubItem(item, b);
-					Write(item, b);
-					ProtoWriter.EndSubItem(token, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+					SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+					Write(item, writer);
+					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 
-		private static GetApplyFriendsAnswer Read(GetApplyFriendsAnswer a, ProtoReader b)
+		private static GetApplyFriendsAnswer Read(GetApplyFriendsAnswer obj, ProtoReader reader)
 		{
 			int num;
-			while ((num = b.ReadFieldHeader()) > 0)
+			while ((num = reader.ReadFieldHeader()) > 0)
 			{
 				if (num == 1)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetApplyFriendsAnswer getApplyFriendsAnswer = new GetApplyFriendsAnswer();
-						ProtoReader.NoteObject(getApplyFriendsAnswer, b);
-						a = getApplyFriendsAnswer;
+						ProtoReader.NoteObject(getApplyFriendsAnswer, reader);
+						obj = getApplyFriendsAnswer;
 					}
-					List<FriendData> list = a.friends;
+					List<FriendData> list = obj.friends;
 					if (list == null)
 					{
 						list = new List<FriendData>();
 					}
-					int fieldNumber = b.FieldNumber;
+					int fieldNumber = reader.FieldNumber;
 					// The do/while takes a whole run of consecutive field-1 records in one pass.
 					// TryReadFieldHeader consumes the next header only when it carries the same
 					// field number, so any other field ends the run and returns control to the
@@ -566,251 +566,251 @@ namespace protocol.v2
 					do
 					{
 						List<FriendData> list2 = list;
-						SubItemToken token = ProtoReader.StartSubItem(b);
+						SubItemToken token = ProtoReader.StartSubItem(reader);
 						// Each friend is read into a fresh instance because null is passed, so
 						// items never merge into one another.
-						FriendData item = ProtocolV2Serializer.Read((FriendData)null, b);
-						ProtoReader.EndSubItem(token, b);
+						FriendData item = ProtocolV2Serializer.Read((FriendData)null, reader);
+						ProtoReader.EndSubItem(token, reader);
 						list2.Add(item);
 					}
-					while (b.TryReadFieldHeader(fieldNumber));
+					while (reader.TryReadFieldHeader(fieldNumber));
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetApplyFriendsAnswer getApplyFriendsAnswer2 = new GetApplyFriendsAnswer();
-						ProtoReader.NoteObject(getApplyFriendsAnswer2, b);
-						a = getApplyFriendsAnswer2;
+						ProtoReader.NoteObject(getApplyFriendsAnswer2, reader);
+						obj = getApplyFriendsAnswer2;
 					}
-					b.AppendExtensionData(a);
+					reader.AppendExtensionData(obj);
 				}
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				GetApplyFriendsAnswer getApplyFriendsAnswer3 = new GetApplyFriendsAnswer();
-				ProtoReader.NoteObject(getApplyFriendsAnswer3, b);
-				a = getApplyFriendsAnswer3;
+				ProtoReader.NoteObject(getApplyFriendsAnswer3, reader);
+				obj = getApplyFriendsAnswer3;
 			}
-			return a;
+			return obj;
 		}
 
-		private static void Write(GetApplyFriendsRequest a, ProtoWriter b)
+		private static void Write(GetApplyFriendsRequest obj, ProtoWriter writer)
 		{
-			if (a.GetType() != typeof(GetApplyFriendsRequest))
+			if (obj.GetType() != typeof(GetApplyFriendsRequest))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GetApplyFriendsRequest), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GetApplyFriendsRequest), obj.GetType());
 			}
 			// Only extension data is written, so a fresh request is an empty message.
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 
-		private static GetApplyFriendsRequest Read(GetApplyFriendsRequest a, ProtoReader b)
+		private static GetApplyFriendsRequest Read(GetApplyFriendsRequest obj, ProtoReader reader)
 		{
 			int num;
-			while ((num = b.ReadFieldHeader()) > 0)
+			while ((num = reader.ReadFieldHeader()) > 0)
 			{
 				// This message has no known fields, so every field read goes straight to extension
 				// data and Write emits it again.
-				if (a == null)
+				if (obj == null)
 				{
 					GetApplyFriendsRequest getApplyFriendsRequest = new GetApplyFriendsRequest();
-					ProtoReader.NoteObject(getApplyFriendsRequest, b);
-					a = getApplyFriendsRequest;
+					ProtoReader.NoteObject(getApplyFriendsRequest, reader);
+					obj = getApplyFriendsRequest;
 				}
-				b.AppendExtensionData(a);
+				reader.AppendExtensionData(obj);
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				GetApplyFriendsRequest getApplyFriendsRequest2 = new GetApplyFriendsRequest();
-				ProtoReader.NoteObject(getApplyFriendsRequest2, b);
-				a = getApplyFriendsRequest2;
+				ProtoReader.NoteObject(getApplyFriendsRequest2, reader);
+				obj = getApplyFriendsRequest2;
 			}
-			return a;
+			return obj;
 		}
 
-		private static void Write(GetExtraItem a, ProtoWriter b)
+		private static void Write(GetExtraItem obj, ProtoWriter writer)
 		{
-			if (a.GetType() != typeof(GetExtraItem))
+			if (obj.GetType() != typeof(GetExtraItem))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GetExtraItem), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GetExtraItem), obj.GetType());
 			}
-			int num = a.itemId;
+			int num = obj.itemId;
 			// The item id and the count are both always written, even when 0.
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt32(num, b);
-			int num2 = a.itemIdNum;
-			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-			ProtoWriter.WriteInt32(num2, b);
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+			int num2 = obj.itemIdNum;
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num2, writer);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 
-		private static GetExtraItem Read(GetExtraItem a, ProtoReader b)
+		private static GetExtraItem Read(GetExtraItem obj, ProtoReader reader)
 		{
 			int num;
-			while ((num = b.ReadFieldHeader()) > 0)
+			while ((num = reader.ReadFieldHeader()) > 0)
 			{
 				if (num == 1)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetExtraItem getExtraItem = new GetExtraItem();
-						ProtoReader.NoteObject(getExtraItem, b);
-						a = getExtraItem;
+						ProtoReader.NoteObject(getExtraItem, reader);
+						obj = getExtraItem;
 					}
-					int itemId = b.ReadInt32();
-					a.itemId = itemId;
+					int itemId = reader.ReadInt32();
+					obj.itemId = itemId;
 				}
 				else if (num == 2)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetExtraItem getExtraItem2 = new GetExtraItem();
-						ProtoReader.NoteObject(getExtraItem2, b);
-						a = getExtraItem2;
+						ProtoReader.NoteObject(getExtraItem2, reader);
+						obj = getExtraItem2;
 					}
-					int itemIdNum = b.ReadInt32();
-					a.itemIdNum = itemIdNum;
+					int itemIdNum = reader.ReadInt32();
+					obj.itemIdNum = itemIdNum;
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetExtraItem getExtraItem3 = new GetExtraItem();
-						ProtoReader.NoteObject(getExtraItem3, b);
-						a = getExtraItem3;
+						ProtoReader.NoteObject(getExtraItem3, reader);
+						obj = getExtraItem3;
 					}
-					b.AppendExtensionData(a);
+					reader.AppendExtensionData(obj);
 				}
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				GetExtraItem getExtraItem4 = new GetExtraItem();
-				ProtoReader.NoteObject(getExtraItem4, b);
-				a = getExtraItem4;
+				ProtoReader.NoteObject(getExtraItem4, reader);
+				obj = getExtraItem4;
 			}
-			return a;
+			return obj;
 		}
 
-		private static void Write(GetFriendDataAnswer a, ProtoWriter b)
+		private static void Write(GetFriendDataAnswer obj, ProtoWriter writer)
 		{
-			if (a.GetType() != typeof(GetFriendDataAnswer))
+			if (obj.GetType() != typeof(GetFriendDataAnswer))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GetFriendDataAnswer), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GetFriendDataAnswer), obj.GetType());
 			}
-			FriendInfoData fdata = a.fdata;
+			FriendInfoData fdata = obj.fdata;
 			if (fdata != null)
 			{
 				// The field is omitted when null; a reader keeps its existing fdata.
-				ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-				SubItemToken token = ProtoWriter.StartSubItem(fdata, b);
-				Write(fdata, b);
-				ProtoWriter.EndSubItem(token, b);
+				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+				SubItemToken token = ProtoWriter.StartSubItem(fdata, writer);
+				Write(fdata, writer);
+				ProtoWriter.EndSubItem(token, writer);
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 
-		private static GetFriendDataAnswer Read(GetFriendDataAnswer a, ProtoReader b)
+		private static GetFriendDataAnswer Read(GetFriendDataAnswer obj, ProtoReader reader)
 		{
 			int num;
-			while ((num = b.ReadFieldHeader()) > 0)
+			while ((num = reader.ReadFieldHeader()) > 0)
 			{
 				if (num == 1)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetFriendDataAnswer getFriendDataAnswer = new GetFriendDataAnswer();
-						ProtoReader.NoteObject(getFriendDataAnswer, b);
-						a = getFriendDataAnswer;
+						ProtoReader.NoteObject(getFriendDataAnswer, reader);
+						obj = getFriendDataAnswer;
 					}
-					FriendInfoData fdata = a.fdata;
-					SubItemToken token = ProtoReader.StartSubItem(b);
+					FriendInfoData fdata = obj.fdata;
+					SubItemToken token = ProtoReader.StartSubItem(reader);
 					// The current fdata is passed in, so a repeated field 1 merges into it. A null
 					// result keeps the old value.
-					FriendInfoData fdata2 = ProtocolV2Serializer.Read(fdata, b);
-					ProtoReader.EndSubItem(token, b);
+					FriendInfoData fdata2 = ProtocolV2Serializer.Read(fdata, reader);
+					ProtoReader.EndSubItem(token, reader);
 					FriendInfoData fdata3 = fdata2;
 					if (fdata3 != null)
 					{
-						a.fdata = fdata3;
+						obj.fdata = fdata3;
 					}
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetFriendDataAnswer getFriendDataAnswer2 = new GetFriendDataAnswer();
-						ProtoReader.NoteObject(getFriendDataAnswer2, b);
-						a = getFriendDataAnswer2;
+						ProtoReader.NoteObject(getFriendDataAnswer2, reader);
+						obj = getFriendDataAnswer2;
 					}
-					b.AppendExtensionData(a);
+					reader.AppendExtensionData(obj);
 				}
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				GetFriendDataAnswer getFriendDataAnswer3 = new GetFriendDataAnswer();
-				ProtoReader.NoteObject(getFriendDataAnswer3, b);
-				a = getFriendDataAnswer3;
+				ProtoReader.NoteObject(getFriendDataAnswer3, reader);
+				obj = getFriendDataAnswer3;
 			}
-			return a;
+			return obj;
 		}
 
-		private static void Write(GetFriendDataRequest a, ProtoWriter b)
+		private static void Write(GetFriendDataRequest obj, ProtoWriter writer)
 		{
-			if (a.GetType() != typeof(GetFriendDataRequest))
+			if (obj.GetType() != typeof(GetFriendDataRequest))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GetFriendDataRequest), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GetFriendDataRequest), obj.GetType());
 			}
-			int num = a.id;
+			int num = obj.id;
 			// id is always written, even when 0.
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-			ProtoWriter.WriteInt32(num, b);
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 
-		private static GetFriendDataRequest Read(GetFriendDataRequest a, ProtoReader b)
+		private static GetFriendDataRequest Read(GetFriendDataRequest obj, ProtoReader reader)
 		{
 			int num;
-			while ((num = b.ReadFieldHeader()) > 0)
+			while ((num = reader.ReadFieldHeader()) > 0)
 			{
 				if (num == 1)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetFriendDataRequest getFriendDataRequest = new GetFriendDataRequest();
-						ProtoReader.NoteObject(getFriendDataRequest, b);
-						a = getFriendDataRequest;
+						ProtoReader.NoteObject(getFriendDataRequest, reader);
+						obj = getFriendDataRequest;
 					}
-					int id = b.ReadInt32();
-					a.id = id;
+					int id = reader.ReadInt32();
+					obj.id = id;
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetFriendDataRequest getFriendDataRequest2 = new GetFriendDataRequest();
-						ProtoReader.NoteObject(getFriendDataRequest2, b);
-						a = getFriendDataRequest2;
+						ProtoReader.NoteObject(getFriendDataRequest2, reader);
+						obj = getFriendDataRequest2;
 					}
-					b.AppendExtensionData(a);
+					reader.AppendExtensionData(obj);
 				}
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				GetFriendDataRequest getFriendDataRequest3 = new GetFriendDataRequest();
-				ProtoReader.NoteObject(getFriendDataRequest3, b);
-				a = getFriendDataRequest3;
+				ProtoReader.NoteObject(getFriendDataRequest3, reader);
+				obj = getFriendDataRequest3;
 			}
-			return a;
+			return obj;
 		}
 
-		private static void Write(GetFriendsAnswer a, ProtoWriter b)
+		private static void Write(GetFriendsAnswer obj, ProtoWriter writer)
 		{
-			if (a.GetType() != typeof(GetFriendsAnswer))
+			if (obj.GetType() != typeof(GetFriendsAnswer))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GetFriendsAnswer), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GetFriendsAnswer), obj.GetType());
 			}
-			List<FriendData> friends = a.friends;
+			List<FriendData> friends = obj.friends;
 			if (friends != null)
 			{
 				// Each friend is a separate field-1 record; empty and null lists both write
@@ -819,144 +819,144 @@ namespace protocol.v2
 				while (enumerator.MoveNext())
 				{
 					FriendData item = enumerator.Current;
-					ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-					SubItemToken token = ProtoWriter.StartSubItem(item, b);
-					Write(item, b);
-					ProtoWriter.EndSubItem(token, b);
+					ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+					SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+					Write(item, writer);
+					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 
-		private static GetFriendsAnswer Read(GetFriendsAnswer a, ProtoReader b)
+		private static GetFriendsAnswer Read(GetFriendsAnswer obj, ProtoReader reader)
 		{
 			int num;
-			while ((num = b.ReadFieldHeader()) > 0)
+			while ((num = reader.ReadFieldHeader()) > 0)
 			{
 				if (num == 1)
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetFriendsAnswer getFriendsAnswer = new GetFriendsAnswer();
-						ProtoReader.NoteObject(getFriendsAnswer, b);
-						a = getFriendsAnswer;
+						ProtoReader.NoteObject(getFriendsAnswer, reader);
+						obj = getFriendsAnswer;
 					}
-					List<FriendData> list = a.friends;
+					List<FriendData> list = obj.friends;
 					if (list == null)
 					{
 						list = new List<FriendData>();
 					}
-					int fieldNumber = b.FieldNumber;
+					int fieldNumber = reader.FieldNumber;
 					// The do/while takes a whole run of consecutive field-1 records in one pass; a
 					// different field number ends the run and returns to the outer loop.
 					do
 					{
 						List<FriendData> list2 = list;
-						SubItemToken token = ProtoReader.StartSubItem(b);
+						SubItemToken token = ProtoReader.StartSubItem(reader);
 						// Each friend starts from null, so no two wire records merge into one
 						// object.
-						FriendData item = ProtocolV2Serializer.Read((FriendData)null, b);
-						ProtoReader.EndSubItem(token, b);
+						FriendData item = ProtocolV2Serializer.Read((FriendData)null, reader);
+						ProtoReader.EndSubItem(token, reader);
 						list2.Add(item);
 					}
-					while (b.TryReadFieldHeader(fieldNumber));
+					while (reader.TryReadFieldHeader(fieldNumber));
 				}
 				else
 				{
-					if (a == null)
+					if (obj == null)
 					{
 						GetFriendsAnswer getFriendsAnswer2 = new GetFriendsAnswer();
-						ProtoReader.NoteObject(getFriendsAnswer2, b);
-						a = getFriendsAnswer2;
+						ProtoReader.NoteObject(getFriendsAnswer2, reader);
+						obj = getFriendsAnswer2;
 					}
-					b.AppendExtensionData(a);
+					reader.AppendExtensionData(obj);
 				}
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				GetFriendsAnswer getFriendsAnswer3 = new GetFriendsAnswer();
-				ProtoReader.NoteObject(getFriendsAnswer3, b);
-				a = getFriendsAnswer3;
+				ProtoReader.NoteObject(getFriendsAnswer3, reader);
+				obj = getFriendsAnswer3;
 			}
-			return a;
+			return obj;
 		}
 
-		private static void Write(GetFriendsRequest a, ProtoWriter b)
+		private static void Write(GetFriendsRequest obj, ProtoWriter writer)
 		{
-			if (a.GetType() != typeof(GetFriendsRequest))
+			if (obj.GetType() != typeof(GetFriendsRequest))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GetFriendsRequest), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GetFriendsRequest), obj.GetType());
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 
-		private static GetFriendsRequest Read(GetFriendsRequest a, ProtoReader b)
+		private static GetFriendsRequest Read(GetFriendsRequest obj, ProtoReader reader)
 		{
 			int num;
-			while ((num = b.ReadFieldHeader()) > 0)
+			while ((num = reader.ReadFieldHeader()) > 0)
 			{
 				// No known fields: everything read is kept as extension data.
-				if (a == null)
+				if (obj == null)
 				{
 					GetFriendsRequest getFriendsRequest = new GetFriendsRequest();
-					ProtoReader.NoteObject(getFriendsRequest, b);
-					a = getFriendsRequest;
+					ProtoReader.NoteObject(getFriendsRequest, reader);
+					obj = getFriendsRequest;
 				}
-				b.AppendExtensionData(a);
+				reader.AppendExtensionData(obj);
 			}
-			if (a == null)
+			if (obj == null)
 			{
 				GetFriendsRequest getFriendsRequest2 = new GetFriendsRequest();
-				ProtoReader.NoteObject(getFriendsRequest2, b);
-				a = getFriendsRequest2;
+				ProtoReader.NoteObject(getFriendsRequest2, reader);
+				obj = getFriendsRequest2;
 			}
-			return a;
+			return obj;
 		}
 
-		private static void Write(GetNewMsgListAnswer a, ProtoWriter b)
+		private static void Write(GetNewMsgListAnswer obj, ProtoWriter writer)
 		{
-			if (a.GetType() != typeof(GetNewMsgListAnswer))
+			if (obj.GetType() != typeof(GetNewMsgListAnswer))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(GetNewMsgListAnswer), a.GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(GetNewMsgListAnswer), obj.GetType());
 			}
-			MsgChannelType channelType = a.channelType;
-			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
+			MsgChannelType channelType = obj.channelType;
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			MsgChannelType msgChannelType = channelType;
 			// The channel is always written. MCT_WORLD through MCT_CAMP map to 1–7; MCT_GUILD goes
 			// out as 6, for example, and any other value throws.
 			if (msgChannelType == MsgChannelType.SYSTEM)
 			{
-				ProtoWriter.WriteInt32(1, b);
+				ProtoWriter.WriteInt32(1, writer);
 			}
 			else if (msgChannelType == MsgChannelType.GUILD)
 			{
-				ProtoWriter.WriteInt32(2, b);
+				ProtoWriter.WriteInt32(2, writer);
 			}
 			else if (msgChannelType == MsgChannelType.SINGLE)
 			{
-				ProtoWriter.WriteInt32(3, b);
+				ProtoWriter.WriteInt32(3, writer);
 			}
 			else if (msgChannelType == MsgChannelType.ROOM)
 			{
-				ProtoWriter.WriteInt32(4, b);
+				ProtoWriter.WriteInt32(4, writer);
 			}
 			else if (msgChannelType == MsgChannelType.WOLRD)
 			{
-				ProtoWriter.WriteInt32(5, b);
+				ProtoWriter.WriteInt32(5, writer);
 			}
 			else if (msgChannelType == MsgChannelType.DAN_MU)
 			{
-				ProtoWriter.WriteInt32(6, b);
+				ProtoWriter.WriteInt32(6, writer);
 			}
 			else if (msgChannelType == MsgChannelType.TEMP_SINGLE)
 			{
-				ProtoWriter.WriteInt32(7, b);
+				ProtoWriter.WriteInt32(7, writer);
 			}
 			else
 			{
-				ProtoWriter.ThrowEnumException(b, channelType);
+				ProtoWriter.ThrowEnumException(writer, channelType);
 			}
-			List<MsgBody> msgList = a.msgList;
+			List<MsgBody> msgList = obj.msgList;
 			if (msgList != null)
 			{
 				List<MsgBody>.Enumerator enumerator = msgList.GetEnumerator();
@@ -965,13 +965,13 @@ namespace protocol.v2
 					MsgBody item = enumerator.Current;
 					// Each message is its own field-2 record, tag byte 0x12, written after the
 					// channel field.
-					ProtoWriter.WriteFieldHeader(2, WireType.String, b);
-					SubItemToken token = ProtoWriter.StartSubItem(item, b);
-					Write(item, b);
-					ProtoWriter.EndSubItem(token, b);
+					ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+					SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+					Write(item, writer);
+					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
-			ProtoWriter.AppendExtensionData(a, b);
+			ProtoWriter.AppendExtensionData(obj, writer);
 		}
 	}
 }
