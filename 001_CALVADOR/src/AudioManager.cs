@@ -52,7 +52,7 @@ public class AudioManager : MonoBehaviour
         //Create the source 
         var source = obj.AddComponent<AudioSource>();
         source.clip = clip;
-        source.volume = mAdioVolume;
+        source.volume = volume * mAdioVolume;
         // Fully 2D: position never changes loudness.
         source.spatialBlend = 0f;
         source.pitch = pitch;
