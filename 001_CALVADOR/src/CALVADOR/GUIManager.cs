@@ -213,8 +213,7 @@ namespace CALVADOR
 
         public void AttachChildUI(Transform childUi)
         {
-            // Needs at least one screen on the stack: Stack.Peek throws when it is empty.
-            GameObject target = uiStack.Peek() ?? rootCanvas.gameObject;
+            GameObject target = (uiStack.Count > 0 ? uiStack.Peek() : null) ?? rootCanvas.gameObject;
             childUi.SetParent(target.transform, false);
         }
 
