@@ -66,7 +66,6 @@ namespace CALVADOR
             while (pendingList.Count > 0)
             {
                 WebAssetRequest request = pendingList[0];
-                pendingList.RemoveAt(0);
 
                 WebAsset existedAsset;
                 // Release sets Asset to null when the count reaches zero, so a freed entry counts
@@ -77,6 +76,7 @@ namespace CALVADOR
                     // The count goes 0 → 1 → 0 around the callback. A handler that wants to keep
                     // the asset must call AddRef itself, or the asset is freed as soon as the
                     // callback returns.
+                    pendingList.RemoveAt(0);
                     existedAsset.AddRef();
                     if (request.onComplete != null)
                     {
@@ -93,8 +93,12 @@ namespace CALVADOR
                         yield return null;
                     }
                     // The worker runs on its own coroutine, so this loop moves on without waiting
-                    // for it to finish.
-                    StartCoroutine(WorkerCoroutine(request));
+                    // for it to finish. The request stays pending until then, so a request for the
+                    // same address joins it.
+                    if (pendingList.Remove(request))
+                    {
+                        StartCoroutine(WorkerCoroutine(request));
+                    }
                 }
                 yield return null;
             }
@@ -145,24 +149,30 @@ namespace CALVADOR
                 // The request is counted against the four-slot limit only from here. Joining a
                 // running request also only works from this point.
                 downloadingList.Add(request);
-                if (request.onProgress != null)
+                try
                 {
-                    while (www.isDone == false)
+                    if (request.onProgress != null)
                     {
-                        if (request.onProgress != null)
+                        while (www.isDone == false)
                         {
-                            request.onProgress(www.progress);
+                            if (request.onProgress != null)
+                            {
+                                request.onProgress(www.progress);
+                            }
+                            yield return null;
                         }
-                        yield return null;
+                    }
+                    else 
+                    {
+                        yield return www;
                     }
                 }
-                else 
+                finally
                 {
-                    yield return www;
+                    // The request is removed before any result is reported, so a failure, or a
+                    // progress handler that throws, frees its slot too.
+                    downloadingList.Remove(request);
                 }
-                // The request is removed before any result is reported, so a failure frees its
-                // slot too.
-                downloadingList.Remove(request);
 
                 if (www.error != null)
                 {
