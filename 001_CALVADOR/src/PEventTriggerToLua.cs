@@ -168,8 +168,7 @@ public class PEventTriggerToLua : MonoBehaviour {
         {
             return;
         }
-        BaseEventData data = arg;
-        Util.CallMethod(luaModel, onMoveToLua, data);
+        Util.CallMethod(luaModel, onMoveToLua, arg);
     }
 
     public void ResSubmitToLua(BaseEventData arg)
@@ -178,8 +177,7 @@ public class PEventTriggerToLua : MonoBehaviour {
         {
             return;
         }
-        BaseEventData data = arg;
-        Util.CallMethod(luaModel, onSubmitToLua, data);
+        Util.CallMethod(luaModel, onSubmitToLua, arg);
     }
 
     public void ResCancelToLua(BaseEventData arg)
@@ -188,7 +186,6 @@ public class PEventTriggerToLua : MonoBehaviour {
         {
             return;
         }
-        BaseEventData data = arg;
-        Util.CallMethod(luaModel, onCancelToLua, data);
+        Util.CallMethod(luaModel, onCancelToLua, arg);
     }
 }
