@@ -213,7 +213,7 @@ namespace CALVADOR
 
         public void AttachChildUI(Transform childUi)
         {
-            GameObject target = (uiStack.Count > 0 ? uiStack.Peek() : null) ?? rootCanvas.gameObject;
+            GameObject target = GetTopUIObj() ?? rootCanvas.gameObject;
             childUi.SetParent(target.transform, false);
         }
 
@@ -505,7 +505,7 @@ namespace CALVADOR
 
                         if (instance)
                         {
-                            GameObject target = (uiStack.Count > 0 ? uiStack.Peek() : null) ?? gameObject;
+                            GameObject target = GetTopUIObj() ?? gameObject;
                             instance.transform.SetParent(target.transform, false);
 
                             T script = instance.AddComponent<T>();
@@ -524,7 +524,7 @@ namespace CALVADOR
             T instance = TryLoadUIFromCache<T>(prefabName);
             if (instance)
             {
-                GameObject target = (uiStack.Count > 0 ? uiStack.Peek() : null) ?? gameObject;
+                GameObject target = GetTopUIObj() ?? gameObject;
                 instance.transform.SetParent(target.transform, false);
 
                 if (loadFinishCallback != null)
@@ -544,7 +544,7 @@ namespace CALVADOR
 
                     if (p)
                     {
-                        GameObject target = (uiStack.Count > 0 ? uiStack.Peek() : null) ?? gameObject;
+                        GameObject target = GetTopUIObj() ?? gameObject;
                         p.transform.SetParent(target.transform, false);
 
                         T script = p.AddComponent<T>();
