@@ -36,7 +36,8 @@ public class LoginByPlatformUI : UIBase
         LoadingUI=transform.Find("LoadingUI");
         ChannelBtn=transform.Find("Comp_btns/ChannelBtn").GetOrAdd<Button>();
 
-        if (isNeedAutoLogin && WechatPlatform.isHistoryLogin && PlatformManager.Current!=null && PlatformManager.Current is WechatPlatform)
+        // ReAuthenticate's own sign-in logs in from its callback once it has answered; a second login then would replace the first midway.
+        if (isNeedAutoLogin && WechatPlatform.isHistoryLogin && PlatformManager.Current!=null && PlatformManager.Current is WechatPlatform && !PlatformManager.Current.IsLogin)
         {
             LoadingUI.SetActive(true);
             OnLoginWeiXin();
