@@ -81,16 +81,13 @@ public class BuyEntity : UIBase
 
 
     /// <summary>
-    /// The OK button serves two steps. While the input panel is visible it submits the claim; once
-    /// the panel is hidden it closes the form.
+    /// The OK button serves two steps. While the input panel is visible it submits the claim, and a
+    /// claim that passes the checks hides the panel; once the panel is hidden it closes the form.
     /// </summary>
     void OnBtnOK()
     {
         if (Prize.gameObject.activeSelf)
         {
-            Prize.SetActive(false);
-            Title.SetText("获奖提示");
-            But_OK.Find("Text").SetText("确定");
             OnPrize();
             
         }else
@@ -119,10 +116,12 @@ public class BuyEntity : UIBase
             MessageBox.Prompt("请输入QQ号码", 3f);    
         }
 
-        // The request is sent only when all three checks pass.
+        // The panel is hidden and the request sent only when all three checks pass.
         if (name != string.Empty && mobile.Length == 11 && qq.Length >= 5 )
         {
-           
+            Prize.SetActive(false);
+            Title.SetText("获奖提示");
+            But_OK.Find("Text").SetText("确定");
             GameBackend.OnApplyGetItemRequest(Item_ID, name, mobile, qq);
             Text_Award.SetActive(true); 
         }

@@ -85,6 +85,39 @@ public class LobbyTests
         }
     }
 
+    /// <summary>
+    /// A phone card won in the lottery is claimed from the bag, as the prize panel's button leads: OK with the form
+    /// empty keeps the form to fill in, and OK with it filled in sends the claim.
+    /// </summary>
+    [Fact]
+    public void ALotteryPhoneCardIsClaimedFromTheBag()
+    {
+        string lottery = Lobby + "LotteryUI/", entity = Lobby + "BuyDiamondUI/Entity/";
+        // The card is one prize in six, and a new player's diamonds pay for two ten-draws.
+        for (int tries = 1; ; tries++)
+        {
+            string lobby;
+            using (RemoteClient player = Player(out lobby))
+            {
+                string draws = player.Run("click " + Lobby + "Head_UI/Rests/Btn_dial\nclick " + lottery + "startTen\nuntil again\n" +
+                    "click " + lottery + "tanChuang/again\nuntil again\n");
+                if (!draws.Contains("GetShiWuBtn") && tries < 4)
+                    continue;
+                string bag = player.Run("click " + lottery + "ShiWuReward/GetShiWuBtn\nuntil Item_Bag(Clone)\n");
+                // The bag is sorted by item id, and the card's is the highest.
+                int cells = Regex.Matches(bag, "Item_Bag\\(Clone\\)#").Count;
+                string empty = player.Run("click \"" + Lobby + "BuyDiamondUI/Comp_Window/Scroll View bag/Viewport/Content/Item_Bag(Clone)#" + cells + "\"\n" +
+                    "click " + entity + "But_OK\nuntil 请输入领奖人姓名\n");
+                string claim = player.Run("type " + entity + "Prize/Input_Name Li\ntype " + entity + "Prize/Input_Mobile 13800000000\n" +
+                    "type " + entity + "Prize/Input_QQ 123456\nclick " + entity + "But_OK\nuntil 使用成功\n");
+
+                Assert.Contains("Input_Name", empty);
+                Assert.Contains("text \"使用成功\"", claim);
+                return;
+            }
+        }
+    }
+
     /// <summary>The lobby's diamonds and the counts of the bag's cells on a shop screen.</summary>
     static int Holdings(string screen)
     {
