@@ -67,8 +67,8 @@ public class TaskModel : BaseModel
         Debug.Log("---------收到请求任务"+data.tasks.Count);
 
         var local = data.tasks;
-        SetTasks(local,true);
         boxRewared = data.bxRewarded;
+        SetTasks(local,true);
     }
 
     //领取任务奖励请求
