@@ -10,6 +10,7 @@ public class AnnouncementUI : UIBase
 
     protected override void InitUI()
     {
+        closeButton = transform.Find("CloseBtn").GetComponent<Button>();
         StartCoroutine(InitWebview());
     }
 
